@@ -1,0 +1,6 @@
+using Core.Shared;
+using DataClasses;
+
+namespace Database
+{
+}

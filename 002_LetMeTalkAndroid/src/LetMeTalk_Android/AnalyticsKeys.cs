@@ -1,0 +1,11 @@
+namespace LetMeTalk_Android
+{
+    public class AnalyticsKeys
+    {
+        public AnalyticsKeys()
+        {
+        }
+        public const string StartApp = "StartApp";
+
+    }
+}

@@ -1,0 +1,247 @@
+using System.Collections.Generic;
+
+using Android.App;
+using Android.Views;
+using Android.Widget;
+
+using ConnectWith_Libraries.Shared;
+
+using Core.Droid;
+using Core.Shared;
+
+using DataClasses;
+
+namespace LetMeTalk_Android
+{
+    /// <summary>
+    /// Lists the image languages plus one trailing "Other languages" row that opens
+    /// OtherLanguageView.
+    /// </summary>
+    internal class ChoseLanguageAdapter : BaseAdapter
+    {
+        private Activity activity;
+        private const string TAG = "ChoseLanguageAdapter";
+
+        private List<LanguageList> entries;
+        private VoiceAvailable[] _languageIsAvailable;
+        private readonly ChoseLanguageView choseLanguageView;
+
+        class ChoseLanguageHolder : Java.Lang.Object
+        {
+            public ImageView StatusIcon;
+            public TextView EnglishLanguageName;
+            public TextView OriginalLanguageName;
+            public LinearLayout TextViewLayout;
+            public int Position;
+        }
+
+        public ChoseLanguageAdapter(Activity activity, Settings settings)
+        {
+            Logger.Debug(TAG, "ChoseLanguageAdapter: enter Constructor");
+            this.activity = activity;
+            // The activity must be a ChoseLanguageView, otherwise this cast throws.
+            this.choseLanguageView = (ChoseLanguageView)activity;
+
+            this.entries = new DefaultPreferences().IMAGE_LANGUAGE_ENTRIES;
+        }
+
+        /// <summary>
+        /// Availability is computed lazily once per adapter. It is indexed by row position, so it
+        /// must line up with entries.
+        /// </summary>
+        private VoiceAvailable[] LanguageIsAvailable
+        {
+            get
+            {
+                if (_languageIsAvailable == null)
+                {
+                    if (CategoryImageMainActivity.TextToSpeechEngine != null)
+                    {
+                        _languageIsAvailable = CategoryImageMainActivity.TextToSpeechEngine.CheckLanguagesAvailable(
+                            new DefaultPreferences().IMAGE_LANGUAGE_ENTRIES);
+                    }
+                    else
+                    {
+                        // Without a speech engine every voice is marked as missing. This fallback
+                        // has a fixed length of 279, so it covers entries only while there are at
+                        // most 279 of them.
+                        _languageIsAvailable = new VoiceAvailable[279];
+
+                        for (int i = 0; i < 279; i++)
+                        {
+                            _languageIsAvailable[i] = VoiceAvailable.DOES_NOT_EXIST;
+                        }
+                    }
+                }
+
+                return _languageIsAvailable;
+            }
+        }
+
+        public override long GetItemId(int position)
+        {
+            Logger.Debug(TAG, "GetItemId: position = " + position);
+            return position;
+        }
+
+        public override Java.Lang.Object GetItem(int position)
+        {
+            Logger.Debug(TAG, "GetItem: position = " + position);
+            return position;
+        }
+
+        public override int Count
+        {
+            // One row more than entries for the trailing "Other languages" entry.
+            get { return (entries.Count + 1); }
+        }
+
+        public LanguageList GetItemOnPosition(int position)
+        {
+            // The position just past the last entry is the synthetic "Other languages" row.
+            if (position == entries.Count)
+            {
+                Logger.Debug(TAG, "GetItemOnPosition: other language");
+                return GetOtherLanguageEntry();
+            }
+            return entries[position];
+        }
+
+        public override View GetView(int position, View view, ViewGroup parent)
+        {
+            Logger.Debug(TAG, "GetView(): Position = " + position);
+
+            ChoseLanguageHolder holder;
+            // Tracks how far the row setup got, so a failure reports the step it stopped at.
+            var debug = "DEBUG1 ";
+
+            try
+            {
+
+                if (view == null)
+                {
+                    debug += "DEBUG2 ";
+                    view = activity.LayoutInflater.Inflate(Resource.Layout.choselanguage_item_row, null);
+
+                    debug += "DEBUG3 ";
+                    holder = new ChoseLanguageHolder();
+
+                    debug += "DEBUG4 ";
+                    holder.StatusIcon = view.FindViewById<ImageView>(Resource.Id.choseLanguageStatusIcon);
+
+                    debug += "DEBUG5 ";
+                    holder.EnglishLanguageName = view.FindViewById<TextView>(Resource.Id.choseLanguageEnglishName);
+
+                    debug += "DEBUG6 ";
+                    holder.OriginalLanguageName = view.FindViewById<TextView>(Resource.Id.choseLanguageOriginalName);
+
+                    debug += "DEBUG7 ";
+                    holder.TextViewLayout = view.FindViewById<LinearLayout>(Resource.Id.choseLanguageTextLayout);
+
+                    debug += "DEBUG8 ";
+                    holder.StatusIcon.Click += DownloadVoiceFilesOnClick;
+
+                    debug += "DEBUG9 ";
+                    holder.TextViewLayout.Click += SetLanguageClick;
+
+                    debug += "DEBUG10 ";
+                    // The holder is stored under the layout id as key, and the click handlers read
+                    // it back with the same key.
+                    view.SetTag(Resource.Layout.choselanguage_item_row, holder);
+                }
+                else
+                {
+                    debug += "DEBUG11 ";
+                    holder = (ChoseLanguageHolder)view.GetTag(Resource.Layout.choselanguage_item_row);
+                }
+
+                debug += "DEBUG12 ";
+                LanguageList tempLanguage = GetItemOnPosition(position);
+
+                debug += "DEBUG13 ";
+                holder.OriginalLanguageName.Text = tempLanguage.originalName;
+
+                debug += "DEBUG14 ";
+                holder.EnglishLanguageName.Text = tempLanguage.langFullName;
+
+                debug += "DEBUG15 ";
+                holder.Position = position;
+
+                debug += "DEBUG16 ";
+
+
+                // The last row is the "Other languages" row, which has no voice status, so its
+                // icon is transparent.
+                if (position == (Count - 1))
+                {
+                    debug += "DEBUG17 ";
+                    LanguageHelper.SetImageResourceTransparance(holder.StatusIcon);
+                }
+                else
+                {
+                    debug += "DEBUG18 ";
+                    LanguageHelper.SetImageResource(holder.StatusIcon, LanguageIsAvailable[position]);
+                }
+
+                debug += "DEBUG19 ";
+
+                LanguageHelper.SetCurrentLanguageColor(view, tempLanguage.id);
+
+
+                debug += "DEBUG20 ";
+            }
+            catch (System.Exception ex)
+            {
+                // Rethrown as a plain Exception that carries the step marker in its message; the
+                // original stack trace and type are not kept.
+                throw new System.Exception("catched exception: debug = " + debug + ", message = " + ex.Message);
+            }
+
+            return view;
+        }
+
+
+        void SetLanguageClick(object sender, System.EventArgs args)
+        {
+            Logger.Debug(TAG, "SetLanguageClick");
+            View currentView = (View)sender;
+            // The click arrives on the inner text layout, and the holder is tagged on its parent
+            // row view.
+            View mView = (View)currentView.Parent;
+            var holder = (ChoseLanguageHolder)mView.GetTag(Resource.Layout.choselanguage_item_row);
+
+            var itemPosition = holder.Position;
+
+            // entries.Count is the position of the "Other languages" row.
+            if (itemPosition == entries.Count)
+            {
+                StartOtherLanguages();
+                return;
+            }
+
+            choseLanguageView.SetLanguageByPosition(itemPosition);
+        }
+
+        void StartOtherLanguages()
+        {
+            Logger.Debug(TAG, "StartOtherLanguages");
+
+            // Stored so OtherLanguageView can close this screen after a language is picked.
+            AndroidClassStorage.CurrentChoseLanguageView = (ChoseLanguageView)activity;
+            var intent = new Android.Content.Intent(activity, typeof(OtherLanguageView));
+            activity.StartActivity(intent);
+        }
+
+        private LanguageList GetOtherLanguageEntry()
+        {
+            // Its id equals entries.Count, the same index as its row position.
+            return new LanguageList(entries.Count, "Other languages", UiTranslations.GetText(171), "oth", "ot");
+        }
+
+
+        public void DownloadVoiceFilesOnClick(object sender, System.EventArgs args)
+        {
+            Text2Speech.DownloadVoiceFiles(DalviraActivity.CurrentActivity);
+        }
+    }
+}
