@@ -7,7 +7,9 @@ namespace DataClasses
 	public enum CategoryItemType
 	{
 		Category,
-		Image
+		Image,
+		CATEGORY_ITEM = Category,
+		IMAGE_ITEM = Image
 	}
 
 	/// <summary>

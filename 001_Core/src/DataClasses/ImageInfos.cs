@@ -40,41 +40,41 @@ namespace DataClasses
 		
 		public int fileLength { get; set; }
 		
-		public string en { get; private set; }
+		public string en { get; set; }
 		
-		public string de { get; private set; }
+		public string de { get; set; }
 		
-		public string es { get; private set; }
+		public string es { get; set; }
 		
-		public string fr { get; private set; }
+		public string fr { get; set; }
 		
-		public string cat { get; private set; }
+		public string cat { get; set; }
 		
-		public string it { get; private set; }
+		public string it { get; set; }
 		
-		public string pt { get; private set; }
+		public string pt { get; set; }
 		
-		public string ptBR { get; private set; }
+		public string ptBR { get; set; }
 		
-		public string eu { get; private set; }
+		public string eu { get; set; }
 		
-		public string gl { get; private set; }
+		public string gl { get; set; }
 		
-		public string ru { get; private set; }
+		public string ru { get; set; }
 
-		public string ro { get; private set; }
+		public string ro { get; set; }
 
-		public string ar { get; private set; }
+		public string ar { get; set; }
 
-		public string zh { get; private set; }
+		public string zh { get; set; }
 
-		public string bg { get; private set; }
+		public string bg { get; set; }
 		
-		public string pl { get; private set; }
+		public string pl { get; set; }
 
-		public string nl { get; private set; }
+		public string nl { get; set; }
 
-		public string yu { get; private set; }
+		public string yu { get; set; }
 
 
 

@@ -2,7 +2,7 @@ using System;
 using SQLite;
 using Kent.Boogaart.KBCsv;
 
-using Core.Shared.DataStorage;
+using static Core.Shared.DataStorage;
 
 namespace DataClasses
 {

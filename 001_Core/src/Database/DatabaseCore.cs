@@ -25,6 +25,18 @@ namespace Database
         private DatabaseCore(String path) : base(path, true)
         {
             Logger.Debug(TAG, "DatabaseCore(path): path = " + path);
+            IsOpen = true;
+        }
+
+        /// <summary>
+        /// True from construction until Close or Dispose.
+        /// </summary>
+        public bool IsOpen { get; private set; }
+
+        protected override void Dispose(bool disposing)
+        {
+            IsOpen = false;
+            base.Dispose(disposing);
         }
 
         /// <summary>
@@ -158,7 +170,7 @@ namespace Database
             lock(locker)
             {
                 // Ordered by position ascending; an empty list when nothing has this catId.
-                return Table<T>().OrderBy(item => item.position).Where(i => i.catId == catId).ToList();
+                return Table<T>().Where(i => i.catId == catId).AsEnumerable().OrderBy(item => item.position).ToList();
             }
         }
 
@@ -180,12 +192,12 @@ namespace Database
 
         public int GetMaxSubCategoryPositionByCatId(int catId)
         {
-            // Defaults to 1 for an empty table. The catId argument only appears in the log; the
-            // result is the highest position across all UserCategories rows.
+            // Defaults to 1 when the category has no sub-categories; otherwise the highest
+            // position among the UserCategories rows whose parent is catId.
             int maxPosition = 1;
             lock (locker) 
             {
-                var maxPositionList = Table<UserCategories>().OrderByDescending(item => item.position);
+                var maxPositionList = Table<UserCategories>().Where(item => item.parentCatId == catId).OrderByDescending(item => item.position);
                 
                 if (maxPositionList.Count () > 0) 
                 {
@@ -315,7 +327,7 @@ namespace Database
         /// </summary>
         public int GetMaxId<T>() where T : DbDataClass, new()
         {
-            var maxItem = Table<T>().OrderByDescending(i => i.id).FirstOrDefault();
+            var maxItem = Table<T>().AsEnumerable().OrderByDescending(i => i.id).FirstOrDefault();
             return maxItem == null ? 0 : maxItem.id;
         }
         #endregion

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Core.Shared;
-using Core.Shared.DataStorage;
 using Mono.Data.Sqlite;
 
 namespace FullTextSearching
@@ -42,7 +41,7 @@ namespace FullTextSearching
             {
                 if (_ageFilterValues == null)
                 {
-                    _ageFilterValues = DataAccess.GetAgeFilterValues();
+                    _ageFilterValues = DataStorage.DataAccess.GetAgeFilterValues();
                 }
                 return _ageFilterValues;
             }

@@ -64,7 +64,7 @@ namespace LetMeTalk_Android
 			string startCatFragmentTag = CategoryImageFragment.CatId2FragmentTag (1);
 			CategoryImageFragment startCategoryImageFragment = new CategoryImageFragment(1);
 			// Only the category fragment passes true, unlike the sentence bar.
-			AndroidClassStorage.FragmentHelper.AddFragment(startCatFragmentTag, startCategoryImageFragment, Resource.Id.layoutFragment2, true, this.Activity);
+			AndroidClassStorage.FragmentHelper.AddFragment(startCatFragmentTag, startCategoryImageFragment, Resource.Id.fragmentregion, true, this.Activity);
 		}
 	}
 }

@@ -4,7 +4,7 @@ using Android.App;
 using Android.Views;
 using Android.Widget;
 
-using ConnectWith_Libraries.Shared;
+using Core.Shared;
 
 using Core.Droid;
 using Core.Shared;

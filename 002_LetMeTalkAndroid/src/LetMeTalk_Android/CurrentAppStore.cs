@@ -1,5 +1,5 @@
 using System;
-using ConnectWith_Libraries.Shared;
+using Core.Shared;
 using Core.Shared;
 
 namespace LetMeTalk_Android

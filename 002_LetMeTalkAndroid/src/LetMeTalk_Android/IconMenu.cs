@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Core.Droid;
-using Core.Shared.DataAccessProfile;
+using Core.Shared;
 using Core.Shared;
 using Android.Views;
 using Android.App;
@@ -82,13 +82,13 @@ namespace LetMeTalk_Android
                     AddMenuItem(menu, defaultGroupId, Resource.Id.iconbarmenu_add, ThisMenuItemOrderNumber, UiTranslations.GetText(57), Resource.Drawable.add, actionAlways);
                 }
                 AddMenuItem(menu, defaultGroupId, Resource.Id.menu_donations, ThisMenuItemOrderNumber, UiTranslations.GetText(59), Resource.Drawable.donate_active, actionIfRoomCollapse);
-                AddMenuItem(menu, defaultGroupId, Resource.Id.menu_settings, ThisMenuItemOrderNumber, UiTranslations.GetText(61), Resource.Drawable.settings, actionIfRoomCollapse);
+                AddMenuItem(menu, defaultGroupId, Resource.Id.menu_settings, ThisMenuItemOrderNumber, UiTranslations.GetText(63), Resource.Drawable.settings, actionIfRoomCollapse);
                 AddMenuItem(menu, defaultGroupId, Resource.Id.iconbarmenu_voicehelper, ThisMenuItemOrderNumber, UiTranslations.GetText(236), Resource.Drawable.voicehelper, actionIfRoomCollapse);
                 AddMenuItem(menu, defaultGroupId, Resource.Id.menu_share_app, ThisMenuItemOrderNumber, UiTranslations.GetText(64), Resource.Drawable.share, actionIfRoomCollapse);
                 AddMenuItem(menu, defaultGroupId, Resource.Id.iconbarmenu_legal, ThisMenuItemOrderNumber, UiTranslations.GetText(56), Resource.Drawable.legal, actionCollapse);
             }
 
-            AddMenuItem(menu, defaultGroupId, Resource.Id.menu_feedback, ThisMenuItemOrderNumber, UiTranslations.GetText(63), Resource.Drawable.feedback, actionIfRoomCollapse);
+            AddMenuItem(menu, defaultGroupId, Resource.Id.menu_feedback, ThisMenuItemOrderNumber, UiTranslations.GetText(61), Resource.Drawable.feedback, actionIfRoomCollapse);
             
             Logger.Debug(TAG, "CreateIconMenu finished");
         }

@@ -9,7 +9,7 @@ namespace LetMeTalk_Android
     /// state permission.
     /// </summary>
     [BroadcastReceiver]
-    [IntentFilter(new[] { "android.intent.action.PHONE_STATE" })]
+    [Android.App.IntentFilter(new[] { "android.intent.action.PHONE_STATE" })]
     public class IncomingCallReceiver : BroadcastReceiver
     {
         private const string TAG = "IncomingCallReceiver";

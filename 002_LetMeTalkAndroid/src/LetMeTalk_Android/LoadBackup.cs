@@ -159,7 +159,7 @@ namespace LetMeTalk_Android
                 case Android.Resource.Id.Home:
                     return iconMenu.DoUpNavigation(item, this);
 
-                case Resource.Id.action_settings_help:
+                case Resource.Id.menu_settings:
                     iconMenu.OpenProfileHelp(this);
                     return true;
 

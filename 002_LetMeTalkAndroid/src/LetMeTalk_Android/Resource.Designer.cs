@@ -132,6 +132,28 @@ namespace LetMeTalk_Android {
             global::HockeyApp.Resource.Style.HockeyApp_SingleLineInputStyle = global::LetMeTalk_Android.Resource.Style.HockeyApp_SingleLineInputStyle;
         }
         
+        public partial class Animation {
+            
+            // aapt resource value: 0x7F0E0000
+            public const int fade_in = 2131623936;
+            
+            // aapt resource value: 0x7F0E0001
+            public const int fade_in_reverse = 2131623937;
+            
+            // aapt resource value: 0x7F0E0002
+            public const int fade_out = 2131623938;
+            
+            // aapt resource value: 0x7F0E0003
+            public const int fade_out_reverse = 2131623939;
+            
+            static Animation() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+            
+            private Animation() {
+            }
+        }
+        
         public partial class Animator {
             
             // aapt resource value: 0x7F040000
@@ -154,6 +176,12 @@ namespace LetMeTalk_Android {
             
             // aapt resource value: 0x7F040006
             public const int image_fade_in = 2130968582;
+            
+            // aapt resource value: 0x7F040007
+            public const int LargeImagesAnimationEnd = 2130968583;
+            
+            // aapt resource value: 0x7F040008
+            public const int LargeImagesAnimationStart = 2130968584;
             
             static Animator() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -348,6 +376,9 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F020006
             public const int action_settings = 2130837510;
             
+            // aapt resource value: 0x7F020057
+            public const int add = 2130837591;
+            
             // aapt resource value: 0x7F020007
             public const int dalvira = 2130837511;
             
@@ -501,6 +532,9 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F020039
             public const int discard = 2130837561;
             
+            // aapt resource value: 0x7F020058
+            public const int donate_active = 2130837592;
+            
             // aapt resource value: 0x7F02003A
             public const int donate_please = 2130837562;
             
@@ -516,6 +550,9 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F02003E
             public const int facebook = 2130837566;
             
+            // aapt resource value: 0x7F020059
+            public const int feedback = 2130837593;
+            
             // aapt resource value: 0x7F02003F
             public const int flattr = 2130837567;
             
@@ -525,8 +562,20 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F020041
             public const int google = 2130837569;
             
+            // aapt resource value: 0x7F02005A
+            public const int help_share_app = 2130837594;
+            
             // aapt resource value: 0x7F020042
             public const int hockeyapp_btn_background = 2130837570;
+            
+            // aapt resource value: 0x7F02005B
+            public const int ic_action_not_important = 2130837595;
+            
+            // aapt resource value: 0x7F02005C
+            public const int ic_action_repeat = 2130837596;
+            
+            // aapt resource value: 0x7F02005D
+            public const int ic_action_volume_up = 2130837597;
             
             // aapt resource value: 0x7F020043
             public const int icon = 2130837571;
@@ -534,11 +583,23 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F020044
             public const int icon512 = 2130837572;
             
+            // aapt resource value: 0x7F02005E
+            public const int Icon_Blank = 2130837598;
+            
+            // aapt resource value: 0x7F02005F
+            public const int legal = 2130837599;
+            
+            // aapt resource value: 0x7F020060
+            public const int logo_mini = 2130837600;
+            
             // aapt resource value: 0x7F020045
             public const int mask_book = 2130837573;
             
             // aapt resource value: 0x7F020046
             public const int mask_image = 2130837574;
+            
+            // aapt resource value: 0x7F020061
+            public const int messenger = 2130837601;
             
             // aapt resource value: 0x7F020047
             public const int newCategory = 2130837575;
@@ -546,11 +607,20 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F020048
             public const int paypal = 2130837576;
             
+            // aapt resource value: 0x7F020062
+            public const int paypal_button = 2130837602;
+            
+            // aapt resource value: 0x7F020063
+            public const int play = 2130837603;
+            
             // aapt resource value: 0x7F020049
             public const int play250 = 2130837577;
             
             // aapt resource value: 0x7F02004A
             public const int qrBitcoin = 2130837578;
+            
+            // aapt resource value: 0x7F020064
+            public const int qrcode_google_play = 2130837604;
             
             // aapt resource value: 0x7F02004B
             public const int qrcodeAmazon = 2130837579;
@@ -561,8 +631,14 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F02004D
             public const int rating_favorite = 2130837581;
             
+            // aapt resource value: 0x7F020065
+            public const int settings = 2130837605;
+            
             // aapt resource value: 0x7F02004E
             public const int shadow = 2130837582;
+            
+            // aapt resource value: 0x7F020066
+            public const int share = 2130837606;
             
             // aapt resource value: 0x7F02004F
             public const int share_email = 2130837583;
@@ -573,6 +649,9 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F020051
             public const int share_sms = 2130837585;
             
+            // aapt resource value: 0x7F020067
+            public const int shareApp_qr_code = 2130837607;
+            
             // aapt resource value: 0x7F020052
             public const int social_share = 2130837586;
             
@@ -582,8 +661,17 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F020054
             public const int transparence = 2130837588;
             
+            // aapt resource value: 0x7F020068
+            public const int transparent = 2130837608;
+            
             // aapt resource value: 0x7F020055
             public const int twitter = 2130837589;
+            
+            // aapt resource value: 0x7F020069
+            public const int undo = 2130837609;
+            
+            // aapt resource value: 0x7F02006A
+            public const int voicehelper = 2130837610;
             
             // aapt resource value: 0x7F020056
             public const int waitindicator = 2130837590;
@@ -597,6 +685,102 @@ namespace LetMeTalk_Android {
         }
         
         public partial class Id {
+            
+            // aapt resource value: 0x7F0800E9
+            public const int about_text10 = 2131230953;
+            
+            // aapt resource value: 0x7F0800EA
+            public const int about_text11 = 2131230954;
+            
+            // aapt resource value: 0x7F0800EB
+            public const int about_text12 = 2131230955;
+            
+            // aapt resource value: 0x7F0800EC
+            public const int about_text13 = 2131230956;
+            
+            // aapt resource value: 0x7F0800ED
+            public const int about_text14 = 2131230957;
+            
+            // aapt resource value: 0x7F0800EE
+            public const int about_text15 = 2131230958;
+            
+            // aapt resource value: 0x7F0800EF
+            public const int about_text16 = 2131230959;
+            
+            // aapt resource value: 0x7F0800F0
+            public const int about_text17 = 2131230960;
+            
+            // aapt resource value: 0x7F0800F1
+            public const int about_text18 = 2131230961;
+            
+            // aapt resource value: 0x7F0800F2
+            public const int about_text19 = 2131230962;
+            
+            // aapt resource value: 0x7F0800F3
+            public const int about_text20 = 2131230963;
+            
+            // aapt resource value: 0x7F0800F4
+            public const int about_text21 = 2131230964;
+            
+            // aapt resource value: 0x7F0800F5
+            public const int about_text22 = 2131230965;
+            
+            // aapt resource value: 0x7F0800F6
+            public const int about_text23 = 2131230966;
+            
+            // aapt resource value: 0x7F0800F7
+            public const int about_text24 = 2131230967;
+            
+            // aapt resource value: 0x7F0800F8
+            public const int about_text25 = 2131230968;
+            
+            // aapt resource value: 0x7F0800F9
+            public const int about_text26 = 2131230969;
+            
+            // aapt resource value: 0x7F0800FA
+            public const int about_text27 = 2131230970;
+            
+            // aapt resource value: 0x7F0800FB
+            public const int about_text28 = 2131230971;
+            
+            // aapt resource value: 0x7F0800FC
+            public const int about_text29 = 2131230972;
+            
+            // aapt resource value: 0x7F0800FD
+            public const int about_text3 = 2131230973;
+            
+            // aapt resource value: 0x7F0800FE
+            public const int about_text30 = 2131230974;
+            
+            // aapt resource value: 0x7F0800FF
+            public const int about_text31 = 2131230975;
+            
+            // aapt resource value: 0x7F080100
+            public const int about_text6 = 2131230976;
+            
+            // aapt resource value: 0x7F080101
+            public const int about_text8 = 2131230977;
+            
+            // aapt resource value: 0x7F080102
+            public const int about_text9 = 2131230978;
+            
+            // aapt resource value: 0x7F080103
+            public const int aboutfacebook = 2131230979;
+            
+            // aapt resource value: 0x7F080104
+            public const int aboutgoogleplus = 2131230980;
+            
+            // aapt resource value: 0x7F080105
+            public const int aboutletmetalkseite = 2131230981;
+            
+            // aapt resource value: 0x7F080106
+            public const int abouttwitter = 2131230982;
+            
+            // aapt resource value: 0x7F080107
+            public const int action_help = 2131230983;
+            
+            // aapt resource value: 0x7F080108
+            public const int action_settings_help = 2131230984;
             
             // aapt resource value: 0x7F0800E2
             public const int ActionBarSearch = 2131230946;
@@ -613,8 +797,101 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F080033
             public const int BackupDelete = 2131230771;
             
+            // aapt resource value: 0x7F080109
+            public const int BackupImageDelete = 2131230985;
+            
+            // aapt resource value: 0x7F08010A
+            public const int BackupImageShare = 2131230986;
+            
+            // aapt resource value: 0x7F08010B
+            public const int backupList = 2131230987;
+            
+            // aapt resource value: 0x7F08010C
+            public const int BackupRowTextView = 2131230988;
+            
             // aapt resource value: 0x7F080034
             public const int BackupShare = 2131230772;
+            
+            // aapt resource value: 0x7F08010D
+            public const int backupTitle = 2131230989;
+            
+            // aapt resource value: 0x7F08010E
+            public const int basic = 2131230990;
+            
+            // aapt resource value: 0x7F08010F
+            public const int button3 = 2131230991;
+            
+            // aapt resource value: 0x7F080110
+            public const int button4 = 2131230992;
+            
+            // aapt resource value: 0x7F080111
+            public const int buttonItemCategoryColor1 = 2131230993;
+            
+            // aapt resource value: 0x7F080112
+            public const int buttonItemCategoryColor10 = 2131230994;
+            
+            // aapt resource value: 0x7F080113
+            public const int buttonItemCategoryColor11 = 2131230995;
+            
+            // aapt resource value: 0x7F080114
+            public const int buttonItemCategoryColor12 = 2131230996;
+            
+            // aapt resource value: 0x7F080115
+            public const int buttonItemCategoryColor13 = 2131230997;
+            
+            // aapt resource value: 0x7F080116
+            public const int buttonItemCategoryColor14 = 2131230998;
+            
+            // aapt resource value: 0x7F080117
+            public const int buttonItemCategoryColor15 = 2131230999;
+            
+            // aapt resource value: 0x7F080118
+            public const int buttonItemCategoryColor16 = 2131231000;
+            
+            // aapt resource value: 0x7F080119
+            public const int buttonItemCategoryColor2 = 2131231001;
+            
+            // aapt resource value: 0x7F08011A
+            public const int buttonItemCategoryColor3 = 2131231002;
+            
+            // aapt resource value: 0x7F08011B
+            public const int buttonItemCategoryColor4 = 2131231003;
+            
+            // aapt resource value: 0x7F08011C
+            public const int buttonItemCategoryColor5 = 2131231004;
+            
+            // aapt resource value: 0x7F08011D
+            public const int buttonItemCategoryColor6 = 2131231005;
+            
+            // aapt resource value: 0x7F08011E
+            public const int buttonItemCategoryColor7 = 2131231006;
+            
+            // aapt resource value: 0x7F08011F
+            public const int buttonItemCategoryColor8 = 2131231007;
+            
+            // aapt resource value: 0x7F080120
+            public const int buttonItemCategoryColor9 = 2131231008;
+            
+            // aapt resource value: 0x7F080121
+            public const int category_container = 2131231009;
+            
+            // aapt resource value: 0x7F080122
+            public const int CategoryImageMainActivity_Play = 2131231010;
+            
+            // aapt resource value: 0x7F080123
+            public const int CategoryImageMainActivty_BackgroundImageLayout = 2131231011;
+            
+            // aapt resource value: 0x7F080124
+            public const int CategoryImageMainActivty_Backspace = 2131231012;
+            
+            // aapt resource value: 0x7F080125
+            public const int CategoryImageMainActivty_LargeButtonLayout = 2131231013;
+            
+            // aapt resource value: 0x7F080126
+            public const int CategoryImageMainActivty_MainLayout = 2131231014;
+            
+            // aapt resource value: 0x7F080127
+            public const int CategoryImageMainActivty_SentenceBarLayout = 2131231015;
             
             // aapt resource value: 0x7F08003C
             public const int CategoryImageMainGrid = 2131230780;
@@ -640,8 +917,29 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F0800DB
             public const int ChangeWord = 2131230939;
             
+            // aapt resource value: 0x7F080128
+            public const int checkBox1 = 2131231016;
+            
+            // aapt resource value: 0x7F080129
+            public const int choseLanguageEnglishName = 2131231017;
+            
             // aapt resource value: 0x7F080065
             public const int ChoseLanguageListView = 2131230821;
+            
+            // aapt resource value: 0x7F08012A
+            public const int choseLanguageListView = 2131231018;
+            
+            // aapt resource value: 0x7F08012B
+            public const int choseLanguageOriginalName = 2131231019;
+            
+            // aapt resource value: 0x7F08012C
+            public const int choseLanguageStatusIcon = 2131231020;
+            
+            // aapt resource value: 0x7F08012D
+            public const int choseLanguageTextLayout = 2131231021;
+            
+            // aapt resource value: 0x7F08012E
+            public const int Donate_Grid = 2131231022;
             
             // aapt resource value: 0x7F0800D2
             public const int Donation = 2131230930;
@@ -649,14 +947,95 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F08006E
             public const int DonationCopyright = 2131230830;
             
+            // aapt resource value: 0x7F08012F
+            public const int eninelayout = 2131231023;
+            
             // aapt resource value: 0x7F0800D3
             public const int Feedback = 2131230931;
+            
+            // aapt resource value: 0x7F080130
+            public const int feedbackMainLayout = 2131231024;
+            
+            // aapt resource value: 0x7F080131
+            public const int flattrResponsiveBigImage = 2131231025;
+            
+            // aapt resource value: 0x7F080132
+            public const int fragmentregion = 2131231026;
+            
+            // aapt resource value: 0x7F080133
+            public const int gridview_donation_packages = 2131231027;
+            
+            // aapt resource value: 0x7F080134
+            public const int gridviewCategoryDetail = 2131231028;
+            
+            // aapt resource value: 0x7F080135
+            public const int htmltextview1 = 2131231029;
+            
+            // aapt resource value: 0x7F080136
+            public const int htmltextview2 = 2131231030;
+            
+            // aapt resource value: 0x7F080137
+            public const int iapsubitem_price = 2131231031;
+            
+            // aapt resource value: 0x7F080138
+            public const int iconbarmenu_add = 2131231032;
+            
+            // aapt resource value: 0x7F080139
+            public const int iconbarmenu_Erase = 2131231033;
+            
+            // aapt resource value: 0x7F08013A
+            public const int iconbarmenu_legal = 2131231034;
+            
+            // aapt resource value: 0x7F08013B
+            public const int iconbarmenu_Messenger = 2131231035;
+            
+            // aapt resource value: 0x7F08013C
+            public const int iconbarmenu_PlaySentence = 2131231036;
+            
+            // aapt resource value: 0x7F08013D
+            public const int iconbarmenu_search = 2131231037;
+            
+            // aapt resource value: 0x7F08013E
+            public const int iconbarmenu_searchNewImage = 2131231038;
+            
+            // aapt resource value: 0x7F08013F
+            public const int iconbarmenu_voicehelper = 2131231039;
+            
+            // aapt resource value: 0x7F080140
+            public const int imageview_qrcode = 2131231040;
+            
+            // aapt resource value: 0x7F080141
+            public const int imageView_search_result = 2131231041;
+            
+            // aapt resource value: 0x7F080142
+            public const int imageView_shadow = 2131231042;
+            
+            // aapt resource value: 0x7F080143
+            public const int imageViewCat = 2131231043;
+            
+            // aapt resource value: 0x7F080144
+            public const int imageViewImg = 2131231044;
+            
+            // aapt resource value: 0x7F080145
+            public const int inapp_donation_scrollable = 2131231045;
+            
+            // aapt resource value: 0x7F080146
+            public const int inapp_donation_scrollable_background = 2131231046;
             
             // aapt resource value: 0x7F08006D
             public const int InAppDonationGrid = 2131230829;
             
             // aapt resource value: 0x7F08009E
             public const int InAppDonationPriceText = 2131230878;
+            
+            // aapt resource value: 0x7F080147
+            public const int InAppTextTeaser = 2131231047;
+            
+            // aapt resource value: 0x7F080148
+            public const int InAppTextTitle = 2131231048;
+            
+            // aapt resource value: 0x7F080149
+            public const int info = 2131231049;
             
             // aapt resource value: 0x7F080063
             public const int LanguageName1 = 2131230819;
@@ -667,14 +1046,68 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F080046
             public const int LargeButtons = 2131230790;
             
+            // aapt resource value: 0x7F08014A
+            public const int largeQrCode = 2131231050;
+            
+            // aapt resource value: 0x7F08014B
+            public const int layoutFragment1 = 2131231051;
+            
+            // aapt resource value: 0x7F08014C
+            public const int layoutFragment2 = 2131231052;
+            
             // aapt resource value: 0x7F0800D4
             public const int LegalNotices = 2131230932;
+            
+            // aapt resource value: 0x7F08014D
+            public const int llEmpty = 2131231053;
+            
+            // aapt resource value: 0x7F08014E
+            public const int LoadBackupForumButton = 2131231054;
+            
+            // aapt resource value: 0x7F08014F
+            public const int LoadBackupListView = 2131231055;
+            
+            // aapt resource value: 0x7F080150
+            public const int LoadBackupText2 = 2131231056;
+            
+            // aapt resource value: 0x7F080151
+            public const int menu_donate = 2131231057;
+            
+            // aapt resource value: 0x7F080152
+            public const int menu_donations = 2131231058;
+            
+            // aapt resource value: 0x7F080153
+            public const int menu_feedback = 2131231059;
+            
+            // aapt resource value: 0x7F080154
+            public const int menu_legalnotice = 2131231060;
+            
+            // aapt resource value: 0x7F080155
+            public const int menu_settings = 2131231061;
+            
+            // aapt resource value: 0x7F080156
+            public const int menu_share_app = 2131231062;
+            
+            // aapt resource value: 0x7F080157
+            public const int menu_voice = 2131231063;
             
             // aapt resource value: 0x7F0800D5
             public const int MenuHelp = 2131230933;
             
             // aapt resource value: 0x7F0800D1
             public const int MenuSearch = 2131230929;
+            
+            // aapt resource value: 0x7F080158
+            public const int multiline_edittext_input_string = 2131231064;
+            
+            // aapt resource value: 0x7F080159
+            public const int okButton = 2131231065;
+            
+            // aapt resource value: 0x7F08015A
+            public const int otherLanguageEnglishName = 2131231066;
+            
+            // aapt resource value: 0x7F08015B
+            public const int otherLanguageListView = 2131231067;
             
             // aapt resource value: 0x7F0800A5
             public const int OtherLanguageName = 2131230885;
@@ -685,6 +1118,21 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F0800A3
             public const int OtherLanguageShadowDistance = 2131230883;
             
+            // aapt resource value: 0x7F08015C
+            public const int otherLanguagesHeader = 2131231068;
+            
+            // aapt resource value: 0x7F08015D
+            public const int passwordEdit = 2131231069;
+            
+            // aapt resource value: 0x7F08015E
+            public const int paypalImageView = 2131231070;
+            
+            // aapt resource value: 0x7F08015F
+            public const int paypalTextView = 2131231071;
+            
+            // aapt resource value: 0x7F080160
+            public const int ProfileSettings_Help = 2131231072;
+            
             // aapt resource value: 0x7F0800E4
             public const int QrCodeImage = 2131230948;
             
@@ -694,8 +1142,26 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F0800DD
             public const int RemoveImage = 2131230941;
             
+            // aapt resource value: 0x7F080161
+            public const int saveBackupButton = 2131231073;
+            
+            // aapt resource value: 0x7F080162
+            public const int scrollview_donation = 2131231074;
+            
+            // aapt resource value: 0x7F080163
+            public const int ScrollViewShareApp = 2131231075;
+            
             // aapt resource value: 0x7F0800DF
             public const int SearchNewCategoryImage = 2131230943;
+            
+            // aapt resource value: 0x7F080164
+            public const int sentencebar_image = 2131231076;
+            
+            // aapt resource value: 0x7F080165
+            public const int sentencebar_text = 2131231077;
+            
+            // aapt resource value: 0x7F080166
+            public const int sentenceLayout = 2131231078;
             
             // aapt resource value: 0x7F0800AF
             public const int SentenceMakerItemImage = 2131230895;
@@ -705,6 +1171,15 @@ namespace LetMeTalk_Android {
             
             // aapt resource value: 0x7F0800B0
             public const int SentenceMakerItemText = 2131230896;
+            
+            // aapt resource value: 0x7F080167
+            public const int sentenceScroll = 2131231079;
+            
+            // aapt resource value: 0x7F080168
+            public const int set_password_header = 2131231080;
+            
+            // aapt resource value: 0x7F080169
+            public const int set_password_layout = 2131231081;
             
             // aapt resource value: 0x7F0800D6
             public const int Settings = 2131230934;
@@ -718,17 +1193,89 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F0800E3
             public const int ShareApp = 2131230947;
             
+            // aapt resource value: 0x7F08016A
+            public const int ShareAppEmail = 2131231082;
+            
+            // aapt resource value: 0x7F08016B
+            public const int ShareAppFacebook = 2131231083;
+            
+            // aapt resource value: 0x7F08016C
+            public const int ShareAppOther = 2131231084;
+            
+            // aapt resource value: 0x7F08016D
+            public const int ShareAppQrCode = 2131231085;
+            
+            // aapt resource value: 0x7F08016E
+            public const int ShareAppSms = 2131231086;
+            
+            // aapt resource value: 0x7F08016F
+            public const int ShareAppTwitter = 2131231087;
+            
             // aapt resource value: 0x7F0800E7
             public const int SpeechEngine = 2131230951;
+            
+            // aapt resource value: 0x7F080170
+            public const int start_search = 2131231088;
             
             // aapt resource value: 0x7F080061
             public const int StatusIcon = 2131230817;
             
+            // aapt resource value: 0x7F080171
+            public const int storeBackupHeader = 2131231089;
+            
+            // aapt resource value: 0x7F080172
+            public const int textView_bankdata = 2131231090;
+            
+            // aapt resource value: 0x7F080173
+            public const int textView_donation_bitcoin_headline = 2131231091;
+            
+            // aapt resource value: 0x7F080174
+            public const int textView_donation_flattr_headline = 2131231092;
+            
+            // aapt resource value: 0x7F080175
+            public const int textview_donation_info = 2131231093;
+            
+            // aapt resource value: 0x7F080176
+            public const int textView_donation_paypal_text = 2131231094;
+            
+            // aapt resource value: 0x7F080177
+            public const int textview_donation_photo = 2131231095;
+            
+            // aapt resource value: 0x7F080178
+            public const int textview_donation_praise = 2131231096;
+            
+            // aapt resource value: 0x7F080179
+            public const int textView_headline_bitcoin = 2131231097;
+            
+            // aapt resource value: 0x7F08017A
+            public const int textView_headline_flattr = 2131231098;
+            
+            // aapt resource value: 0x7F08017B
+            public const int textView_headline_inapp = 2131231099;
+            
+            // aapt resource value: 0x7F08017C
+            public const int textView_headline_wire = 2131231100;
+            
+            // aapt resource value: 0x7F08017D
+            public const int textView_search_result = 2131231101;
+            
+            // aapt resource value: 0x7F08017E
+            public const int textViewCat = 2131231102;
+            
+            // aapt resource value: 0x7F08017F
+            public const int textViewImg = 2131231103;
+            
             // aapt resource value: 0x7F080062
             public const int TextViewLinearLayout = 2131230818;
             
+            // aapt resource value: 0x7F080180
+            public const int TextViewShareApp = 2131231104;
+            
             // aapt resource value: 0x7F0800E0
             public const int UseImageForCategory = 2131230944;
+            
+            // aapt resource value: 0x7F080181
+            public const int value = 2131231105;
             
             // aapt resource value: 0x7F0800E6
             public const int VoiceHelper = 2131230950;
@@ -1279,6 +1826,9 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F080099
             public const int web_update_details = 2131230873;
             
+            // aapt resource value: 0x7F080182
+            public const int WebViewId = 2131231106;
+            
             // aapt resource value: 0x7F080003
             public const int wide = 2131230723;
             
@@ -1323,20 +1873,35 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F030000
             public const int About = 2130903040;
             
+            // aapt resource value: 0x7F03002A
+            public const int about = 2130903082;
+            
+            // aapt resource value: 0x7F03002B
+            public const int activity_set_password = 2130903083;
+            
             // aapt resource value: 0x7F030001
             public const int BackupFileItem = 2130903041;
             
             // aapt resource value: 0x7F030002
             public const int BackupLoad = 2130903042;
             
+            // aapt resource value: 0x7F03002C
+            public const int BackupRow = 2130903084;
+            
             // aapt resource value: 0x7F030003
             public const int BackupStore = 2130903043;
+            
+            // aapt resource value: 0x7F03002D
+            public const int CategoryColorSelectView = 2130903085;
             
             // aapt resource value: 0x7F030004
             public const int CategoryImageCategoryGrid = 2130903044;
             
             // aapt resource value: 0x7F030005
             public const int CategoryImageEnterImageWord = 2130903045;
+            
+            // aapt resource value: 0x7F03002E
+            public const int CategoryImageMainActivity = 2130903086;
             
             // aapt resource value: 0x7F030006
             public const int CategoryImagesItemCat = 2130903046;
@@ -1347,8 +1912,17 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F030008
             public const int CategoryImagesMain = 2130903048;
             
+            // aapt resource value: 0x7F03002F
+            public const int CategoryImageView = 2130903087;
+            
             // aapt resource value: 0x7F030009
             public const int ChooseItemBackgroundGrid = 2130903049;
+            
+            // aapt resource value: 0x7F030030
+            public const int choselanguage = 2130903088;
+            
+            // aapt resource value: 0x7F030031
+            public const int choselanguage_item_row = 2130903089;
             
             // aapt resource value: 0x7F03000A
             public const int ChoseLanguageItem = 2130903050;
@@ -1362,8 +1936,20 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F03000D
             public const int Donations = 2130903053;
             
+            // aapt resource value: 0x7F030032
+            public const int EditImageWordView = 2130903090;
+            
             // aapt resource value: 0x7F03000E
             public const int Feedback = 2130903054;
+            
+            // aapt resource value: 0x7F030033
+            public const int FeedbackLayout = 2130903091;
+            
+            // aapt resource value: 0x7F030034
+            public const int fragment_sentence = 2130903092;
+            
+            // aapt resource value: 0x7F030035
+            public const int HeadLine = 2130903093;
             
             // aapt resource value: 0x7F03000F
             public const int hockeyapp_activity_expiry_info = 2130903055;
@@ -1386,14 +1972,41 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F030015
             public const int InAppDonationItem = 2130903061;
             
+            // aapt resource value: 0x7F030036
+            public const int inappdonationitem = 2130903094;
+            
+            // aapt resource value: 0x7F030037
+            public const int input_edit_text = 2130903095;
+            
+            // aapt resource value: 0x7F030038
+            public const int item_image = 2130903096;
+            
+            // aapt resource value: 0x7F030039
+            public const int item_image_cat = 2130903097;
+            
+            // aapt resource value: 0x7F03003A
+            public const int layout_donationscreen = 2130903098;
+            
+            // aapt resource value: 0x7F03003B
+            public const int layout_image_text_row = 2130903099;
+            
             // aapt resource value: 0x7F030016
             public const int LmtWebView = 2130903062;
+            
+            // aapt resource value: 0x7F03003C
+            public const int LoadBackup = 2130903100;
             
             // aapt resource value: 0x7F030017
             public const int LoadingDataPackage = 2130903063;
             
+            // aapt resource value: 0x7F03003D
+            public const int otherlanguage_row = 2130903101;
+            
             // aapt resource value: 0x7F030018
             public const int OtherLanguages = 2130903064;
+            
+            // aapt resource value: 0x7F03003E
+            public const int otherlanguages = 2130903102;
             
             // aapt resource value: 0x7F030019
             public const int OtherLanguagesItem = 2130903065;
@@ -1401,14 +2014,23 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F03001A
             public const int PasswordPopup = 2130903066;
             
+            // aapt resource value: 0x7F03003F
+            public const int paypal_row = 2130903103;
+            
             // aapt resource value: 0x7F03001B
             public const int PaypalItem = 2130903067;
+            
+            // aapt resource value: 0x7F030040
+            public const int search_result = 2130903104;
             
             // aapt resource value: 0x7F03001C
             public const int SearchResultsItem = 2130903068;
             
             // aapt resource value: 0x7F03001D
             public const int SearchResultsMain = 2130903069;
+            
+            // aapt resource value: 0x7F030041
+            public const int sentencebar_image = 2130903105;
             
             // aapt resource value: 0x7F03001E
             public const int SentenceBarMain = 2130903070;
@@ -1422,14 +2044,35 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F030021
             public const int Settings = 2130903073;
             
+            // aapt resource value: 0x7F030042
+            public const int share_app = 2130903106;
+            
             // aapt resource value: 0x7F030022
             public const int ShareApp = 2130903074;
+            
+            // aapt resource value: 0x7F030043
+            public const int Spacer = 2130903107;
+            
+            // aapt resource value: 0x7F030044
+            public const int StartUp = 2130903108;
             
             // aapt resource value: 0x7F030023
             public const int StartupActivity = 2130903075;
             
             // aapt resource value: 0x7F030024
             public const int StartUpFragment = 2130903076;
+            
+            // aapt resource value: 0x7F030045
+            public const int storebackup = 2130903109;
+            
+            // aapt resource value: 0x7F030046
+            public const int Textview = 2130903110;
+            
+            // aapt resource value: 0x7F030047
+            public const int voice_info_element = 2130903111;
+            
+            // aapt resource value: 0x7F030048
+            public const int VoiceHelper = 2130903112;
             
             // aapt resource value: 0x7F030025
             public const int VoiceHelperBasicLine = 2130903077;
@@ -1458,6 +2101,9 @@ namespace LetMeTalk_Android {
             
             // aapt resource value: 0x7F0D0000
             public const int menuitems = 2131558400;
+            
+            // aapt resource value: 0x7F0D0002
+            public const int search = 2131558402;
             
             // aapt resource value: 0x7F0D0001
             public const int searchwidget = 2131558401;

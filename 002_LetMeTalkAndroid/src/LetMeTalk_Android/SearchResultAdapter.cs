@@ -48,7 +48,7 @@ namespace LetMeTalk_Android
 			int imageSize = Dp2PixelConversion.Dp2Pixel (ReadWriteSettings.ReadValueInt (ReadWriteSettingsKeys.GRIDSIZE_SEARCHRESULT));
 			// A separate HandleBitmaps per adapter decodes images at this result size, apart from
 			// the grids.
-			handleBitmaps = new HandleBitmaps (imageSize, new DecodeImages(imageSize));
+			handleBitmaps = new HandleBitmaps (ReadWriteSettings.ReadValueInt (ReadWriteSettingsKeys.GRIDSIZE_SEARCHRESULT), new DecodeImages(ReadWriteSettings.ReadValueInt (ReadWriteSettingsKeys.GRIDSIZE_SEARCHRESULT))); // both take dp
 
 			Logger.Debug (TAG, "SearchResultAdapter: count = " + Count + ", imageSize = " + imageSize);
 

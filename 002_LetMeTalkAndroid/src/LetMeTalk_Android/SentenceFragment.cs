@@ -11,7 +11,7 @@ namespace LetMeTalk_Android
     using Android.Views;
     using Android.Widget;
 
-    using LetMeTalk_Android.DroidCode;
+    using LetMeTalk_Android;
 
     /// <summary>
     /// Hosts the sentence bar. It builds the shared SentenceBarContent that

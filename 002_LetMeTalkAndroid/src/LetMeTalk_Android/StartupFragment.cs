@@ -150,8 +150,8 @@ namespace LetMeTalk_Android {
             }
 			catch (UnauthorizedAccessException e) {
 				Logger.Debug(TAG, "CheckCreateFolder: AssetFileCheckCopy2 () failed!");
-                PreparedDialogFragment dialog = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(98), UiTranslations.GetText(97), UiTranslations.GetText(86), ExitAppHandler);
-                FragmentHelper.ShowDialogFragment(dialog, "CopyAssetsFailedfragment\n" + e.Message);
+                PreparedDialogFragment dialog = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(98), UiTranslations.GetText(97) + "\n" + e.Message, UiTranslations.GetText(86), ExitAppHandler);
+                FragmentHelper.ShowDialogFragment(dialog, "CopyAssetsFailedfragment");
             }
             return doContinue;
 		}
@@ -289,7 +289,7 @@ namespace LetMeTalk_Android {
 			if (write) {
 				try {
 					Logger.Debug(TAG, "AssetFileCheckCopy: destination does not exist, do copy!");
-					AssetManager assets = Android.App.Application.Context.Assets;
+					Android.Content.Res.AssetManager assets = Android.App.Application.Context.Assets;
 					global::System.IO.Stream assetStream = assets.Open(sourceFilePath);
 					// Copies with an 8192-byte buffer. Any failure shows the error and then ends
 					// the process with exit code 0 straight away, so the dialog may barely show.

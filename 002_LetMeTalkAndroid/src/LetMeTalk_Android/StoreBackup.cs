@@ -8,7 +8,7 @@ using Android.Views;
 using Android.Widget;
 
 using Core.Droid;
-using Core.Droid.Backup;
+using Core.Droid;
 using Core.Shared;
 using Core.Shared.Backup;
 
@@ -169,7 +169,7 @@ namespace LetMeTalk_Android
             {
                 case Android.Resource.Id.Home:
                     return iconMenu.DoUpNavigation(item, this);
-                case Resource.Id.action_help:
+                case Resource.Id.menu_settings:
                     iconMenu.OpenProfileHelp(this);
                     return true;
             }

@@ -9,6 +9,8 @@ namespace Core.Shared
 		GooglePlayStore,
 		AmazonMarketPlace,
 		AppleAppStore,
-		NokiaAppStore
+		NokiaAppStore,
+		NONE,
+		GoogleMarket = GooglePlayStore
 	}
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 
-using DataStorage;
 using DataClasses;
 
 using Environment = Android.OS.Environment;
@@ -29,8 +28,8 @@ namespace Core.Shared
         /// </summary>
         public void GetItemList(int catId)
         {
-            List<UserCategories> subCategories = DataAccess.GetSubCategories(catId);
-            List<UserImages> picsInCategory = DataAccess.GetCustomPicsInCategory(catId);
+            List<UserCategories> subCategories = DataStorage.DataAccess.GetSubCategories(catId);
+            List<UserImages> picsInCategory = DataStorage.DataAccess.GetCustomPicsInCategory(catId);
             items = GetItemsList(subCategories, picsInCategory);
         }
 
@@ -86,11 +85,11 @@ namespace Core.Shared
             category.userCategoryName = UiTranslations.GetText(38);
             // The category is placed after the current highest position and gets the next free
             // catId; both are read from the database, not from items.
-            category.position = DataAccess.GetMaxPositionInCategory(catId) + 1;
-            category.catId = DataAccess.GetMaxCategory() + 1;
+            category.position = DataStorage.DataAccess.GetMaxPositionInCategory(catId) + 1;
+            category.catId = DataStorage.DataAccess.GetMaxCategory() + 1;
             category.isStoredInDb = false;
 
-            DataAccess.StoreUserCategory(category);
+            DataStorage.DataAccess.StoreUserCategory(category);
             Logger.Debug(TAG, "AddCustomItem: catId = " + catId);
             items.Add(new CategoryItem(category));
             int newPosition = items.Count - 1; //list position starts at 0, thats why we need to subtract by one
@@ -196,11 +195,11 @@ namespace Core.Shared
         {
             if (item.itemType == CategoryItemType.Category)
             {
-                DataAccess.UpdateUserCategory(item.subCategory);
+                DataStorage.DataAccess.UpdateUserCategory(item.subCategory);
             }
             else
             {
-                DataAccess.UpdateUserImage(item.image);
+                DataStorage.DataAccess.UpdateUserImage(item.image);
             }
         }
 
@@ -231,7 +230,7 @@ namespace Core.Shared
             string textOnImage = string.Empty;
             if (item.itemType == CategoryItemType.Category)
             {
-                textOnImage = DataAccess.GetCategoryTranslation(item.subCategory);
+                textOnImage = DataStorage.DataAccess.GetCategoryTranslation(item.subCategory);
             }
             else if(item.itemType == CategoryItemType.Image)
             {
@@ -299,7 +298,7 @@ namespace Core.Shared
         /// </summary>
         public static bool CategoryExists (int catId)
         {
-            UserCategories category = DataAccess.GetUserCategoryById(catId);
+            UserCategories category = DataStorage.DataAccess.GetUserCategoryById(catId);
             bool doesExist = false;
             if (category.parentCatId != 0)
             {
@@ -318,11 +317,11 @@ namespace Core.Shared
 
             if (item.itemType == CategoryItemType.Category)
             {
-                DataAccess.RemoveUserCategory(item.subCategory);
+                DataStorage.DataAccess.RemoveUserCategory(item.subCategory);
             }
             else if (item.itemType == CategoryItemType.Image)
             {
-                DataAccess.RemoveUserImage(item.image);
+                DataStorage.DataAccess.RemoveUserImage(item.image);
             }
             else
             {
@@ -342,14 +341,14 @@ namespace Core.Shared
                 item.subCategory.isStoredInDb = true;
                 // The name is trimmed before storing; a null name throws here.
                 item.subCategory.userCategoryName = name.Trim();
-                DataAccess.StoreUserCategory(item.subCategory);
+                DataStorage.DataAccess.StoreUserCategory(item.subCategory);
             }
             else if (item.itemType == CategoryItemType.Image)
             {
                 Logger.Debug(TAG, "ShowFilenameDialogClicked: IMAGE_ITEM");
                 item.image.isStoredInDb = true;
                 item.image.userImageText = name.Trim();
-                DataAccess.StoreUserImage(item.image);
+                DataStorage.DataAccess.StoreUserImage(item.image);
             }
         }
 
@@ -364,7 +363,7 @@ namespace Core.Shared
         {
 
             Logger.Debug(TAG, "SetImageIdAsCategoryTitle (int, UserImages)");
-            UserCategories category = DataAccess.GetUserCategoryById(categoryId);
+            UserCategories category = DataStorage.DataAccess.GetUserCategoryById(categoryId);
             SetImageAsCategoryImage(category, image);
         }
 
@@ -384,7 +383,7 @@ namespace Core.Shared
                 category.imageId = 0;
             }
 
-            DataAccess.UpdateUserCategory(category);
+            DataStorage.DataAccess.UpdateUserCategory(category);
             Logger.Debug(TAG, "SetImageIdAsCategoryTitle: use image " + category.imageId + ", imagename = " + category.imageName + " for category " + category.catId);
         }
 
@@ -418,11 +417,11 @@ namespace Core.Shared
 
             if (item.itemType == CategoryItemType.Category)
             {
-                DataAccess.StoreUserCategory(item.subCategory);
+                DataStorage.DataAccess.StoreUserCategory(item.subCategory);
             }
             else
             {
-                DataAccess.StoreUserImage(item.image);
+                DataStorage.DataAccess.StoreUserImage(item.image);
             }
         }
 
@@ -478,7 +477,7 @@ namespace Core.Shared
             //if text is empty, get category name from database by id!
             if (string.IsNullOrEmpty(categoryName))
             {
-                categoryName = DataAccess.GetCategoryTranslation(categorie.catId);
+                categoryName = DataStorage.DataAccess.GetCategoryTranslation(categorie.catId);
             }
 
             return categoryName;

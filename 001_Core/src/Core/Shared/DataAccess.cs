@@ -449,7 +449,7 @@ namespace Core.Shared {
 			Logger.Debug (TAG, "GetMaxPositionInCategory: categoryId = " + categoryId);
 			// One past the largest position the database reports for this category, e.g. a maximum
 			// of 4 gives 5.
-			int position = UserDatabase.GetMaxSubCategoryPositionByCatId (categoryId) + 1;
+			int position = Math.Max (UserDatabase.GetMaxSubCategoryPositionByCatId (categoryId), GetCustomPicsInCategory (categoryId).Select (image => image.position).DefaultIfEmpty ().Max ()) + 1;
 			
 			Logger.Debug (TAG, "GetMaxPositionInCategory: maxPosition = " + position);
 			return position;
@@ -676,10 +676,10 @@ namespace Core.Shared {
 		/// </summary>
 		private void CheckMigrateTables ()
 		{
-			// Only the image and category tables are created here; the Preference table is not.
 			Logger.Debug (TAG, "CheckMigrateTables");
 			CheckMigrateTable<DataClasses.UserCategories> (UserDatabase, "UserCategories");
 			CheckMigrateTable<DataClasses.UserImages> (UserDatabase, "UserImages");
+			CheckMigrateTable<DataClasses.Preference> (UserDatabase, "Preference");
 		}
 
 		/// <summary>

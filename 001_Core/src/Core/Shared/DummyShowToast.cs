@@ -1,5 +1,3 @@
-using Core.Shared.DataStorage;
-
 namespace Core.Shared
 {
     /// <summary>

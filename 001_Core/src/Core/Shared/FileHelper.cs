@@ -365,7 +365,7 @@ namespace Core.Shared
         /// <param name="inputStream">Input stream.</param>
         /// <param name="destinationFilePath">Destination file path.</param>
         /// <param name="bufferSize">Buffer size.</param>
-        public static async Task CopyStream2FileAsync(Stream inputStream, string destinationFilePath, int bufferSize)
+        public static async Task CopyStream2FileAsync(Stream inputStream, string destinationFilePath, int bufferSize = 8192)
         {
             Logger.Debug(TAG, "CopyStream2FileAsync: destinationFilePath = " + destinationFilePath);
             // FileMode.Create truncates an existing destination. Both streams are closed only if

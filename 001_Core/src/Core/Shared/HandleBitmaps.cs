@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Core.Shared.DataClasses;
+using DataClasses;
 
 using Android.Graphics;
 
@@ -56,7 +56,7 @@ namespace Core.Shared
 
 				byte[] imageBuffer = LoadImageFromDiscAsync(largeImageFilename, image, useAsync);
 				Logger.Debug(TAG, "start decodeByteArray for imageId = " + 
-						image.imageId + ", handleBitmap hash = " + GetHashCode() + ", fileLength = " + imageBuffer.Length);
+						image.imageId + ", handleBitmap hash = " + GetHashCode() + ", fileLength = " + imageBuffer?.Length);
 				
 				bitmapFromCache = DecodeByteArray(imageBuffer, useAsync);
 				Logger.Debug(TAG, "GetBitmapByUserImage: image was decoded, imageId = " + image.imageId);
@@ -230,8 +230,7 @@ namespace Core.Shared
             }
             else
             {
-                // Only logged; the method then returns null, and GetBitmapByUserImage reads Length
-                // on that buffer.
+                // Only logged; the method then returns null.
                 Logger.Error(TAG, "LoadImageFromDisc: image has neither an imageId nor a filename. THIS MUST NOT HAPPEN");
             }
 

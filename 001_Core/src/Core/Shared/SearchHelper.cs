@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DataStorage;
 
 
 namespace Core.Shared {
@@ -31,7 +30,7 @@ namespace Core.Shared {
 		public static string GetTextForTextView(int imageId) {
 
 			// This should be the translation of an image in the actual language (seen in the combo box)
-			string translation = DataAccess.GetImageTranslation(imageId);
+			string translation = DataStorage.DataAccess.GetImageTranslation(imageId);
 
 			// Turns the stored ";"-separated translation into a comma-separated line, e.g.
 			// "house;home;" becomes "house, home".
@@ -78,7 +77,7 @@ namespace Core.Shared {
 		public static string[] SplitArasaacTranslations( int imageId ) {
 
 			// This should be the translation of an image in the actual language (seen in the combo box)
-			string translation = DataAccess.GetImageTranslation(imageId);
+			string translation = DataStorage.DataAccess.GetImageTranslation(imageId);
 			
 			// Unlike the text-view variant, empty pieces are kept, so "a;;b" gives three entries
 			// and "a;" ends with an empty one; callers index into this array, so filtering here

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using DataStorage;
 using DataClasses;
 
 namespace Core.Shared

@@ -1,5 +1,3 @@
-using DataStorage;
-
 namespace Core.Shared {
 	/// <summary>
 	/// This class provides some methods to handle the settings

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Android.Speech.Tts;
-using Core.Shared.Code;
-using Core.Shared.Code.Text2Speech;
 using DataClasses;
 using Android.Media;
 using Android.Content;

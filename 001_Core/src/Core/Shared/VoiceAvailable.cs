@@ -7,6 +7,14 @@ namespace Core.Shared
 	public enum VoiceAvailable {
 		VoiceIsAvailable,
 		VoiceCanBeDownloaded,
-		VoiceNotAvailable
+		VoiceNotAvailable,
+		Error,
+		// names the speech engines use for the same states
+		IsAvailable = VoiceIsAvailable,
+		SYSTEM_DEFAULT = VoiceIsAvailable,
+		NotSureNeedsMoreTesting = VoiceCanBeDownloaded,
+		CAN_BE_DOWNLOADED = VoiceCanBeDownloaded,
+		LanguageNotSupported = VoiceNotAvailable,
+		DOES_NOT_EXIST = VoiceNotAvailable
 	}
 }

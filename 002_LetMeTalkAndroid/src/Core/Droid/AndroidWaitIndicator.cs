@@ -2,6 +2,7 @@ using System;
 using Core.Shared;
 
 using Android.App;
+using WaitIndictorTypes = Core.Droid.ProgressDialogType;
 
 namespace Core.Droid
 {
@@ -149,7 +150,7 @@ namespace Core.Droid
             // activity was re-created. Any other stored type shows nothing.
             if (DataStorage.WaitIndicatorType == (int)WaitIndictorTypes.Message) 
             {
-                ShowProgressDialog(DataStorage.WaitIndicatorTitle, DataStorage.WaitIndicatorMessage, ShowProgressDialogFlag);
+                ShowProgressDialog(DataStorage.WaitIndicatorTitle, DataStorage.WaitIndicatorMessage, ShowMessageDialogFlag);
             }
             else if (DataStorage.WaitIndicatorType == (int)WaitIndictorTypes.Progress)
             {
@@ -225,7 +226,7 @@ namespace Core.Droid
                     {
                         Logger.Error(TAG, "DismissProgressDialog: catched exception: " + e.Message);
                     }
-                    fragment = null;
+                    if (dialogFragment == fragment) { dialogFragment = null; }
                 }
                 //This is a workaround for 
                 // 1) the case that the user comes from background to the current activity

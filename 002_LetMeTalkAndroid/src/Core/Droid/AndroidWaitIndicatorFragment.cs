@@ -155,10 +155,10 @@ namespace Core.Droid
                             // Leaves indeterminate mode so the bar shows the values that follow.
                             progressDialog.Indeterminate = false;
 
-                            progressDialog.Progress = percentage;
-
-                            progressDialog.IncrementProgressBy(currentValue / PROGRESS_DIVIDER);
                             progressDialog.Max = maxValue / PROGRESS_DIVIDER;
+
+                            progressDialog.Progress = currentValue / PROGRESS_DIVIDER;
+                            // Bar and "%1d/%2d kBytes" text both count kBytes; the percentage is not needed.
                         }
                     });
                 }

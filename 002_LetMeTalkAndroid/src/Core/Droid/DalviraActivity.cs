@@ -50,7 +50,7 @@ namespace Core.Droid
 
             // Registration happens only once per process. This call and the one in OnResume are
             // no-ops after the first.
-            DalviraHockeyAndroid.InitializeHockeyApp(this, "YOUR_HOCKEYAPP_APP_ID");
+            DalviraHockeyAndroid.InitializeHockeyApp(this, AndroidConstants.HOCKEY_APP_ID);
 
             if (bundle == null)
             {
@@ -105,7 +105,7 @@ namespace Core.Droid
         protected override void OnResume()
         {
             Logger.Debug(TAG, "OnResume:");
-            DalviraHockeyAndroid.InitializeHockeyApp(this, "YOUR_HOCKEYAPP_APP_ID");
+            DalviraHockeyAndroid.InitializeHockeyApp(this, AndroidConstants.HOCKEY_APP_ID);
             DalviraHockeyAndroid.StartUsageTracking(this);
             // Set again on resume so the activity returning to the foreground becomes the dialog
             // host.
@@ -203,23 +203,23 @@ namespace Core.Droid
 
             switch (wearablePath)
             {
-                case "WearablePathLeft":
+                case WearPathes.Left:
                     keyCodeToSend = Keycode.DpadLeft;
                     break;
 
-                case "WearablePathRight":
+                case WearPathes.Right:
                     keyCodeToSend = Keycode.DpadRight;
                     break;
 
-                case "WearablePathUp":
+                case WearPathes.Up:
                     keyCodeToSend = Keycode.DpadUp;
                     break;
 
-                case "WearablePathDown":
+                case WearPathes.Down:
                     keyCodeToSend = Keycode.DpadDown;
                     break;
 
-                case "WearablePathEnter":
+                case WearPathes.Enter:
                     keyCodeToSend = Keycode.Enter;
                     break;
             }

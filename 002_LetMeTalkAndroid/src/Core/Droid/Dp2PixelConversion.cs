@@ -3,7 +3,7 @@ using Core.Shared;
 
 using Debug = Android.Util.Log;
 using Android.App;
-using Core.Shared.Interfaces;
+using Core.Shared;
 
 namespace Core.Droid
 {

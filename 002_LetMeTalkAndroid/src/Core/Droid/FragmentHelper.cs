@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using Core.Shared;
 
 using Android.App;
-using Core.Shared.Interfaces;
-using Core.Shared.UserOptions;
+using Core.Shared;
+using Core.Shared;
 using Debug = Android.Util.Log;
 
 namespace Core.Droid

@@ -1,7 +1,7 @@
 using Android.Content;
 using Core.Shared;
 using Android.OS;
-using Core.Shared.Interfaces;
+using Core.Shared;
 
 using Debug = Android.Util.Log;
 

@@ -10,7 +10,7 @@ using Android.Graphics.Drawables;
 using Android.Views.Animations;
 using Android.Graphics;
 
-using Core.Shared.Interfaces;
+using Core.Shared;
 
 namespace Core.Droid
 {

@@ -6,7 +6,7 @@ using Android.Widget;
 
 using Core.Shared;
 using DataClasses;
-using Core.Shared.Interfaces;
+using Core.Shared;
 
 using Exception = System.Exception;
 using Debug = Android.Util.Log;

@@ -8,7 +8,7 @@ using Android.Widget;
 using Android.App;
 
 using Core.Droid;
-using Core.Shared.Interfaces;
+using Core.Shared;
 
 using Debug = Android.Util.Log;
 using Core.Shared;

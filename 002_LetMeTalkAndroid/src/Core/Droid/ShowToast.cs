@@ -18,7 +18,7 @@ namespace Core.Droid
         /// Toasts have to be made on the UI thread, so the call is posted to the current activity's
         /// UI thread. This lets code running on other threads call it.
         /// </summary>
-        public static void Show(String message, ToastLength length)
+        public static void Show(String message, ToastLength length = ToastLength.Long)
         {
             DalviraActivity.CurrentActivity.RunOnUiThread(delegate
             {

@@ -104,7 +104,7 @@ namespace Core.Droid
                 {
                     var helperString = UiTranslations.GetText(214);
                     new ShowToast().Show(helperString);
-                    this.tts = this.StartSpeechEngine(context);
+                    this.tts = this.StartSpeechEngine(context); this.tts.SetOnUtteranceProgressListener(new EndSpeechListener(speechUpdates));
                 }
             }
         }
@@ -333,7 +333,7 @@ namespace Core.Droid
             {
                 ret = VoiceAvailable.IsAvailable;
             }
-            else if (result == LanguageAvailableResult.LanguageMissingData)
+            else if (result == LanguageAvailableResult.MissingData)
             {
                 ret = VoiceAvailable.NotSureNeedsMoreTesting;
             }
@@ -347,7 +347,7 @@ namespace Core.Droid
 
         private LanguageAvailableResult AndroidIsAvailable(string locale)
         {
-            LanguageAvailableResult ret = LanguageAvailableResult.LanguageNotSupported;
+            LanguageAvailableResult ret = LanguageAvailableResult.NotSupported;
             try
             {
                 ret = tts.IsLanguageAvailable(new Locale(locale));

@@ -1,5 +1,5 @@
 using Core.Shared;
-using Core.Shared.Interfaces;
+using Core.Shared;
 
 using Debug = Android.Util.Log;
 

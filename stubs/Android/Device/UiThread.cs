@@ -1,0 +1,117 @@
+// Part of the device (stand-in for the Android main thread): one UI thread with a queue, delayed posts on
+// virtual time, and the wait until the queue, async-void operations and pending ThreadPool work are idle.
+using System;
+using System.Collections.Generic;
+using System.Threading;
+
+namespace Android
+{
+	internal static class UiThread
+	{
+		static readonly object gate = new object ();
+		static readonly Queue<Action> queue = new Queue<Action> ();
+		static readonly List<Tuple<long, long, Action>> delayed = new List<Tuple<long, long, Action>> ();
+		static long seq, now;
+		internal static Thread Thread;
+		internal static int Operations;
+		internal static int BaselineBusy;
+		internal static Action<Exception> OnCrash;
+
+		internal static bool IsCurrent { get { return Thread == null || Thread.CurrentThread == Thread; } }
+
+		internal static void Reset ()
+		{
+			lock (gate) { queue.Clear (); delayed.Clear (); Operations = 0; now = 0; }
+			BaselineBusy = BusyWorkers ();
+		}
+
+		internal static void Post (Action action)
+		{
+			lock (gate) { queue.Enqueue (action); Monitor.PulseAll (gate); }
+		}
+
+		// Delayed posts run in the order of their due time once nothing else is left to do: the clock is
+		// virtual and jumps to the due time of the post it runs.
+		internal static void PostDelayed (Action action, long delayMillis)
+		{
+			lock (gate) {
+				delayed.Add (Tuple.Create (now + Math.Max (0, delayMillis), seq++, action));
+				delayed.Sort ((a, b) => a.Item1 != b.Item1 ? a.Item1.CompareTo (b.Item1) : a.Item2.CompareTo (b.Item2));
+				Monitor.PulseAll (gate);
+			}
+		}
+
+		internal static void Run (Action action)
+		{
+			if (IsCurrent) Execute (action); else Post (action);
+		}
+
+		static void Execute (Action action)
+		{
+			try { action (); } catch (Exception e) { if (OnCrash != null) OnCrash (e); else throw; }
+		}
+
+		static int BusyWorkers ()
+		{
+			int maxW, maxIo, availW, availIo;
+			ThreadPool.GetMaxThreads (out maxW, out maxIo);
+			ThreadPool.GetAvailableThreads (out availW, out availIo);
+			return maxW - availW;
+		}
+
+		static bool BackgroundBusy ()
+		{
+			return Operations > 0 || ThreadPool.PendingWorkItemCount > 0 || BusyWorkers () > BaselineBusy;
+		}
+
+		// Runs queued work on the calling (UI) thread until nothing is left and background work has settled.
+		internal static void RunUntilIdle (int timeoutMillis = 30000)
+		{
+			var deadline = DateTime.UtcNow.AddMilliseconds (timeoutMillis);
+			int quiet = 0;
+			while (DateTime.UtcNow < deadline) { // a deadline, for work that keeps posting itself again
+				Action next = null;
+				lock (gate) {
+					if (queue.Count > 0) next = queue.Dequeue ();
+				}
+				if (next != null) { quiet = 0; Execute (next); continue; }
+				if (BackgroundBusy ()) {
+					quiet = 0;
+					lock (gate) { if (queue.Count == 0) Monitor.Wait (gate, 5); }
+					continue;
+				}
+				// settle: background work may post right as it finishes
+				if (quiet < 3) {
+					quiet++;
+					lock (gate) { if (queue.Count == 0) Monitor.Wait (gate, 2); }
+					continue;
+				}
+				lock (gate) {
+					if (delayed.Count > 0) { now = delayed[0].Item1; next = delayed[0].Item3; delayed.RemoveAt (0); }
+				}
+				if (next != null) { quiet = 0; Execute (next); continue; }
+				return;
+			}
+		}
+	}
+
+	// The SynchronizationContext of the UI thread (Application.SynchronizationContext): posts go to the queue,
+	// async void operations are counted so that the device waits for them.
+	internal sealed class UiSynchronizationContext : SynchronizationContext
+	{
+		public override void Post (SendOrPostCallback d, object state) { UiThread.Post (() => d (state)); }
+		public override void Send (SendOrPostCallback d, object state)
+		{
+			if (UiThread.IsCurrent) { d (state); return; }
+			using (var done = new ManualResetEventSlim ()) {
+				Exception error = null;
+				UiThread.Post (() => { try { d (state); } catch (Exception e) { error = e; } finally { done.Set (); } });
+				done.Wait ();
+				if (error != null) throw error;
+			}
+		}
+		public override void OperationStarted () { Interlocked.Increment (ref UiThread.Operations); }
+		public override void OperationCompleted () { Interlocked.Decrement (ref UiThread.Operations); }
+		public override SynchronizationContext CreateCopy () { return this; }
+	}
+}

@@ -1,0 +1,201 @@
+// Stands in for Android.Graphics (Mono.Android): Color, Bitmap, BitmapFactory (width and height read from PNG,
+// JPEG, GIF and BMP headers; the bytes are kept, nothing is decoded into pixels).
+using System;
+using System.IO;
+using System.Threading.Tasks;
+
+namespace Android.Graphics
+{
+	public partial struct Color
+	{
+		readonly int argb;
+		public Color (int argb) { this.argb = argb; }
+		public Color (int r, int g, int b) : this (r, g, b, 255) { }
+		public Color (int r, int g, int b, int a) { argb = (a & 255) << 24 | (r & 255) << 16 | (g & 255) << 8 | (b & 255); }
+		public byte A { get { return (byte) (argb >> 24); } }
+		public byte R { get { return (byte) (argb >> 16); } }
+		public byte G { get { return (byte) (argb >> 8); } }
+		public byte B { get { return (byte) argb; } }
+		public int ToArgb () { return argb; }
+		public static explicit operator int (Color c) { return c.argb; }
+		public static bool operator == (Color a, Color b) { return a.argb == b.argb; }
+		public static bool operator != (Color a, Color b) { return a.argb != b.argb; }
+		public override bool Equals (object obj) { return obj is Color && ((Color) obj).argb == argb; }
+		public override int GetHashCode () { return argb; }
+		public override string ToString () { return "Color [A=" + A + ", R=" + R + ", G=" + G + ", B=" + B + "]"; }
+		/// <summary>#RRGGBB, or #AARRGGBB when not opaque (the device's dump).</summary>
+		internal string DeviceName { get { return A == 255 ? "#" + (argb & 0xFFFFFF).ToString ("X6") : "#" + ((uint) argb).ToString ("X8"); } }
+
+
+		public static Color ParseColor (string colorString)
+		{
+			if (colorString != null && colorString.StartsWith ("#", StringComparison.Ordinal) && (colorString.Length == 7 || colorString.Length == 9)) {
+				uint value;
+				if (uint.TryParse (colorString.Substring (1), System.Globalization.NumberStyles.HexNumber, null, out value))
+					return new Color ((int) (colorString.Length == 7 ? value | 0xFF000000 : value));
+			}
+			switch ((colorString ?? "").ToLowerInvariant ()) {
+			case "black": return Black;
+			case "white": return White;
+			case "gray": case "grey": return Gray;
+			case "transparent": return Transparent;
+			}
+			throw new Java.Lang.IllegalArgumentException ("Unknown color");
+		}
+
+		public static Color Transparent { get { return new Color (0); } }
+		public static Color Black { get { return new Color (unchecked ((int) 0xFF000000)); } }
+		public static Color White { get { return new Color (unchecked ((int) 0xFFFFFFFF)); } }
+		public static Color Gray { get { return new Color (unchecked ((int) 0xFF808080)); } }
+		public static Color LightGreen { get { return new Color (unchecked ((int) 0xFF90EE90)); } }
+	}
+
+	public partial class Bitmap : Java.Lang.Object
+	{
+		byte[] bytes;
+		internal Bitmap (int width, int height, byte[] bytes, Config config) { Width = width; Height = height; this.bytes = bytes; BitmapConfig = config ?? Config.Argb8888; }
+		public int Width { get; private set; }
+		public int Height { get; private set; }
+		public Config BitmapConfig { get; private set; }
+		public bool IsRecycled { get; private set; }
+		internal byte[] Bytes { get { return bytes; } }
+
+		public void Recycle () { IsRecycled = true; bytes = null; }
+
+		/// <summary>Writes the kept bytes (the picture as it was read); a scaled or created bitmap has none of its own.</summary>
+		public bool Compress (CompressFormat format, int quality, Stream stream)
+		{
+			if (IsRecycled) throw new Java.Lang.IllegalStateException ("Can't compress a recycled bitmap");
+			if (bytes == null) return false;
+			stream.Write (bytes, 0, bytes.Length);
+			return true;
+		}
+
+		public static Bitmap CreateScaledBitmap (Bitmap src, int dstWidth, int dstHeight, bool filter)
+		{
+			if (src.IsRecycled) throw new Java.Lang.IllegalStateException ("Can't scale a recycled bitmap");
+			if (src.Width == dstWidth && src.Height == dstHeight) return src;
+			return new Bitmap (dstWidth, dstHeight, src.bytes, src.BitmapConfig);
+		}
+
+		public sealed partial class Config : Java.Lang.Object
+		{
+			readonly string name;
+			Config (string name) { this.name = name; }
+			public override string ToString () { return name; }
+			public static readonly Config Alpha8 = new Config ("ALPHA_8"), Argb4444 = new Config ("ARGB_4444"), Argb8888 = new Config ("ARGB_8888"), Rgb565 = new Config ("RGB_565");
+		}
+
+		public sealed partial class CompressFormat : Java.Lang.Object
+		{
+			readonly string name;
+			CompressFormat (string name) { this.name = name; }
+			public override string ToString () { return name; }
+			public static readonly CompressFormat Jpeg = new CompressFormat ("JPEG"), Png = new CompressFormat ("PNG"), Webp = new CompressFormat ("WEBP");
+		}
+	}
+
+	public partial class BitmapFactory : Java.Lang.Object
+	{
+		public partial class Options : Java.Lang.Object
+		{
+			public bool InJustDecodeBounds;
+			public int InSampleSize;
+			public Bitmap.Config InPreferredConfig = Bitmap.Config.Argb8888;
+			public bool InDither;
+			public bool InPurgeable;
+			public int OutWidth;
+			public int OutHeight;
+		}
+
+		public static Bitmap DecodeByteArray (byte[] data, int offset, int length) { return DecodeByteArray (data, offset, length, null); }
+		public static Bitmap DecodeByteArray (byte[] data, int offset, int length, Options opts)
+		{
+			var bytes = new byte [Math.Max (0, Math.Min (length, data.Length - offset))];
+			Array.Copy (data, offset, bytes, 0, bytes.Length);
+			return Decode (bytes, opts);
+		}
+		public static Task<Bitmap> DecodeByteArrayAsync (byte[] data, int offset, int length) { return Task.Run (() => DecodeByteArray (data, offset, length, null)); }
+		public static Task<Bitmap> DecodeByteArrayAsync (byte[] data, int offset, int length, Options opts) { return Task.Run (() => DecodeByteArray (data, offset, length, opts)); }
+		public static Bitmap DecodeFile (string pathName) { return DecodeFile (pathName, null); }
+		public static Bitmap DecodeFile (string pathName, Options opts)
+		{
+			byte[] bytes;
+			try { bytes = File.ReadAllBytes (pathName); } catch (IOException) { return NoPicture (opts); } catch (UnauthorizedAccessException) { return NoPicture (opts); }
+			return Decode (bytes, opts);
+		}
+		public static Bitmap DecodeStream (Stream stream)
+		{
+			if (stream == null) return null;
+			var ms = new MemoryStream ();
+			stream.CopyTo (ms);
+			return Decode (ms.ToArray (), null);
+		}
+		public static Bitmap DecodeResource (Android.Content.Res.Resources res, int id) { return DecodeResource (res, id, null); }
+		public static Bitmap DecodeResource (Android.Content.Res.Resources res, int id, Options opts)
+		{
+			var path = Android.Views.ResourceLookup.DrawablePath (id);
+			return path == null ? NoPicture (opts) : DecodeFile (path, opts);
+		}
+
+		static Bitmap NoPicture (Options opts)
+		{
+			if (opts != null) { opts.OutWidth = -1; opts.OutHeight = -1; }
+			return null;
+		}
+
+		// As Android: bounds only with InJustDecodeBounds (no bitmap); InSampleSize divides by the power of two at or below it.
+		static Bitmap Decode (byte[] bytes, Options opts)
+		{
+			int w, h;
+			string mime;
+			if (!ReadSize (bytes, out w, out h, out mime)) return NoPicture (opts);
+			if (opts != null) {
+				int sample = 1;
+				while (sample * 2 <= opts.InSampleSize) sample *= 2;
+				w = (w + sample - 1) / sample;
+				h = (h + sample - 1) / sample;
+				opts.OutWidth = w; opts.OutHeight = h;
+				if (opts.InJustDecodeBounds) return null;
+			}
+			return new Bitmap (w, h, bytes, opts == null ? null : opts.InPreferredConfig);
+		}
+
+		internal static bool ReadSize (byte[] b, out int w, out int h, out string mime)
+		{
+			w = h = 0; mime = null;
+			if (b.Length >= 24 && b [0] == 0x89 && b [1] == (byte) 'P' && b [2] == (byte) 'N' && b [3] == (byte) 'G') {
+				w = b [16] << 24 | b [17] << 16 | b [18] << 8 | b [19];
+				h = b [20] << 24 | b [21] << 16 | b [22] << 8 | b [23];
+				mime = "image/png";
+				return w > 0 && h > 0;
+			}
+			if (b.Length >= 10 && b [0] == (byte) 'G' && b [1] == (byte) 'I' && b [2] == (byte) 'F') {
+				w = b [6] | b [7] << 8; h = b [8] | b [9] << 8; mime = "image/gif";
+				return w > 0 && h > 0;
+			}
+			if (b.Length >= 26 && b [0] == (byte) 'B' && b [1] == (byte) 'M') {
+				w = BitConverter.ToInt32 (b, 18); h = Math.Abs (BitConverter.ToInt32 (b, 22)); mime = "image/bmp";
+				return w > 0 && h > 0;
+			}
+			if (b.Length >= 4 && b [0] == 0xFF && b [1] == 0xD8) {
+				int i = 2;
+				while (i + 9 < b.Length) {
+					if (b [i] != 0xFF) { i++; continue; }
+					int marker = b [i + 1];
+					if (marker == 0xFF) { i++; continue; }
+					if (marker == 0xD8 || marker == 0x01 || (marker >= 0xD0 && marker <= 0xD7)) { i += 2; continue; }
+					int len = b [i + 2] << 8 | b [i + 3];
+					if (marker >= 0xC0 && marker <= 0xCF && marker != 0xC4 && marker != 0xC8 && marker != 0xCC) {
+						h = b [i + 5] << 8 | b [i + 6];
+						w = b [i + 7] << 8 | b [i + 8];
+						mime = "image/jpeg";
+						return w > 0 && h > 0;
+					}
+					i += 2 + len;
+				}
+			}
+			return false;
+		}
+	}
+}

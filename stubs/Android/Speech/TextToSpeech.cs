@@ -1,0 +1,84 @@
+// Stands in for Android.Speech.Tts (Mono.Android): a text-to-speech engine that takes every language it is
+// asked for, "speaks" by printing `speaks: <text>` on the device, and reports its start (OnInit) and each
+// utterance's progress (UtteranceProgressListener) on the UI queue, in queue order.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Java.Util;
+
+namespace Android.Speech.Tts
+{
+	public enum OperationResult { Success = 0, Error = -1, Stopped = -2 }
+
+	public enum QueueMode { Flush = 0, Add = 1 }
+
+	public enum LanguageAvailableResult { Available = 0, CountryAvailable = 1, CountryVarAvailable = 2, MissingData = -1, NotSupported = -2 }
+
+	public abstract partial class UtteranceProgressListener : Java.Lang.Object
+	{
+		public abstract void OnStart (string utteranceId);
+		public abstract void OnDone (string utteranceId);
+		public abstract void OnError (string utteranceId);
+		public virtual void OnStop (string utteranceId, bool interrupted) { }
+	}
+
+	public partial class TextToSpeech : Java.Lang.Object
+	{
+		const string DeviceEngineName = "org.standin.tts";
+		// The voices the engine has (as the device's CHECK_TTS_DATA answer lists them).
+		static readonly Locale[] Voices = { new Locale ("de", "DE"), new Locale ("en", "GB"), new Locale ("en", "US"), new Locale ("fr", "FR"), new Locale ("it", "IT"), new Locale ("es", "ES") };
+
+		public partial interface IOnInitListener : Android.Runtime.IJavaObject { void OnInit (OperationResult status); }
+
+		readonly List<Action> pending = new List<Action> ();
+		UtteranceProgressListener progress;
+		bool shut;
+
+		public TextToSpeech (Context context, IOnInitListener listener) : this (context, listener, null) { }
+		public TextToSpeech (Context context, IOnInitListener listener, string engine)
+		{
+			Language = Locale.Default;
+			if (listener != null) UiThread.Post (() => listener.OnInit (OperationResult.Success));
+		}
+
+		public string DefaultEngine { get { return DeviceEngineName; } }
+		public Locale Language { get; private set; }
+		public ICollection<Locale> AvailableLanguages { get { return new List<Locale> (Voices); } }
+
+		public LanguageAvailableResult IsLanguageAvailable (Locale loc) { return loc == null ? LanguageAvailableResult.NotSupported : LanguageAvailableResult.Available; }
+		public LanguageAvailableResult SetLanguage (Locale loc)
+		{
+			var result = IsLanguageAvailable (loc);
+			if (result >= LanguageAvailableResult.Available) Language = loc;
+			return result;
+		}
+		public OperationResult SetOnUtteranceProgressListener (UtteranceProgressListener listener) { progress = listener; return OperationResult.Success; }
+
+		public OperationResult Speak (string text, QueueMode queueMode, IDictionary<string, string> @params)
+		{
+			if (shut) return OperationResult.Error;
+			if (queueMode == QueueMode.Flush) Stop ();
+			string id = null;
+			if (@params != null) @params.TryGetValue ("utteranceId", out id);
+			Action utterance = null;
+			utterance = () => {
+				lock (pending) { if (!pending.Remove (utterance)) return; }
+				var listener = progress;
+				if (!string.IsNullOrEmpty (text)) Device.Print ("speaks: " + text);
+				if (listener != null && id != null) { listener.OnStart (id); listener.OnDone (id); }
+			};
+			lock (pending) pending.Add (utterance);
+			UiThread.Post (utterance);
+			return OperationResult.Success;
+		}
+
+		public OperationResult Stop ()
+		{
+			lock (pending) pending.Clear ();
+			return OperationResult.Success;
+		}
+
+		public void Shutdown () { Stop (); shut = true; }
+	}
+}

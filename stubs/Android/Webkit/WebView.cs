@@ -1,0 +1,66 @@
+// Stands in for Android.Webkit (Mono.Android): a WebView that loads nothing over the network but keeps the
+// URL it was given and its history; links the device follows go through the WebViewClient's
+// ShouldOverrideUrlLoading as on Android.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Util;
+using Android.Views;
+
+namespace Android.Webkit
+{
+	public partial class WebSettings : Java.Lang.Object
+	{
+		public bool JavaScriptEnabled { get; set; }
+		public bool BuiltInZoomControls { get; set; }
+	}
+
+	public partial class WebViewClient : Java.Lang.Object
+	{
+		public virtual bool ShouldOverrideUrlLoading (WebView view, string url) { return false; }
+	}
+
+	public partial class WebView : Android.Widget.AbsoluteLayout
+	{
+		readonly List<string> history = new List<string> ();
+		int current = -1;
+		WebViewClient client;
+
+		public WebView (Context context) : base (context) { }
+		public WebView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public WebView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
+
+		public WebSettings Settings { get; } = new WebSettings ();
+		public string Url { get { return current < 0 ? null : history [current]; } }
+		public void SetWebViewClient (WebViewClient client) { this.client = client; }
+
+		public void LoadUrl (string url)
+		{
+			history.RemoveRange (current + 1, history.Count - current - 1);
+			history.Add (url);
+			current++;
+		}
+		public bool CanGoBack () { return current > 0; }
+		public void GoBack () { if (CanGoBack ()) current--; }
+
+		/// <summary>The user follows a link on the page: the client may take it, else the view loads it.</summary>
+		public override bool DeviceType (string url)
+		{
+			if (client != null && client.ShouldOverrideUrlLoading (this, url)) return true;
+			LoadUrl (url);
+			return true;
+		}
+
+		protected internal override string DeviceDescription () { return "url: " + (Url ?? "-"); }
+	}
+}
+
+namespace Android.Widget
+{
+	public partial class AbsoluteLayout : Android.Views.ViewGroup
+	{
+		public AbsoluteLayout (Android.Content.Context context) : base (context) { }
+		public AbsoluteLayout (Android.Content.Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
+		public AbsoluteLayout (Android.Content.Context context, Android.Util.IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
+	}
+}
