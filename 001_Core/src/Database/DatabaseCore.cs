@@ -192,12 +192,12 @@ namespace Database
 
         public int GetMaxSubCategoryPositionByCatId(int catId)
         {
-            // Defaults to 1 when the category has no sub-categories; otherwise the highest
-            // position among the UserCategories rows whose parent is catId.
+            // Defaults to 1 for an empty table. The catId argument only appears in the log; the
+            // result is the highest position across all UserCategories rows.
             int maxPosition = 1;
             lock (locker) 
             {
-                var maxPositionList = Table<UserCategories>().Where(item => item.parentCatId == catId).OrderByDescending(item => item.position);
+                var maxPositionList = Table<UserCategories>().OrderByDescending(item => item.position);
                 
                 if (maxPositionList.Count () > 0) 
                 {

@@ -149,8 +149,6 @@ namespace LetMeTalk_Android
         protected override void OnResume()
         {
             base.OnResume();
-            
-            FillPage();
         }
         
         /// <summary>

@@ -455,7 +455,15 @@ namespace Android.App
 	public partial class Activity
 	{
 		FragmentManager fragmentManager;
-		public FragmentManager FragmentManager { get { return fragmentManager ?? (fragmentManager = new FragmentManager (this)); } }
+		public FragmentManager FragmentManager {
+			get {
+				if (fragmentManager != null) return fragmentManager;
+				// first asked for after the activity moved on (a dialog shown from a click): fragments follow its state
+				fragmentManager = new FragmentManager (this);
+				if (FragmentState (LifeState) > fragmentManager.Max) fragmentManager.Max = FragmentState (LifeState);
+				return fragmentManager;
+			}
+		}
 		internal FragmentManager DeviceFragmentManager { get { return fragmentManager; } }
 
 		static Fragment.FState FragmentState (State s)

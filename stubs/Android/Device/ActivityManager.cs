@@ -20,7 +20,8 @@ namespace Android
 			public string Package, Name, Scheme, Mime; public string[] Actions; public Type Type;
 		}
 
-		// What a phone has besides the app: browser, store, mail, messages, sharing, gallery, camera, speech engine.
+		// What a phone has besides the app: browser, store, mail, messages, sharing, gallery, camera, speech engine,
+		// and three apps of the kind people share with (others, such as Threema, are not installed).
 		static readonly Handler[] outside = {
 			new Handler { Package = "com.android.browser", Name = "BrowserActivity", Actions = new [] { Intent.ActionView }, Scheme = "http|https" },
 			new Handler { Package = "com.android.vending", Name = "AssetBrowserActivity", Actions = new [] { Intent.ActionView }, Scheme = "market" },
@@ -32,6 +33,9 @@ namespace Android
 			new Handler { Package = "com.svox.pico", Name = "CheckVoiceData", Actions = new [] { "android.speech.tts.engine.CHECK_TTS_DATA" } },
 			new Handler { Package = "com.svox.pico", Name = "DownloadVoiceData", Actions = new [] { "android.speech.tts.engine.INSTALL_TTS_DATA" } },
 			new Handler { Package = "android", Name = "ChooserActivity", Actions = new [] { Intent.ActionChooser } },
+			new Handler { Package = "com.whatsapp", Name = "ContactPicker", Actions = new [] { Intent.ActionSend, Intent.ActionSendMultiple }, Mime = "*/*" },
+			new Handler { Package = "com.facebook.katana", Name = "ShareActivity", Actions = new [] { Intent.ActionSend, Intent.ActionSendMultiple }, Mime = "*/*" },
+			new Handler { Package = "com.twitter.android", Name = "ComposerActivity", Actions = new [] { Intent.ActionSend }, Mime = "*/*" },
 		};
 
 
@@ -241,8 +245,8 @@ namespace Android
 		internal void StartA (Activity a) { a.MoveFragments (Activity.State.Created); a.DoStart (); a.LifeState = Activity.State.Started; a.MoveFragments (a.LifeState); }
 		internal void Resume (Activity a)
 		{
+			// As Android: the options menu built once stays across pause/resume until invalidated.
 			a.DoResume (); a.LifeState = Activity.State.Resumed; a.MoveFragments (a.LifeState);
-			a.DeviceMenuInvalid = true;
 		}
 		internal void Pause (Activity a) { a.MoveFragments (Activity.State.Paused); a.DoPause (); a.LifeState = Activity.State.Paused; }
 		internal void Stop (Activity a)

@@ -53,10 +53,15 @@ namespace Android
 			RunId++;
 			DataFolder = Path.GetFullPath (dataFolder ?? "data");
 			Directory.CreateDirectory (DataFolder);
-			PackageName = appAssembly.GetName ().Name.ToLowerInvariant ().Replace ('_', '.');
+			// The package name comes from the app's manifest, copied beside the app.
+			string manifest = Path.Combine (Path.GetDirectoryName (appAssembly.Location), "AndroidManifest.xml");
+			PackageName = File.Exists (manifest) ? System.Xml.Linq.XDocument.Load (manifest).Root.Attribute ("package").Value
+				: appAssembly.GetName ().Name.ToLowerInvariant ().Replace ('_', '.');
 			var parts = (locale ?? "en_US").Split ('_', '-');
 			Java.Util.Locale.Default = new Java.Util.Locale (parts[0], parts.Length > 1 ? parts[1] : "");
 			ResourceLookup.SetApp (appAssembly);
+			// What the app writes to the console goes to the log on Android, not to the screen.
+			Console.SetOut (TextWriter.Null);
 			lock (events) events.Clear ();
 			Dialogs.Clear ();
 

@@ -72,7 +72,6 @@ namespace Android.Views
 		public virtual bool Clickable { get; set; }
 		public virtual bool LongClickable { get; set; }
 		public virtual bool IsFocused { get; private set; }
-		public bool HasFocus { get { return IsFocused; } }
 		public virtual bool RequestFocus () { if (Visibility != ViewStates.Visible) return false; IsFocused = true; return true; }
 		public virtual void ClearFocus () { IsFocused = false; }
 		public virtual View FindFocus () { return IsFocused ? this : null; }
@@ -283,8 +282,9 @@ namespace Android.Views
 		}
 
 		/// <summary>The view that a command "ID [N]" means: the view with the id; with N given, the one in
-		/// adapter item N (when the id is inside an adapter view's items) or else the Nth view with that id;
-		/// N then becomes -1 (the view itself). An adapter view's own id keeps N (its item N).</summary>
+		/// adapter item N (when the id is inside an adapter view's items), the child N of the only view group
+		/// with that id, or else the Nth view with that id; N then becomes -1 (the view itself). An adapter
+		/// view's own id keeps N (its item N).</summary>
 		public static View DeviceFind (View root, int id, ref int position)
 		{
 			var view = root == null ? null : root.FindViewById (id);
@@ -299,6 +299,9 @@ namespace Android.Views
 			}
 			var all = new List<View> ();
 			Collect (root, id, all);
+			// the only view with this id holds views (rows the app adds in code, without ids): N is its child N
+			var group = all.Count == 1 ? view as ViewGroup : null;
+			if (group != null) { view = position < group.ChildCount ? group.GetChildAt (position) : null; position = -1; return view; }
 			if (position >= all.Count) return null;
 			view = all [position];
 			position = -1;

@@ -7,18 +7,13 @@ namespace Android.Views
 	[Flags]
 	public enum SoftInput { StateUnspecified = 0, StateUnchanged = 1, StateHidden = 2, StateAlwaysHidden = 3, StateVisible = 4, StateAlwaysVisible = 5, AdjustResize = 16, AdjustPan = 32, AdjustNothing = 48 }
 
-	[Flags]
-	public enum WindowManagerFlags { Fullscreen = 1024, KeepScreenOn = 128, ForceNotFullscreen = 2048, Secure = 8192 }
-
 	public partial class Window : Java.Lang.Object
 	{
 		readonly Context context;
 		public Window (Context context) { this.context = context; }
 		public Context Context { get { return context; } }
 		public SoftInput SoftInputMode { get; private set; }
-		public WindowManagerFlags Flags { get; private set; }
 		public void SetSoftInputMode (SoftInput mode) { SoftInputMode = mode; }
-		public void AddFlags (WindowManagerFlags flags) { Flags |= flags; }
 	}
 
 	public partial interface IWindowManager : Android.Runtime.IJavaObject

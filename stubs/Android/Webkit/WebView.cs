@@ -1,6 +1,5 @@
 // Stands in for Android.Webkit (Mono.Android): a WebView that loads nothing over the network but keeps the
-// URL it was given and its history; links the device follows go through the WebViewClient's
-// ShouldOverrideUrlLoading as on Android.
+// URL it was given and its history (the back-forward list).
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -36,20 +35,14 @@ namespace Android.Webkit
 
 		public void LoadUrl (string url)
 		{
+			// loading the page already shown reloads it: no new history entry, as in Chromium
+			if (url == Url) return;
 			history.RemoveRange (current + 1, history.Count - current - 1);
 			history.Add (url);
 			current++;
 		}
 		public bool CanGoBack () { return current > 0; }
 		public void GoBack () { if (CanGoBack ()) current--; }
-
-		/// <summary>The user follows a link on the page: the client may take it, else the view loads it.</summary>
-		public override bool DeviceType (string url)
-		{
-			if (client != null && client.ShouldOverrideUrlLoading (this, url)) return true;
-			LoadUrl (url);
-			return true;
-		}
 
 		protected internal override string DeviceDescription () { return "url: " + (Url ?? "-"); }
 	}

@@ -190,6 +190,9 @@ namespace Android.Widget
 			// a touch listener on the item takes the press first (a drag it starts is dropped where it began)
 			if (view.HasTouchHandler && DeliverDrag (view, view.GetX () + view.Width / 2f, view.GetY () + view.Height / 2f)) return true;
 			if (view.HasClickHandler) return view.PerformClick ();
+			// with no item click handler, a finger on the row's text lands on the clickable view around it
+			var inner = ItemClick == null ? Around (view, v => v.HasClickHandler) : null;
+			if (inner != null) return inner.PerformClick ();
 			return PerformItemClick (view, position, adapter.GetItemId (position));
 		}
 
@@ -199,7 +202,28 @@ namespace Android.Widget
 			var view = GetChildAt (position - FirstVisiblePosition);
 			if (view == null || adapter == null) return false;
 			if (view.HasLongClickHandler) return view.PerformLongClick ();
+			var inner = ItemLongClick == null ? Around (view, v => v.HasLongClickHandler) : null;
+			if (inner != null) return inner.PerformLongClick ();
 			return PerformItemLongClick (view, position, adapter.GetItemId (position));
+		}
+
+		static View Around (View row, Func<View, bool> match)
+		{
+			for (var v = First (row, x => x is TextView && !string.IsNullOrEmpty (((TextView) x).Text)); v != null && v != row; v = v.parent)
+				if (match (v)) return v;
+			return null;
+		}
+
+		static View First (View v, Func<View, bool> match)
+		{
+			if (match (v)) return v;
+			var g = v as ViewGroup;
+			if (g != null)
+				for (int i = 0; i < g.ChildCount; i++) {
+					var found = First (g.GetChildAt (i), match);
+					if (found != null) return found;
+				}
+			return null;
 		}
 
 		public override bool DeviceDrag (int from, int to)

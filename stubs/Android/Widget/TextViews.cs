@@ -138,7 +138,14 @@ namespace Android.Widget
 		public virtual void SetImageDrawable (Drawable drawable) { this.drawable = drawable; }
 		public virtual void SetImageResource (int resId) { SetImageDrawable (resId == 0 ? null : Resources.GetDrawable (resId)); }
 
+		// The picture, then a background colour where one is set (tiles and sentence-bar items carry their colour there).
 		protected internal override string DeviceDescription ()
+		{
+			var background = Background as ColorDrawable;
+			return DevicePicture () + (background == null ? "" : " background " + background.Color.DeviceName);
+		}
+
+		string DevicePicture ()
 		{
 			var bd = drawable as BitmapDrawable;
 			if (bd != null && bd.Bitmap != null && !bd.Bitmap.IsRecycled) return "image " + bd.Bitmap.Width + "x" + bd.Bitmap.Height;
@@ -157,7 +164,7 @@ namespace Android.Widget
 		public SearchView (Context context) : this (context, null) { }
 		public SearchView (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
-			query = new EditText (context) { Id = Android.Views.ResourceLookup.Id ("Id", "android:searchSrcText") };
+			query = new EditText (context) { Id = Android.Resource.Id.SearchSrcText };
 			query.TextChanged += (s, e) => {
 				var h = QueryTextChange;
 				if (h != null) { var args = new QueryTextChangeEventArgs (true, query.Text); h (this, args); if (args.Handled) return; }

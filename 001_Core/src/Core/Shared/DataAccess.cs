@@ -676,10 +676,10 @@ namespace Core.Shared {
 		/// </summary>
 		private void CheckMigrateTables ()
 		{
+			// Only the image and category tables are created here; the Preference table is not.
 			Logger.Debug (TAG, "CheckMigrateTables");
 			CheckMigrateTable<DataClasses.UserCategories> (UserDatabase, "UserCategories");
 			CheckMigrateTable<DataClasses.UserImages> (UserDatabase, "UserImages");
-			CheckMigrateTable<DataClasses.Preference> (UserDatabase, "Preference");
 		}
 
 		/// <summary>

@@ -15,7 +15,14 @@ namespace Core.Shared
 
 		public static string ReadValueString (string key)
 		{
-			return DataStorage.DataAccess.GetPreference (key);
+			try {
+				return DataStorage.DataAccess.GetPreference (key);
+			} catch (SQLite.SQLiteException e) {
+				// A user database without its Preference table reads as unset until
+				// StartupHelper.CheckCreatePreference creates the table.
+				Logger.Debug (TAG, "ReadValueString: " + key + ": " + e.Message);
+				return string.Empty;
+			}
 		}
 
 		public static int ReadValueInt (string key)

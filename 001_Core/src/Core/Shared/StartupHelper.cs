@@ -22,12 +22,14 @@ namespace Core.Shared
 		}
 
 		/// <summary>
-		/// Stores the defaults that differ from what an unset setting reads as (false, empty, -1).
+		/// Creates the Preference table where it is missing (a restored user database) and
+		/// stores the defaults that differ from what an unset setting reads as (false, empty, -1).
 		/// The languages stay unset and are taken from the device on start.
 		/// </summary>
 		public static void CheckCreatePreference ()
 		{
 			Logger.Debug (TAG, "CheckCreatePreference");
+			DataStorage.DataAccess.UserDatabase.CreateTable<DataClasses.Preference> ();
 			CheckCreateBool (ReadWriteSettingsKeys.VOICE_ENABLED, true);
 			CheckCreateBool (ReadWriteSettingsKeys.SPEAK_SELECTED_WORD, true);
 			CheckCreateBool (ReadWriteSettingsKeys.SENTENCEBAR_SHOW_WORDS, true);
