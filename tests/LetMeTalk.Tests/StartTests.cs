@@ -1,10 +1,15 @@
 using System.IO;
+using System.Linq;
+using Microsoft.Data.Sqlite;
 using Xunit;
 
 namespace LetMeTalk.Tests
 {
 	public class StartTests
 	{
+		static string UserDb (string data) =>
+			Directory.GetFiles (data, "User.db3", SearchOption.AllDirectories).Single ();
+
 		[Fact]
 		public void StartShowsCategoryOneWithItsWordsAndImages ()
 		{
@@ -15,6 +20,53 @@ namespace LetMeTalk.Tests
 				Assert.Contains ("\"" + word + "\"", screen);
 			Assert.Contains ("imageViewImg ManagedImageView image", screen);
 			Assert.Contains ("sentenceLayout LinearLayout\n", screen);
+		}
+
+		[Fact]
+		public void GermanDeviceStartsWithGermanWordsAndTexts ()
+		{
+			string screen = Device.Run ("", locale: "de_DE");
+			Assert.Contains ("\"Menschen\"", screen);
+			Assert.Contains ("\"ich\"", screen);
+			Assert.Contains ("menu_settings \"Einstellungen\"", screen);
+		}
+
+		[Fact]
+		public void SecondStartKeepsTheDataAndANewVersionRenewsOnlyTheAppData ()
+		{
+			string data = Device.NewDataFolder ();
+			Device.Run ("", data);
+			string folder = Path.GetDirectoryName (UserDb (data));
+			Execute (Path.Combine (folder, "Main.db3"), "UPDATE userCategoriesTranslations SET en = 'Meals' WHERE id = 3");
+			Execute (UserDb (data), "UPDATE UserCategories SET userCategoryName = 'Family' WHERE catId = 2");
+			string second = Device.Run ("", data);
+			Assert.Contains ("\"Meals\"", second);
+			Assert.Contains ("\"Family\"", second);
+			File.WriteAllText (Path.Combine (folder, "Version.txt"), "1.0");
+			string screen = Device.Run ("", data);
+			Assert.Contains ("\"Food\"", screen);
+			Assert.Contains ("\"Family\"", screen);
+		}
+
+		static void Execute (string database, string sql)
+		{
+			using var db = new SqliteConnection ("Data Source=" + database + ";Pooling=False");
+			db.Open ();
+			new SqliteCommand (sql, db).ExecuteNonQuery ();
+		}
+
+		[Fact]
+		public void MissingPreferenceTableRestoresThePreconfiguredProfile ()
+		{
+			string data = Device.NewDataFolder ();
+			Device.Run ("", data);
+			Execute (UserDb (data), "DROP TABLE Preference; DELETE FROM UserImages WHERE catId = 1");
+			string output = Device.Run ("dialog ok", data);
+			Assert.Contains ("dialog: \"Unusable database!\"", output);
+			string after = Device.After (output, "dialog ok");
+			Assert.Contains ("screen: CategoryImageMainActivity \"Start\"", after);
+			Assert.Contains ("\"want\"", after);
+			Assert.DoesNotContain ("dialog:", after);
 		}
 	}
 }
