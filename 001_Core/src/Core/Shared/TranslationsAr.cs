@@ -147,7 +147,7 @@ namespace Core.Shared
 			words[100] = "الذاكره ممتلأة";
 			words[101] = "لآيوجد مساحه فارغه في ذاكره الفلاش. حرر بعض من المساحه وحاول مرة أخرى";
 			words[102] = "لايوجد ذاكرة فارغه";
-			words[103] = "";
+			words[103] = "نعم";
 			// The 70 MB size stated here is fixed text and has to be edited by hand if the package
 			// size changes.
 			words[104] = "إعادة الكتابة";

@@ -146,7 +146,7 @@ namespace Core.Shared
 			words[100] = string.Empty;
 			words[101] = string.Empty;
 			words[102] = string.Empty;
-			words[103] = string.Empty;
+			words[103] = "Sí";
 			words[104] = "sobreescriure";
 			words[105] = "Si us plau, confirmar";
 			words[106] = "Problema en descomprimir el fitxer!";

@@ -160,7 +160,7 @@ namespace Core.Shared {
 			words[100] = "";									// Enter a name
 			words[101] = "";									// Entry already exists
 			words[102] = "";									// OK Button
-			words[103] = "";
+			words[103] = "Sí";									// "Yes" in Yes-No question
 			words[104] = "Sobrescribir";						// Overwrite
 			words[105] = "Por favor, confirmar";				// Confirm
 			words[106] = "¡Problema al descomprimir el archivo!"; // Problem during decompression of Data Zip!

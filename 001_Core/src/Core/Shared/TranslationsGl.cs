@@ -105,8 +105,8 @@ namespace Core.Shared
 			this.words[65] = "Falar"; // Caltavik::Speak
 			// Index 66 is left empty, even though its neighbours are translated.
 			this.words[66] = string.Empty; // Caltavik::OK
-			this.words[67] = string.Empty; // Caltavik::Reset
-			this.words[68] = string.Empty; // Caltavik::Speaking
+			this.words[67] = "Reiniciar"; // Caltavik::Reset
+			this.words[68] = "Falando\u2026"; // Caltavik::Speaking
 			this.words[69] = "Engadir imaxe desde galería"; // Add image from gallery
 			this.words[70] = "Cambiar cor de fondo"; // Change background color
 			this.words[71] = "Buscar nova imaxe para a categoria"; // Search new image for category
@@ -114,8 +114,8 @@ namespace Core.Shared
 			this.words[73] = "Renomear imaxe"; // Rename image
 			this.words[74] = "Por favor, escolla un cor de fondo."; // Please choose a background color.
 			this.words[75] = "Por favor, escolla a palabra deseada."; // Please choose a word.
-			this.words[76] = string.Empty; // Caltavik is free software under terms of Affero General Public License (AGPL).
-			this.words[77] = string.Empty; // Caltavik uses KBCsv (http://www.codeproject.com/Articles/9258/A-Fast-CSV-Reader) which is Copyright © Kent Boogaart, 2010.
+			this.words[76] = "LetMeTalk é software de balde baixo os termos da Licenza Pública Xeral Affero (AGPL)."; // Caltavik is free software under terms of Affero General Public License (AGPL).
+			this.words[77] = "LetMeTalk usa KBCsv (http://www.codeproject.com/Articles/9258/A-Fast-CSV-Reader) que é Copyright © Kent Boogaart, 2010."; // Caltavik uses KBCsv (http://www.codeproject.com/Articles/9258/A-Fast-CSV-Reader) which is Copyright © Kent Boogaart, 2010.
 			this.words[78] = "Descargar paquete de datos"; // Download Data Package
 			this.words[79] = "¿Descargar paquete de datos?"; // Download Data Package?
 			this.words[80] = "¡Errou la descarga!"; // Download Error
@@ -147,7 +147,7 @@ namespace Core.Shared
 			this.words[100] = string.Empty; // Camera
 			this.words[101] = string.Empty; // Gallery
 			this.words[102] = string.Empty; // Internet
-			this.words[103] = string.Empty;
+			this.words[103] = "Sí"; // Yes
 			this.words[104] = "Sobrescribir"; // Overwrite
 			this.words[105] = "Por favor, confirmar"; // Please confirm
 			this.words[106] = "¡Problema ai descomprimir o arquivo!"; // Problem unzipping data package!
