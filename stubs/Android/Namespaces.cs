@@ -61,7 +61,32 @@ namespace Android.App
 			if (e.Action == Android.Views.KeyEventActions.Down) backTracking = false;
 			var focus = CurrentFocus ?? DeviceContentView;
 			if (focus != null && focus.DispatchKeyEvent (e)) return true;
+			if (DeviceMoveFocus (e)) return true;
 			return e.Action == Android.Views.KeyEventActions.Down ? OnKeyDown (e.KeyCode, e) : OnKeyUp (e.KeyCode, e);
+		}
+		// The window's focus moves (no geometry here: in tree order): a navigation key while nothing has focus
+		// leaves touch mode and gives focus to the first focusable view (the key is used up); an arrow the
+		// focused view does not use moves the focus to the next (down, right) or previous (up, left) one.
+		bool DeviceMoveFocus (Android.Views.KeyEvent e)
+		{
+			if (e.Action != Android.Views.KeyEventActions.Down || DeviceContentView == null) return false;
+			var k = e.KeyCode;
+			int step = k == Android.Views.Keycode.DpadDown || k == Android.Views.Keycode.DpadRight ? 1 : k == Android.Views.Keycode.DpadUp || k == Android.Views.Keycode.DpadLeft ? -1 : 0;
+			var current = CurrentFocus;
+			if (step == 0 && (current != null || (k != Android.Views.Keycode.Enter && k != Android.Views.Keycode.DpadCenter))) return false;
+			var all = new System.Collections.Generic.List<Android.Views.View> ();
+			DeviceFocusables (DeviceContentView, all);
+			int i = current == null ? 0 : all.IndexOf (current) + step;
+			if (i < 0 || i >= all.Count || (current != null && all.IndexOf (current) < 0)) return false;
+			if (current != null) current.ClearFocus ();
+			return all [i].RequestFocus ();
+		}
+		static void DeviceFocusables (Android.Views.View v, System.Collections.Generic.List<Android.Views.View> into)
+		{
+			if (v.Visibility != Android.Views.ViewStates.Visible) return;
+			if (v.Focusable && v.Enabled) into.Add (v);
+			var g = v as Android.Views.ViewGroup;
+			if (g != null) for (int i = 0; i < g.ChildCount; i++) DeviceFocusables (g.GetChildAt (i), into);
 		}
 		bool backTracking;
 		// Back: the default OnKeyDown starts tracking the key, OnKeyUp of a tracked key calls OnBackPressed.

@@ -64,24 +64,24 @@ namespace LetMeTalk.Tests
 		{
 			string[] steps = InProcess.Value;
 			Assert.StartsWith ("start LmtWebView", steps[1]);
-			Assert.Contains ("screen: LmtWebView \"Profiles\"\n  home \"up\"\n  - LinearLayout\n    WebViewId WebView url: http://profiles.example/list.html\n", steps[1]);
-			Assert.Contains ("WebViewId WebView url: http://profiles.example/page2.html\n", steps[2]);
-			Assert.Contains ("WebViewId WebView url: http://profiles.example/list.html\n", steps[3]);
+			Assert.Contains ("screen: LmtWebView \"Shared profiles\"\n  home \"up\"\n  - LinearLayout\n    WebViewId WebView url: http://profiles.example/list.html", steps[1]);
+			Assert.Contains ("WebViewId WebView url: http://profiles.example/page2.html", steps[2]);
+			Assert.Contains ("WebViewId WebView url: http://profiles.example/list.html", steps[3]);
 			Assert.Contains ("screen: CategoryImageMainActivity", steps[4]);
 			Assert.Contains ("screen: ImportProfiles \"Load profile\"\ndialog: \"Import profile\"\n  message: \"Do you want to import the profile 'Talk.lmtbackup'?\"", steps[6]);
-			Assert.Contains ("screen: LmtWebView \"Profiles\"", steps[7]);
+			Assert.Contains ("screen: LmtWebView \"Shared profiles\"", steps[7]);
 		}
 
 		[Fact]
 		public void OpenUrlToastsWhenNothingOpensTheUrl ()
 		{
-			Assert.Contains ("toast: Please install a webbrowser app\n", InProcess.Value[8]);
+			Assert.Contains ("toast: Please install a webbrowser app", InProcess.Value[8]);
 		}
 
 		// One run of the device in this process, where a step may act as the page would: a link on the
 		// page goes through the app's own WebViewClient. Element i is the output after the i-th command.
 		static readonly Lazy<string[]> InProcess = new Lazy<string[]> (() => {
-			const string start = "start LmtWebView URL=http://profiles.example/list.html TITLE=Profiles";
+			const string start = "start LmtWebView URL=http://profiles.example/list.html TITLE=\"Shared profiles\"";
 			var script = new Script (start, Link ("http://profiles.example/page2.html"), "back", "back",
 				start, Link ("http://profiles.example/files/Talk.lmtbackup"), "dialog cancel",
 				(Action) (() => OpenUrl.OpenUrlInBrowser (DalviraActivity.CurrentActivity, "ftp://files.example/list.txt")));

@@ -69,7 +69,7 @@ namespace LetMeTalk_Android
 
                         for (int i = 0; i < 279; i++)
                         {
-                            _languageIsAvailable[i] = VoiceAvailable.DOES_NOT_EXIST;
+                            _languageIsAvailable[i] = VoiceAvailable.VoiceNotAvailable;
                         }
                     }
                 }

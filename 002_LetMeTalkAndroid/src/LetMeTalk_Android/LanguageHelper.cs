@@ -22,13 +22,13 @@ namespace LetMeTalk_Android
 
             switch (isLanguageAvailable)
             {
-                case VoiceAvailable.SYSTEM_DEFAULT:
+                case VoiceAvailable.VoiceIsAvailable:
                     resource = Resource.Drawable.ic_action_volume_up;
                     break;
-                case VoiceAvailable.CAN_BE_DOWNLOADED:
+                case VoiceAvailable.VoiceCanBeDownloaded:
                     resource = Resource.Drawable.ic_action_repeat;
                     break;
-                case VoiceAvailable.DOES_NOT_EXIST:
+                case VoiceAvailable.VoiceNotAvailable:
                     resource = Resource.Drawable.ic_action_not_important;
                     break;
             }

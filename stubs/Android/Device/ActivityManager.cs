@@ -21,7 +21,7 @@ namespace Android
 		}
 
 		// What a phone has besides the app: browser, store, mail, messages, sharing, gallery, camera, speech engine,
-		// and three apps of the kind people share with (others, such as Threema, are not installed).
+		// and one messenger (no other messenger, no Facebook or Twitter app is installed).
 		static readonly Handler[] outside = {
 			new Handler { Package = "com.android.browser", Name = "BrowserActivity", Actions = new [] { Intent.ActionView }, Scheme = "http|https" },
 			new Handler { Package = "com.android.vending", Name = "AssetBrowserActivity", Actions = new [] { Intent.ActionView }, Scheme = "market" },
@@ -34,8 +34,6 @@ namespace Android
 			new Handler { Package = "com.svox.pico", Name = "DownloadVoiceData", Actions = new [] { "android.speech.tts.engine.INSTALL_TTS_DATA" } },
 			new Handler { Package = "android", Name = "ChooserActivity", Actions = new [] { Intent.ActionChooser } },
 			new Handler { Package = "com.whatsapp", Name = "ContactPicker", Actions = new [] { Intent.ActionSend, Intent.ActionSendMultiple }, Mime = "*/*" },
-			new Handler { Package = "com.facebook.katana", Name = "ShareActivity", Actions = new [] { Intent.ActionSend, Intent.ActionSendMultiple }, Mime = "*/*" },
-			new Handler { Package = "com.twitter.android", Name = "ComposerActivity", Actions = new [] { Intent.ActionSend }, Mime = "*/*" },
 		};
 
 
@@ -84,7 +82,8 @@ namespace Android
 			if (f.DataScheme != null) {
 				if (i.Data == null || f.DataScheme != i.Data.Scheme) return false;
 				if (f.DataHost != null && f.DataHost != "*" && f.DataHost != i.Data.Host) return false;
-				if (f.DataPathPattern != null && !PathMatches (f.DataPathPattern, i.Data.Path ?? "")) return false;
+				// as Android: a path pattern counts only where the filter names a host
+				if (f.DataHost != null && f.DataPathPattern != null && !PathMatches (f.DataPathPattern, i.Data.Path ?? "")) return false;
 			} else if (i.Data != null && i.Data.Scheme != "content" && i.Data.Scheme != "file") return false;
 			return true;
 		}

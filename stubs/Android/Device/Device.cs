@@ -290,10 +290,10 @@ namespace Android
 				var intent = new Intent ();
 				intent.SetClassName (PackageName, type.FullName);
 				intent.AddFlags (ActivityFlags.NewTask);
-				foreach (var kv in words.Skip (2)) {
-					int eq = kv.IndexOf ('=');
-					if (eq <= 0) return "error: bad extra " + kv;
-					intent.PutExtra (kv.Substring (0, eq), kv.Substring (eq + 1));
+				// a value with spaces in quotes (KEY="a b"), as the shell hands it to `am start --es KEY VALUE`
+				foreach (System.Text.RegularExpressions.Match kv in System.Text.RegularExpressions.Regex.Matches (Rest (2), "([^\\s=]+)=(\"[^\"]*\"|\\S*)|\\S+")) {
+					if (!kv.Groups[1].Success) return "error: bad extra " + kv.Value;
+					intent.PutExtra (kv.Groups[1].Value, kv.Groups[2].Value.Trim ('"'));
 				}
 				Activities.Start (intent, null, -1);
 				return null;

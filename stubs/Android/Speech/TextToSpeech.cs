@@ -1,5 +1,5 @@
-// Stands in for Android.Speech.Tts (Mono.Android): a text-to-speech engine that takes every language it is
-// asked for, "speaks" by printing `speaks: <text>` on the device, and reports its start (OnInit) and each
+// Stands in for Android.Speech.Tts (Mono.Android): a text-to-speech engine that takes the languages of its
+// voices, "speaks" by printing `speaks: <text>` on the device, and reports its start (OnInit) and each
 // utterance's progress (UtteranceProgressListener) on the UI queue, in queue order.
 using System;
 using System.Collections.Generic;
@@ -46,7 +46,18 @@ namespace Android.Speech.Tts
 		public Locale Language { get; private set; }
 		public ICollection<Locale> AvailableLanguages { get { return new List<Locale> (Voices); } }
 
-		public LanguageAvailableResult IsLanguageAvailable (Locale loc) { return loc == null ? LanguageAvailableResult.NotSupported : LanguageAvailableResult.Available; }
+		// As Android's engines answer: a language of its voices is available (with the country, if a voice has it);
+		// any other language is known but its voice data is not on the device.
+		public LanguageAvailableResult IsLanguageAvailable (Locale loc)
+		{
+			string language, country;
+			try { language = loc == null ? "" : loc.ISO3Language; country = loc.ISO3Country; }
+			catch (MissingResourceException) { return LanguageAvailableResult.NotSupported; }
+			if (language.Length == 0) return LanguageAvailableResult.NotSupported;
+			var same = Voices.Where (v => v.ISO3Language == language).ToList ();
+			if (same.Count == 0) return LanguageAvailableResult.MissingData;
+			return country.Length > 0 && same.Any (v => v.ISO3Country == country) ? LanguageAvailableResult.CountryAvailable : LanguageAvailableResult.Available;
+		}
 		public LanguageAvailableResult SetLanguage (Locale loc)
 		{
 			var result = IsLanguageAvailable (loc);

@@ -19,7 +19,6 @@ namespace Android.Views
 		readonly Context context;
 
 		public LayoutInflater (Context context) { this.context = context; }
-		public static LayoutInflater From (Context context) { return new LayoutInflater (context); }
 		public Context Context { get { return context; } }
 
 		public View Inflate (int resource, ViewGroup root) { return Inflate (resource, root, root != null); }
@@ -30,14 +29,7 @@ namespace Android.Views
 			if (path == null)
 				throw new Android.Content.Res.Resources.NotFoundException ("Resource ID #0x" + resource.ToString ("x") + " (layout " + (ResourceLookup.Name ("Layout", resource) ?? "?") + ")");
 			var element = XDocument.Load (path).Root;
-			View view;
-			if (element.Name.LocalName == "merge") {
-				if (root == null || !attachToRoot)
-					throw new Android.Views.InflateException ("<merge /> can be used only with a valid ViewGroup root and attachToRoot=true");
-				foreach (var child in element.Elements ()) AddInflated (root, child);
-				return root;
-			}
-			view = Create (element);
+			var view = Create (element);
 			if (root != null) {
 				var lp = ReadLayoutParams (element, root);
 				if (attachToRoot) { root.AddView (view, lp); return root; }
@@ -46,23 +38,9 @@ namespace Android.Views
 			return view;
 		}
 
-		void AddInflated (ViewGroup parent, XElement element)
-		{
-			if (element.Name.LocalName == "include") {
-				var layout = ResourceLookup.Reference ((string) element.Attribute ("layout"));
-				var included = Inflate (layout, parent, false);
-				var id = ResourceLookup.Reference (Attr (element, "id"));
-				if (id != 0) included.Id = id;
-				parent.AddView (included);
-				return;
-			}
-			var view = Create (element);
-			parent.AddView (view, ReadLayoutParams (element, parent));
-		}
-
 		View Create (XElement element)
 		{
-			var type = FindType (element.Name.LocalName == "view" ? (string) element.Attribute ("class") : element.Name.LocalName);
+			var type = FindType (element.Name.LocalName);
 			var attrs = new XmlAttributeSet (element);
 			View view;
 			var withAttrs = type.GetConstructor (BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof (Context), typeof (IAttributeSet) }, null);
@@ -79,10 +57,7 @@ namespace Android.Views
 			Apply (view, element);
 			var group = view as ViewGroup;
 			if (group != null)
-				foreach (var child in element.Elements ()) {
-					if (child.Name.LocalName == "requestFocus") { view.RequestFocus (); continue; }
-					AddInflated (group, child);
-				}
+				foreach (var child in element.Elements ()) group.AddView (Create (child), ReadLayoutParams (child, group));
 			return view;
 		}
 
@@ -94,20 +69,11 @@ namespace Android.Views
 					if ((type = typeof (View).Assembly.GetType (ns + name)) != null) break;
 			} else {
 				var app = ResourceLookup.App;
-				type = (app != null ? app.GetType (name) : null)
-					?? typeof (View).Assembly.GetType (ToDotNetName (name))
-					?? AppDomain.CurrentDomain.GetAssemblies ().Select (a => a.GetType (name)).FirstOrDefault (t => t != null);
+				type = app != null ? app.GetType (name) : null;
 			}
 			if (type == null || !typeof (View).IsAssignableFrom (type))
 				throw new Android.Views.InflateException ("Binary XML file: Error inflating class " + name);
 			return type;
-		}
-
-		// "android.support.v4.widget.Foo" style names of platform classes map to the stand-in's namespaces.
-		static string ToDotNetName (string javaName)
-		{
-			var parts = javaName.Split ('.');
-			return string.Join (".", parts.Select (p => p.Length == 0 ? p : char.ToUpperInvariant (p [0]) + p.Substring (1)));
 		}
 
 		static string Attr (XElement e, string name)

@@ -48,7 +48,6 @@ namespace Android.Views
 		public View (Context context) { this.context = context; Enabled = true; Alpha = 1f; ScaleX = 1f; ScaleY = 1f; }
 		public View (Context context, IAttributeSet attrs) : this (context) { xmlAttributes = Android.Views.XmlAttributeSet.Values (attrs); }
 		public View (Context context, IAttributeSet attrs, int defStyleAttr) : this (context, attrs) { }
-		public View (IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : this (Android.App.Application.Context) { }
 
 		public Context Context { get { return context; } }
 		public virtual int Id { get; set; } = -1;
@@ -99,7 +98,7 @@ namespace Android.Views
 		static DisplayMetrics Metrics { get { return Android.App.Application.Context.Resources.DisplayMetrics; } }
 		int Size (bool width)
 		{
-			var explicitSize = width ? explicitWidth : explicitHeight;
+			var explicitSize = width ? explicitWidth : 0;
 			if (explicitSize > 0) return explicitSize;
 			int value = layoutParameters == null ? (IsContentRoot ? ViewGroup.LayoutParams.MatchParent : 0) : (width ? layoutParameters.Width : layoutParameters.Height);
 			if (value >= 0) return value;
@@ -109,8 +108,8 @@ namespace Android.Views
 			}
 			return 0;
 		}
-		int explicitWidth, explicitHeight;
-		internal void SetExplicitSize (int w, int h) { explicitWidth = w; explicitHeight = h; }
+		int explicitWidth;
+		internal void SetExplicitWidth (int w) { explicitWidth = w; }
 		public int Width { get { return Size (true); } }
 		public int Height { get { return Size (false); } }
 		public int Left { get { return (int) left; } }

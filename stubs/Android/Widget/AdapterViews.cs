@@ -28,7 +28,6 @@ namespace Android.Widget
 	{
 		internal event Action DataSetChanged;
 		public BaseAdapter () { }
-		public BaseAdapter (IntPtr handle, Android.Runtime.JniHandleOwnership transfer) { }
 		public abstract int Count { get; }
 		public abstract Java.Lang.Object GetItem (int position);
 		public abstract long GetItemId (int position);
@@ -79,10 +78,10 @@ namespace Android.Widget
 			get { return adapter; }
 			set {
 				var old = adapter as BaseAdapter;
-				if (old != null) old.DataSetChanged -= Populate;
+				if (old != null) old.DataSetChanged -= Changed;
 				adapter = value;
 				var now = adapter as BaseAdapter;
-				if (now != null) now.DataSetChanged += Populate;
+				if (now != null) now.DataSetChanged += Changed;
 				// as Android, a new adapter clears the recycled views: every item view is asked for anew
 				foreach (var c in children) c.parent = null;
 				var dropped = new List<View> (children);
@@ -123,6 +122,9 @@ namespace Android.Widget
 			h (this, args);
 			return args.Handled;
 		}
+
+		// The items are laid out again on the UI thread (a change reported from another thread waits for it).
+		void Changed () { if (UiThread.IsCurrent) Populate (); else UiThread.Post (Populate); }
 
 		// Asks the adapter for every item's view; a view of the same type at the same position is handed back as convertView.
 		void Populate ()
@@ -174,10 +176,12 @@ namespace Android.Widget
 
 		public override void DeviceDump (TextWriter w, string indent)
 		{
-			w.WriteLine (indent + DeviceLine () + " (" + ChildCount + " items)");
+			w.WriteLine (indent + DeviceLine () + " (" + ChildCount + " items)" + (this is GridView ? " " + ((GridView) this).NumColumns + " columns" : ""));
 			if (Visibility != ViewStates.Visible) return;
 			for (int i = 0; i < ChildCount; i++) {
-				w.WriteLine (indent + "  item " + (i + FirstVisiblePosition) + ":");
+				var list = this as AbsListView;
+				bool selected = list != null && IsFocused && list.DeviceSelected == i + FirstVisiblePosition;
+				w.WriteLine (indent + "  item " + (i + FirstVisiblePosition) + ":" + (selected ? " [selected]" : ""));
 				GetChildAt (i).DeviceDump (w, indent + "    ");
 			}
 		}
@@ -254,9 +258,43 @@ namespace Android.Widget
 
 	public abstract partial class AbsListView : AdapterView<IListAdapter>
 	{
-		public AbsListView (Context context) : base (context) { }
-		public AbsListView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public AbsListView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
+		public AbsListView (Context context) : base (context) { Focusable = true; }
+		public AbsListView (Context context, IAttributeSet attrs) : base (context, attrs) { Focusable = true; }
+		public AbsListView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { Focusable = true; }
+
+		// Keys (D-pad, watch): with focus the list selects item 0; arrows move the selection (a grid by rows
+		// and columns) and return false at the edge, so that the window moves the focus on; a confirm key
+		// (Enter, D-pad centre, Space) pressed and released clicks the selected item.
+		internal int DeviceSelected = InvalidPosition;
+		bool keyPressed;
+		internal virtual int DeviceColumns { get { return 1; } }
+		public override bool RequestFocus ()
+		{
+			if (!base.RequestFocus ()) return false;
+			if (DeviceSelected < 0 && Count > 0) DeviceSelected = 0;
+			return true;
+		}
+		public override bool DispatchKeyEvent (Android.Views.KeyEvent e)
+		{
+			int n = DeviceColumns, sel = DeviceSelected, next = sel;
+			var code = e.KeyCode;
+			if (code == Keycode.Enter || code == Keycode.DpadCenter || code == Keycode.Space) {
+				if (e.Action == KeyEventActions.Down) { keyPressed = sel >= 0; return true; }
+				bool click = keyPressed && sel >= 0 && sel < Count;
+				keyPressed = false;
+				if (click) PerformItemClick (GetChildAt (sel - FirstVisiblePosition), sel, RawAdapter.GetItemId (sel));
+				return true;
+			}
+			if (sel < 0 || e.Action != KeyEventActions.Down) return false;
+			int rowStart = sel - sel % n, rowEnd = Math.Min (rowStart + n - 1, Count - 1);
+			if (code == Keycode.DpadRight && sel < rowEnd) next = sel + 1;
+			else if (code == Keycode.DpadLeft && sel > rowStart) next = sel - 1;
+			else if (code == Keycode.DpadDown && rowEnd < Count - 1) next = Math.Min (sel + n, Count - 1);
+			else if (code == Keycode.DpadUp && rowStart > 0) next = Math.Max (0, sel - n);
+			if (next == sel) return false;
+			DeviceSelected = next;
+			return true;
+		}
 		internal override ViewGroup.LayoutParams CreateLayoutParams (int width, int height) { return new LayoutParams (width, height); }
 
 		public new partial class LayoutParams : ViewGroup.LayoutParams
@@ -300,6 +338,8 @@ namespace Android.Widget
 				return Math.Max (1, (Width + HorizontalSpacing) / (ColumnWidth + HorizontalSpacing));
 			}
 		}
+
+		internal override int DeviceColumns { get { return NumColumns; } }
 
 		internal override void PlaceChildren ()
 		{

@@ -74,17 +74,17 @@ namespace Android.Widget
 
 	public partial class ScrollView : FrameLayout
 	{
-		public ScrollView (Context context) : base (context) { }
-		public ScrollView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public ScrollView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
+		public ScrollView (Context context) : base (context) { Focusable = true; }
+		public ScrollView (Context context, IAttributeSet attrs) : base (context, attrs) { Focusable = true; }
+		public ScrollView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { Focusable = true; }
 		public void SmoothScrollTo (int x, int y) { ScrollTo (x, y); }
 	}
 
 	public partial class HorizontalScrollView : FrameLayout
 	{
-		public HorizontalScrollView (Context context) : base (context) { }
-		public HorizontalScrollView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public HorizontalScrollView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
+		public HorizontalScrollView (Context context) : base (context) { Focusable = true; }
+		public HorizontalScrollView (Context context, IAttributeSet attrs) : base (context, attrs) { Focusable = true; }
+		public HorizontalScrollView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { Focusable = true; }
 		public void SmoothScrollTo (int x, int y) { ScrollTo (x, y); }
 	}
 }

@@ -47,7 +47,7 @@ namespace Android.Widget
 		public virtual void SetTextColor (Color color) { CurrentTextColor = color; }
 		public virtual void SetTextAppearance (Context context, int resId) { }
 		public virtual GravityFlags Gravity { get; set; }
-		public virtual void SetWidth (int pixels) { SetExplicitSize (pixels, Height); }
+		public virtual void SetWidth (int pixels) { SetExplicitWidth (pixels); }
 
 		protected internal override string DeviceDescription ()
 		{
@@ -135,20 +135,23 @@ namespace Android.Widget
 		}
 
 		public virtual Drawable Drawable { get { return drawable; } }
-		public virtual void SetImageDrawable (Drawable drawable) { this.drawable = drawable; }
-		public virtual void SetImageResource (int resId) { SetImageDrawable (resId == 0 ? null : Resources.GetDrawable (resId)); }
+		public virtual void SetImageDrawable (Drawable drawable) { this.drawable = drawable; deviceResId = 0; }
+		public virtual void SetImageResource (int resId) { SetImageDrawable (resId == 0 ? null : Resources.GetDrawable (resId)); deviceResId = resId; }
+		// the drawable resource shown, so that the device can name it (status icons differ only by it)
+		int deviceResId;
 
 		// The picture, then a background colour where one is set (tiles and sentence-bar items carry their colour there).
 		protected internal override string DeviceDescription ()
 		{
 			var background = Background as ColorDrawable;
-			return DevicePicture () + (background == null ? "" : " background " + background.Color.DeviceName);
+			var size = LayoutParameters != null && LayoutParameters.Width > 0 && LayoutParameters.Height > 0 ? " size " + Width + "x" + Height : "";
+			return DevicePicture () + (background == null ? "" : " background " + background.Color.DeviceName) + size;
 		}
 
 		string DevicePicture ()
 		{
 			var bd = drawable as BitmapDrawable;
-			if (bd != null && bd.Bitmap != null && !bd.Bitmap.IsRecycled) return "image " + bd.Bitmap.Width + "x" + bd.Bitmap.Height;
+			if (bd != null && bd.Bitmap != null && !bd.Bitmap.IsRecycled) return "image " + bd.Bitmap.Width + "x" + bd.Bitmap.Height + (deviceResId == 0 ? "" : " " + ResourceLookup.Name ("Drawable", deviceResId));
 			if (bd != null) return "no image";
 			var cd = drawable as ColorDrawable;
 			if (cd != null) return "colour " + cd.Color.DeviceName;

@@ -8,13 +8,6 @@ namespace Core.Shared
 		VoiceIsAvailable,
 		VoiceCanBeDownloaded,
 		VoiceNotAvailable,
-		Error,
-		// names the speech engines use for the same states
-		IsAvailable = VoiceIsAvailable,
-		SYSTEM_DEFAULT = VoiceIsAvailable,
-		NotSureNeedsMoreTesting = VoiceCanBeDownloaded,
-		CAN_BE_DOWNLOADED = VoiceCanBeDownloaded,
-		LanguageNotSupported = VoiceNotAvailable,
-		DOES_NOT_EXIST = VoiceNotAvailable
+		Error
 	}
 }

@@ -319,11 +319,11 @@ namespace Core.Droid
 
         /// <summary>
         /// Aliases are rewritten before the query. Missing voice data maps to
-        /// NotSureNeedsMoreTesting and every other result to LanguageNotSupported.
+        /// VoiceCanBeDownloaded and every other result to VoiceNotAvailable.
         /// </summary>
         public VoiceAvailable IsLanguageAvailable(string locale)
         {
-            VoiceAvailable ret = VoiceAvailable.LanguageNotSupported;
+            VoiceAvailable ret = VoiceAvailable.VoiceNotAvailable;
             locale = RewriteIllegaleLanguageCode(locale);
             LanguageAvailableResult result = AndroidIsAvailable(locale);
 
@@ -331,15 +331,15 @@ namespace Core.Droid
                 || result == LanguageAvailableResult.CountryAvailable
                 || result == LanguageAvailableResult.CountryVarAvailable)
             {
-                ret = VoiceAvailable.IsAvailable;
+                ret = VoiceAvailable.VoiceIsAvailable;
             }
             else if (result == LanguageAvailableResult.MissingData)
             {
-                ret = VoiceAvailable.NotSureNeedsMoreTesting;
+                ret = VoiceAvailable.VoiceCanBeDownloaded;
             }
             else
             {
-                ret = VoiceAvailable.LanguageNotSupported;
+                ret = VoiceAvailable.VoiceNotAvailable;
             }
 
             return ret;
@@ -360,13 +360,13 @@ namespace Core.Droid
         }
 
         /// <summary>
-        /// NotSureNeedsMoreTesting counts as available here, so languages with missing voice data
+        /// VoiceCanBeDownloaded counts as available here, so languages with missing voice data
         /// are still attempted.
         /// </summary>
         public bool IsLanguageAvailable(int languageId)
         {
             VoiceAvailable ret = IsLanguageAvailable(ArasaacLanguageIds.GetLanguageIso3Code(languageId));
-            if (ret == VoiceAvailable.IsAvailable || ret == VoiceAvailable.NotSureNeedsMoreTesting)
+            if (ret == VoiceAvailable.VoiceIsAvailable || ret == VoiceAvailable.VoiceCanBeDownloaded)
             { return true; }
             return false;
         }
