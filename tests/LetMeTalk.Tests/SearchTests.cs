@@ -1,0 +1,116 @@
+using System.IO;
+using Microsoft.Data.Sqlite;
+using Xunit;
+
+namespace LetMeTalk.Tests
+{
+	public class SearchTests
+	{
+		const string OpenSearch = "menu iconbarmenu_add\ndialog 0\n";
+
+		static string Item (string word) { return "textView_search_result TextView \"" + word + "\""; }
+
+		// The output of one command: from its echo to the next echo.
+		static string Of (string output, string command)
+		{
+			string after = Device.After (output, command);
+			int next = after.IndexOf ("\n> ", 1, System.StringComparison.Ordinal);
+			return next < 0 ? after : after.Substring (0, next);
+		}
+
+		static void EmptyTextShown (string screen)
+		{
+			Assert.Contains ("android:list ListView (0 items)", screen);
+			Assert.Contains ("android:empty TextView \"Nothing found\"", screen);
+			Assert.DoesNotContain ("\"Nothing found\" [invisible]", screen);
+		}
+
+		[Fact]
+		public void TypingListsMatchingPictogramsLiveAndNoMatchShowsTheEmptyText ()
+		{
+			string output = Device.Run (OpenSearch + "type start_search hou\ntype start_search xyzzy");
+			string found = Of (output, "type start_search hou");
+			Assert.Contains ("screen: SearchResultView \"Search\"", found);
+			Assert.Contains ("android:list ListView (1 items)", found);
+			Assert.Contains (Item ("house, home"), found);
+			Assert.Contains ("android:empty TextView \"Nothing found\" [invisible]", found);
+			EmptyTextShown (Of (output, "type start_search xyzzy"));
+		}
+
+		[Fact]
+		public void PickedResultWithSeveralWordsAsksForTheWordAndIsStoredInTheCategory ()
+		{
+			string output = Device.Run (OpenSearch + "type start_search house\ntap android:list 0\ndialog 1");
+			string ask = Of (output, "tap android:list 0");
+			Assert.Contains ("dialog: \"Please choose the wanted word:\"\n  0: \"house\"\n  1: \"home\"\n", ask);
+			string grid = Of (output, "dialog 1");
+			Assert.Contains ("screen: CategoryImageMainActivity \"Start\"", grid);
+			Assert.Contains ("gridviewCategoryDetail GridView (8 items)", grid);
+			Assert.Contains ("textViewImg TextView \"home\"", grid);
+		}
+
+		[Fact]
+		public void PickedResultBecomesTheCategoryImage ()
+		{
+			string data = Device.NewDataFolder ();
+			string output = Device.Run ("hold gridviewCategoryDetail 1\ndialog 1\ntype start_search dog\ntap android:list 0", data);
+			Assert.Contains ("screen: SearchResultView \"Search\"", Of (output, "dialog 1"));
+			string grid = Of (output, "tap android:list 0");
+			Assert.Contains ("screen: CategoryImageMainActivity \"Start\"", grid);
+			Assert.Contains ("textViewCat TextView \"Food\"", grid);
+			Assert.Equal (151L, CategoryImage (data, 3));
+		}
+
+		[Fact]
+		public void GermanImageLanguageFindsGermanWords ()
+		{
+			string output = Device.Run ("menu menu_settings\npref IMAGE_LANGUAGE\ntap choseLanguageListView 1\nback\n"
+				+ OpenSearch + "type start_search Haus\ntype start_search müde");
+			Assert.Contains (Item ("Haus, Zuhause"), Of (output, "type start_search Haus"));
+			Assert.Contains (Item ("müde"), Of (output, "type start_search müde"));
+			// on a fresh install the device's German locale makes German the image language
+			output = Device.Run (OpenSearch + "type start_search Brot", null, "de_DE");
+			Assert.Contains ("screen: SearchResultView \"Suche\"", output);
+			Assert.Contains (Item ("Brot"), Of (output, "type start_search Brot"));
+		}
+
+		[Fact]
+		public void AgeFilterDropsOnlyAgeRatedPictograms ()
+		{
+			string output = Device.Run (OpenSearch + "type start_search beer\nback\nmenu menu_settings\npref ENABLE_AGE_FILTER true\nback\n"
+				+ OpenSearch + "screen\ntype start_search water");
+			Assert.Contains (Item ("beer"), Of (output, "type start_search beer"));
+			// the reopened screen repeats the last search "beer", now filtered; its menu resubmits it once
+			EmptyTextShown (Of (output, "screen"));
+			Assert.True (Of (output, "dialog 0").Split ("usage started SearchResultView").Length <= 3);
+			// an AgeFilter row with AgeRated 0 keeps its pictogram
+			Assert.Contains (Item ("water"), Of (output, "type start_search water"));
+		}
+
+		[Fact]
+		public void QueryIsCleanedOfSearchCharactersAndCancelAddsNothing ()
+		{
+			string output = Device.Run (OpenSearch + "type start_search ho/u-se\ntap android:list 0\ndialog cancel\ntype start_search /*\nback");
+			Assert.Contains (Item ("house, home"), Of (output, "type start_search ho/u-se"));
+			string cancelled = Of (output, "dialog cancel");
+			Assert.Contains ("screen: SearchResultView", cancelled);
+			Assert.DoesNotContain ("dialog:", cancelled);
+			// nothing left to search: a blank list without the empty text
+			string blank = Of (output, "type start_search /*");
+			Assert.Contains ("android:list ListView (0 items)", blank);
+			Assert.Contains ("android:empty TextView \"Nothing found\" [invisible]", blank);
+			Assert.Contains ("gridviewCategoryDetail GridView (7 items)", Of (output, "back"));
+		}
+
+		static long CategoryImage (string data, int catId)
+		{
+			string db = Directory.GetFiles (Path.Combine (data, "sdcard", "Android", "data"), "User.db3", SearchOption.AllDirectories)[0];
+			using var connection = new SqliteConnection ("Data Source=" + db + ";Mode=ReadOnly;Pooling=False");
+			connection.Open ();
+			using var command = connection.CreateCommand ();
+			command.CommandText = "SELECT imageId FROM UserCategories WHERE catId = $cat";
+			command.Parameters.AddWithValue ("$cat", catId);
+			return (long) command.ExecuteScalar ();
+		}
+	}
+}
