@@ -345,14 +345,19 @@ namespace Android
 			if (dialog != null) {
 				// a dialog is modal: only its own views take input
 				view = View.DeviceFind (dialog.DeviceContentView, id, ref position);
-				return view == null ? "error: " + name + " is not in the open dialog" : null;
+				if (view == null) return "error: " + name + " is not in the open dialog";
+			} else {
+				var top = Activities.Top;
+				view = View.DeviceFind (top.DeviceContentView, id, ref position);
+				if (view == null && top.DeviceMenu != null)
+					foreach (var i in top.DeviceMenu.Items)
+						if (i.ActionView != null && (view = i.ItemId == id ? i.ActionView : View.DeviceFind (i.ActionView, id, ref position)) != null) break;
+				if (view == null) return "error: " + name + " is not on the screen";
 			}
-			var top = Activities.Top;
-			view = View.DeviceFind (top.DeviceContentView, id, ref position);
-			if (view == null && top.DeviceMenu != null)
-				foreach (var i in top.DeviceMenu.Items)
-					if (i.ActionView != null && (view = i.ItemId == id ? i.ActionView : View.DeviceFind (i.ActionView, id, ref position)) != null) break;
-			return view == null ? "error: " + name + " is not on the screen" : null;
+			// a view that is gone or invisible, or inside such a view, takes no touch
+			for (var shown = view; shown != null; shown = shown.Parent as View)
+				if (shown.Visibility != ViewStates.Visible) return "error: " + name + " is not shown";
+			return null;
 		}
 	}
 
