@@ -3,7 +3,7 @@
 // library v4), Instrumentation (key injection) and Java.Interop.ExportAttribute, which the app calls.
 namespace Android.Appwidget { public partial class AppWidgetManager : Java.Lang.Object { } }
 namespace Android.Database.Sqlite { public abstract partial class SQLiteOpenHelper : Java.Lang.Object { } }
-namespace Android.Provider { public sealed partial class MediaStore : Java.Lang.Object { public const string ExtraOutput = "output"; } }
+namespace Android.Provider { public sealed partial class MediaStore : Java.Lang.Object { } }
 namespace Android.Test { public partial class AndroidTestCase : Java.Lang.Object { } }
 namespace Android.Support.V4.App { public partial class ActivityCompat : Java.Lang.Object { } }
 namespace Android.Support.V4.Content { public partial class ContextCompat : Java.Lang.Object { } }
@@ -15,7 +15,7 @@ namespace Android.Support.V4.View
 {
 	public partial class ViewCompat : Java.Lang.Object
 	{
-		public static void SetHasTransientState (Android.Views.View view, bool hasTransientState) { view.HasTransientState = hasTransientState; }
+		public static void SetHasTransientState (Android.Views.View view, bool hasTransientState) { }
 	}
 }
 
@@ -25,9 +25,7 @@ namespace Java.Interop
 	[System.AttributeUsage (System.AttributeTargets.Method | System.AttributeTargets.Constructor, AllowMultiple = false)]
 	public sealed partial class ExportAttribute : System.Attribute
 	{
-		public ExportAttribute () { }
-		public ExportAttribute (string name) { Name = name; }
-		public string Name { get; private set; }
+		public ExportAttribute (string name) { }
 	}
 }
 

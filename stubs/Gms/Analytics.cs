@@ -9,7 +9,6 @@ namespace Android.Gms.Analytics
 	{
 		static GoogleAnalytics instance;
 		internal readonly List<string> LocalHits = new List<string>();
-		internal int LocalDispatchPeriod = 1800;
 
 		GoogleAnalytics()
 		{
@@ -27,7 +26,6 @@ namespace Android.Gms.Analytics
 		/// <summary>Seconds between automatic dispatches; the device dispatches only on DispatchLocalHits.</summary>
 		public void SetLocalDispatchPeriod(int dispatchPeriodInSeconds)
 		{
-			LocalDispatchPeriod = dispatchPeriodInSeconds;
 		}
 
 		public Tracker NewTracker(string trackingId)
@@ -54,7 +52,6 @@ namespace Android.Gms.Analytics
 	{
 		readonly GoogleAnalytics analytics;
 		readonly string trackingId;
-		internal bool ExceptionReporting, AdvertisingIdCollection, AutoActivityTracking;
 
 		internal Tracker(GoogleAnalytics analytics, string trackingId)
 		{
@@ -64,17 +61,14 @@ namespace Android.Gms.Analytics
 
 		public void EnableExceptionReporting(bool enable)
 		{
-			ExceptionReporting = enable;
 		}
 
 		public void EnableAdvertisingIdCollection(bool enable)
 		{
-			AdvertisingIdCollection = enable;
 		}
 
 		public void EnableAutoActivityTracking(bool enable)
 		{
-			AutoActivityTracking = enable;
 		}
 
 		public void Send(IDictionary<string, string> @params)

@@ -22,14 +22,12 @@ namespace Android.Gms.Common.Apis
 		}
 
 		readonly List<IConnectionCallbacks> callbacks;
-		readonly List<Api> apis;
 
 		internal bool IsConnected { get; private set; }
 
-		GoogleApiClient(List<IConnectionCallbacks> callbacks, List<Api> apis)
+		GoogleApiClient(List<IConnectionCallbacks> callbacks)
 		{
 			this.callbacks = callbacks;
-			this.apis = apis;
 		}
 
 		public void Connect()
@@ -52,13 +50,10 @@ namespace Android.Gms.Common.Apis
 
 		public partial class Builder : Java.Lang.Object
 		{
-			readonly Context context;
 			readonly List<IConnectionCallbacks> callbacks = new List<IConnectionCallbacks>();
-			readonly List<Api> apis = new List<Api>();
 
 			public Builder(Context context)
 			{
-				this.context = context;
 			}
 
 			public Builder AddConnectionCallbacks(IConnectionCallbacks listener)
@@ -69,13 +64,12 @@ namespace Android.Gms.Common.Apis
 
 			public Builder AddApi(Api api)
 			{
-				apis.Add(api);
 				return this;
 			}
 
 			public GoogleApiClient Build()
 			{
-				return new GoogleApiClient(new List<IConnectionCallbacks>(callbacks), new List<Api>(apis));
+				return new GoogleApiClient(new List<IConnectionCallbacks>(callbacks));
 			}
 		}
 	}

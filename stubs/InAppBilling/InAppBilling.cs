@@ -1,7 +1,6 @@
 // Stands in for Xamarin.InAppBilling (InAppBillingServiceConnection, InAppBillingHandler, Product, Purchase):
 // a store that answers unpaid. Product queries return the products asked for with the store's price; a purchase
-// never completes, and only a test's own call (InAppBillingStore.RecordTestPurchase) records one.
-using System;
+// never completes.
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Android.App;
@@ -107,28 +106,7 @@ namespace Xamarin.InAppBilling
 	public static class InAppBillingStore
 	{
 		public const string Price = "$0.99";
-		static int orders;
 		static readonly List<KeyValuePair<string, Purchase>> purchases = new List<KeyValuePair<string, Purchase>>();
-
-		/// <summary>For tests only: records a completed purchase of productId (item type "inapp").</summary>
-		public static Purchase RecordTestPurchase(string productId)
-		{
-			lock (purchases)
-			{
-				var purchase = new Purchase
-				{
-					PackageName = Application.Context == null ? null : Application.Context.PackageName,
-					OrderId = "test-order-" + (++orders),
-					ProductId = productId,
-					DeveloperPayload = string.Empty,
-					PurchaseTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(),
-					PurchaseState = 0,
-					PurchaseToken = Guid.NewGuid().ToString("N")
-				};
-				purchases.Add(new KeyValuePair<string, Purchase>("inapp", purchase));
-				return purchase;
-			}
-		}
 
 		internal static IList<Purchase> Purchases(string itemType)
 		{

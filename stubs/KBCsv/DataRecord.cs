@@ -9,12 +9,6 @@ namespace Kent.Boogaart.KBCsv
 		readonly IList<string> headerNames;
 		readonly IList<string> values;
 
-		public DataRecord(IList<string> headerNames, IList<string> values)
-		{
-			this.headerNames = headerNames;
-			this.values = values;
-		}
-
 		public string this[string column]
 		{
 			get

@@ -9,6 +9,7 @@ using Xunit;
 
 namespace LetMeTalk.Tests
 {
+	[Collection ("app in process")]
 	public class ExtrasTests
 	{
 		[Fact]

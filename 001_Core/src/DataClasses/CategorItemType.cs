@@ -7,9 +7,7 @@ namespace DataClasses
 	public enum CategoryItemType
 	{
 		Category,
-		Image,
-		CATEGORY_ITEM = Category,
-		IMAGE_ITEM = Image
+		Image
 	}
 
 	/// <summary>

@@ -6,7 +6,6 @@ using Android.App;
 using Android.Content;
 using Core.Shared;
 using System.Threading.Tasks;
-using Core.Shared;
 using Core.Droid;
 using Xamarin.Media;
 
@@ -222,7 +221,7 @@ namespace LetMeTalk_Android
 
 			Logger.Debug(TAG, "HandleMainGridClick: position = position");
 			DataClasses.CategoryItem item = categoryAdapter.GetItemOnPosition(position);
-			if (item.itemType == DataClasses.CategoryItemType.CATEGORY_ITEM)
+			if (item.itemType == DataClasses.CategoryItemType.Category)
 			{
 				HandleClickOnCategory(item, position);
 			} else
@@ -322,7 +321,7 @@ namespace LetMeTalk_Android
 		public void RenameImage()
 		{
 			Logger.Debug(TAG, "RenameImage");
-            if (enterWordItem != null && enterWordItem.itemType == DataClasses.CategoryItemType.IMAGE_ITEM)
+            if (enterWordItem != null && enterWordItem.itemType == DataClasses.CategoryItemType.Image)
 			{
 				EnterImageWordDialog (enterWordItem, UiTranslations.GetText(95), DataAccess.GetUserImageWord(enterWordItem.image));
 			}
@@ -336,7 +335,7 @@ namespace LetMeTalk_Android
 		public void RenameCategory()
 		{
 			Logger.Debug(TAG, "RenameCategory");
-			if (enterWordItem != null && enterWordItem.itemType == DataClasses.CategoryItemType.CATEGORY_ITEM)
+			if (enterWordItem != null && enterWordItem.itemType == DataClasses.CategoryItemType.Category)
 			{
 				EnterImageWordDialog (enterWordItem, UiTranslations.GetText(94), CategoryImageHelper.GetCategoryName(enterWordItem.subCategory));
 			}
@@ -354,12 +353,12 @@ namespace LetMeTalk_Android
 			string nameToRemove = string.Empty;
 			// Picks the confirmation text by item type. The text's %VALUE% placeholder is filled
 			// with the item name below.
-			if (enterWordItem.itemType == DataClasses.CategoryItemType.CATEGORY_ITEM)
+			if (enterWordItem.itemType == DataClasses.CategoryItemType.Category)
 			{
 				nameToRemove = CategoryImageHelper.GetCategoryName(enterWordItem.subCategory);
 				confirmationText = UiTranslations.GetText(112);
 			} 
-			else if (enterWordItem.itemType == DataClasses.CategoryItemType.IMAGE_ITEM)
+			else if (enterWordItem.itemType == DataClasses.CategoryItemType.Image)
 			{
 				nameToRemove = DataAccess.GetUserImageWord(enterWordItem.image);
 				confirmationText = UiTranslations.GetText(113);
@@ -407,7 +406,7 @@ namespace LetMeTalk_Android
 		{
             Logger.Debug(TAG, "UseImageForCategory");
             // Only picture cards can become the category image. Other item types are ignored.
-            if (enterWordItem.itemType == DataClasses.CategoryItemType.IMAGE_ITEM)
+            if (enterWordItem.itemType == DataClasses.CategoryItemType.Image)
 			{
                 CategoryImageHelper.SetImageAsCategoryImage(this.currentCategorie, enterWordItem.image);
                 this.actionBar.SetIcon(GetCurrentCategoryIcon(this.currentCategorie));
@@ -518,7 +517,7 @@ namespace LetMeTalk_Android
 			if (enterWordItem != null) {
 				Logger.Debug(TAG, "SetImageIdAsCategoryTitle: use image " + imageId);
 				// Ignores non-positive image ids and any edit target that is not a category.
-				if (enterWordItem.itemType == DataClasses.CategoryItemType.CATEGORY_ITEM && imageId > 0) {
+				if (enterWordItem.itemType == DataClasses.CategoryItemType.Category && imageId > 0) {
                     CategoryImageHelper.SetImageAsCategoryImage(enterWordItem.subCategory, imageId);
 				}
 			}
@@ -768,14 +767,14 @@ namespace LetMeTalk_Android
 
 			if (DataStorage.AllowModifications)
 			{
-				if (item.itemType == DataClasses.CategoryItemType.CATEGORY_ITEM)
+				if (item.itemType == DataClasses.CategoryItemType.Category)
 				{
 					Logger.Debug(TAG, "CATEGORY_ITEM, id = " + enterWordItem.subCategory.catId);
 					adb.SetItems(ContextMenuFunctions.ContextMenuCategoryItems, ContextCategoryClicked);
 					// Marks the item as already stored so later edits treat it as an existing
 					// entry.
 					enterWordItem.subCategory.isStoredInDb = true;
-				} else if (item.itemType == DataClasses.CategoryItemType.IMAGE_ITEM)
+				} else if (item.itemType == DataClasses.CategoryItemType.Image)
 				{
 					Logger.Debug(TAG, "IMAGE_ITEM, id = " + item.image.id);
 					adb.SetItems(ContextMenuFunctions.ContextMenuImageItems, ContextImageClicked);

@@ -4,7 +4,6 @@ using Android.App;
 using Android.Views;
 using Android.Widget;
 
-using Core.Shared;
 
 using Core.Droid;
 using Core.Shared;

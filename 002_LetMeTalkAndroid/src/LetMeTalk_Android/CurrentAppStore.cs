@@ -1,6 +1,5 @@
 using System;
 using Core.Shared;
-using Core.Shared;
 
 namespace LetMeTalk_Android
 {
@@ -10,7 +9,7 @@ namespace LetMeTalk_Android
     /// </summary>
     public class CurrentAppStore
     {
-        public const AppStores AppStore = AppStores.GoogleMarket;
+        public const AppStores AppStore = AppStores.GooglePlayStore;
         public const string AppStoreTag = "GOOG";
 
         /// <summary>

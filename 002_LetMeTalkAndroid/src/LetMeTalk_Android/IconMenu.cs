@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Core.Droid;
 using Core.Shared;
-using Core.Shared;
 using Android.Views;
 using Android.App;
 using Android.Content;

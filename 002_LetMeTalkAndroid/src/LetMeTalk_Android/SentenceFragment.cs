@@ -11,8 +11,6 @@ namespace LetMeTalk_Android
     using Android.Views;
     using Android.Widget;
 
-    using LetMeTalk_Android;
-
     /// <summary>
     /// Hosts the sentence bar. It builds the shared SentenceBarContent that
     /// CategoryImageControllerFragment exposes statically, so other screens reach the bar through

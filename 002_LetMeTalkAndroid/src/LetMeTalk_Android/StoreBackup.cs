@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Widget;
 
 using Core.Droid;
-using Core.Droid;
 using Core.Shared;
 using Core.Shared.Backup;
 

@@ -1,6 +1,6 @@
 // Stands in for Android.Animation (Mono.Android): property animators that end at once. Start sets the end
 // value on the target (by its setter name, as Android looks it up) and the end callbacks run on the UI queue;
-// an infinitely repeating animator keeps running until End or Cancel.
+// an infinitely repeating animator keeps running until End.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,7 +13,6 @@ namespace Android.Animation
 {
 	public partial interface ITimeInterpolator : Android.Runtime.IJavaObject
 	{
-		float GetInterpolation (float input);
 	}
 
 	public partial interface ITypeEvaluator : Android.Runtime.IJavaObject
@@ -47,16 +46,12 @@ namespace Android.Animation
 		int run;
 		public event EventHandler AnimationStart;
 		public event EventHandler AnimationEnd;
-		public event EventHandler AnimationCancel;
-
-
-		public virtual long Duration { get; set; } = 300;
-		public virtual Animator SetDuration (long duration) { Duration = duration; return this; }
+		public virtual Animator SetDuration (long duration) { return this; }
 		public virtual void SetInterpolator (ITimeInterpolator value) { }
 		public virtual void SetTarget (Java.Lang.Object target) { }
 		public virtual bool IsRunning { get; private set; }
 
-		/// <summary>Whether this animator repeats for ever (and so runs until End or Cancel).</summary>
+		/// <summary>Whether this animator repeats for ever (and so runs until End).</summary>
 		internal virtual bool Endless { get { return false; } }
 		internal abstract void Apply (bool atEnd);
 
@@ -80,13 +75,6 @@ namespace Android.Animation
 			if (h != null) h (this, EventArgs.Empty);
 		}
 
-		public virtual void Cancel ()
-		{
-			if (!IsRunning) return;
-			var h = AnimationCancel;
-			if (h != null) h (this, EventArgs.Empty);
-			End ();
-		}
 	}
 
 	public partial class ValueAnimator : Animator
@@ -99,7 +87,6 @@ namespace Android.Animation
 		public int RepeatCount { get; set; }
 		public ValueAnimatorRepeatMode RepeatMode { get; set; } = ValueAnimatorRepeatMode.Restart;
 		public Java.Lang.Object AnimatedValue { get; private set; }
-		public override ValueAnimator SetDuration (long duration) { Duration = duration; return this; }
 		public void SetEvaluator (ITypeEvaluator value) { evaluator = value; }
 		public void SetFloatValues (params float[] values) { this.values = values.Cast<object> ().ToArray (); }
 		public void SetIntValues (params int[] values) { this.values = values.Cast<object> ().ToArray (); }
@@ -129,7 +116,7 @@ namespace Android.Animation
 		public ObjectAnimator () { }
 		public Java.Lang.Object Target { get; private set; }
 		public string PropertyName { get; set; }
-		public override ObjectAnimator SetDuration (long duration) { Duration = duration; return this; }
+		public override ObjectAnimator SetDuration (long duration) { return this; }
 		public override void SetTarget (Java.Lang.Object target) { Target = target; }
 
 		public static ObjectAnimator OfFloat (Java.Lang.Object target, string propertyName, params float[] values)
@@ -173,7 +160,6 @@ namespace Android.Animation
 	public sealed partial class AnimatorSet : Animator
 	{
 		readonly List<Animator> children = new List<Animator> ();
-		public override AnimatorSet SetDuration (long duration) { Duration = duration; foreach (var c in children) c.SetDuration (duration); return this; }
 		public override void SetTarget (Java.Lang.Object target) { foreach (var c in children) c.SetTarget (target); }
 		public void PlayTogether (params Animator[] items) { children.AddRange (items); }
 		internal override bool Endless { get { return children.Any (c => c.Endless); } }
@@ -213,13 +199,11 @@ namespace Android.Animation
 				if (attr ("repeatMode") == "reverse") a.RepeatMode = ValueAnimatorRepeatMode.Reverse;
 				result = a;
 			}
-			long duration;
-			if (long.TryParse (attr ("duration"), out duration)) result.Duration = duration;
 			return result;
 		}
 	}
 
-	public enum LayoutTransitionType { ChangeAppearing = 0, ChangeDisappearing = 1, Appearing = 2, Disappearing = 3, Changing = 4 }
+	public enum LayoutTransitionType { ChangeAppearing = 0, ChangeDisappearing = 1, Appearing = 2, Disappearing = 3 }
 
 	public partial class LayoutTransition : Java.Lang.Object
 	{
@@ -227,7 +211,6 @@ namespace Android.Animation
 		readonly Dictionary<LayoutTransitionType, long> durations = new Dictionary<LayoutTransitionType, long> ();
 		readonly Dictionary<LayoutTransitionType, long> delays = new Dictionary<LayoutTransitionType, long> ();
 		public void SetAnimator (LayoutTransitionType transitionType, Animator animator) { animators [transitionType] = animator; }
-		public void SetDuration (long duration) { foreach (LayoutTransitionType t in Enum.GetValues (typeof (LayoutTransitionType))) durations [t] = duration; }
 		public void SetDuration (LayoutTransitionType transitionType, long duration) { durations [transitionType] = duration; }
 		public void SetStartDelay (LayoutTransitionType transitionType, long delay) { delays [transitionType] = delay; }
 	}

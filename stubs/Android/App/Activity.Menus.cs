@@ -13,9 +13,7 @@ namespace Android.App
 		public virtual MenuInflater MenuInflater { get { return new MenuInflater (this); } }
 		public virtual bool OnCreateOptionsMenu (IMenu menu) { return true; }
 		public virtual bool OnOptionsItemSelected (IMenuItem item) { return false; }
-		public virtual bool OnContextItemSelected (IMenuItem item) { return false; }
 		public virtual void OnCreateContextMenu (IContextMenu menu, View v, IContextMenuContextMenuInfo menuInfo) { }
-		public void RegisterForContextMenu (View view) { }
 		public virtual void InvalidateOptionsMenu () { DeviceMenuInvalid = true; }
 
 		public virtual bool OnMenuItemSelected (int featureId, IMenuItem item)

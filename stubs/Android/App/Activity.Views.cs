@@ -1,6 +1,5 @@
 // Stands in for the view side of Android.App.Activity (Mono.Android): the content view, view lookup,
-// its layout inflater, window and window manager. The device reads DeviceContentView.
-using System;
+// its layout inflater and window manager. The device reads DeviceContentView.
 using Android.Views;
 
 namespace Android.App
@@ -8,7 +7,6 @@ namespace Android.App
 	public partial class Activity
 	{
 		View contentView;
-		Window window;
 
 		/// <summary>The activity's content view, which the device dumps and sends input to.</summary>
 		public View DeviceContentView {
@@ -21,15 +19,12 @@ namespace Android.App
 		}
 
 		public virtual void SetContentView (int layoutResID) { DeviceContentView = LayoutInflater.Inflate (layoutResID, null); }
-		public virtual void SetContentView (View view) { DeviceContentView = view; }
-		public virtual void SetContentView (View view, ViewGroup.LayoutParams @params) { view.LayoutParameters = @params; DeviceContentView = view; }
 
 		public View FindViewById (int id) { return contentView == null ? null : contentView.FindViewById (id); }
 		public T FindViewById<T> (int id) where T : View { return (T) FindViewById (id); }
 
 		public virtual LayoutInflater LayoutInflater { get { return new LayoutInflater (this); } }
 		public virtual IWindowManager WindowManager { get { return DeviceWindowManager.Instance; } }
-		public virtual Window Window { get { return window ?? (window = new Window (this)); } }
 		public View CurrentFocus { get { return contentView == null ? null : contentView.FindFocus (); } }
 	}
 }

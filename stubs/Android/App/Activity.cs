@@ -6,7 +6,7 @@ using Android.OS;
 
 namespace Android.App
 {
-	public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
+	public enum Result { Canceled = 0, Ok = -1 }
 
 	public partial class Activity : ContextWrapper
 	{
@@ -14,8 +14,6 @@ namespace Android.App
 		internal State LifeState = State.New;
 		internal Activity ResultTo;
 		internal int RequestCode = -1;
-		internal Result ResultCode = Result.Canceled;
-		internal Intent ResultData;
 		internal bool NoHistory;
 
 		public Activity () { }
@@ -55,9 +53,6 @@ namespace Android.App
 
 		public override void StartActivity (Intent intent) { Device.Activities.Start (intent, this, -1); }
 		public virtual void StartActivityForResult (Intent intent, int requestCode) { Device.Activities.Start (intent, this, requestCode); }
-		public virtual void StartActivityForResult (Type activityType, int requestCode) { StartActivityForResult (new Intent (this, activityType), requestCode); }
-		public void SetResult (Result resultCode) { ResultCode = resultCode; ResultData = null; }
-		public void SetResult (Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }
 		public virtual void Finish () { Device.Activities.Finish (this); }
 		public virtual void Recreate () { Device.Activities.Recreate (this); }
 

@@ -1,6 +1,5 @@
 // Stands in for Android.App.Application (Mono.Android): the one application object of the device, its
 // static Context and the SynchronizationContext of the UI thread.
-using System;
 
 namespace Android.App
 {
@@ -11,7 +10,5 @@ namespace Android.App
 		public static Android.Content.Context Context { get { return Instance; } }
 		public static System.Threading.SynchronizationContext SynchronizationContext { get; internal set; }
 		public virtual void OnCreate () { }
-		public virtual void OnLowMemory () { }
-		public virtual void OnTerminate () { }
 	}
 }

@@ -118,7 +118,6 @@ namespace Android.App
 			public Builder (Context context) { this.context = context; }
 			public Builder SetTitle (string title) { this.title = title; return this; }
 			public Builder SetMessage (string message) { this.message = message; return this; }
-			public Builder SetCancelable (bool cancelable) { this.cancelable = cancelable; return this; }
 			public Builder SetView (View view) { this.view = view; return this; }
 			public Builder SetItems (string[] items, EventHandler<DialogClickEventArgs> handler) { this.items = items; itemHandler = handler; return this; }
 			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add (Tuple.Create ((int) DialogButtonType.Positive, text, handler)); return this; }
@@ -152,7 +151,6 @@ namespace Android.App
 		public bool Indeterminate { get; set; }
 		public int Progress { get; set; }
 		public int Max { get; set; }
-		public void IncrementProgressBy (int diff) { Progress += diff; }
 
 		internal override void DeviceDumpBody (TextWriter w)
 		{

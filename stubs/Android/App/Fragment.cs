@@ -1,6 +1,5 @@
 // Stands in for Android.App.Fragment (Mono.Android): lifecycle callbacks driven by its FragmentManager,
 // options menu participation, results, retained instances.
-using System;
 using Android.Content;
 using Android.OS;
 
@@ -21,8 +20,6 @@ namespace Android.App
 		public Bundle Arguments { get; set; }
 		public bool RetainInstance { get; set; }
 		public Android.Content.Res.Resources Resources { get { return Android.Content.Res.Resources.Instance; } }
-		public Context Context { get { return Activity; } }
-		public string GetString (int resId) { return Resources.GetString (resId); }
 
 		public void SetHasOptionsMenu (bool hasMenu)
 		{
@@ -45,7 +42,6 @@ namespace Android.App
 		public virtual void OnLowMemory () { }
 		public virtual void OnTrimMemory ([Android.Runtime.GeneratedEnum] TrimMemory level) { }
 		public virtual void OnActivityResult (int requestCode, [Android.Runtime.GeneratedEnum] Result resultCode, Intent data) { }
-		public virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig) { }
 
 		internal void DoActivityResult (int requestCode, Result resultCode, Intent data) { OnActivityResult (requestCode, resultCode, data); }
 

@@ -4,16 +4,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Android.Content;
 using Android.OS;
 using Android.Views;
 
 namespace Android.App
 {
-	public enum FragmentTransit { None = 0, EnterMask = 4096, ExitMask = 8192, FragmentOpen = 4097, FragmentClose = 8194, FragmentFade = 4099 }
+	public enum FragmentTransit { FragmentFade = 4099 }
 
 	[Flags]
-	public enum PopBackStackFlags { None = 0, Inclusive = 1 }
+	public enum PopBackStackFlags { Inclusive = 1 }
 
 	public partial class FragmentManager : Java.Lang.Object
 	{
@@ -256,9 +255,7 @@ namespace Android.App
 			return this;
 		}
 		public FragmentTransaction Add (Fragment fragment, string tag) { return Do (Cmd.Add, fragment, 0, tag); }
-		public FragmentTransaction Add (int containerViewId, Fragment fragment) { return Do (Cmd.Add, fragment, containerViewId); }
 		public FragmentTransaction Add (int containerViewId, Fragment fragment, string tag) { return Do (Cmd.Add, fragment, containerViewId, tag); }
-		public FragmentTransaction Replace (int containerViewId, Fragment fragment) { return Replace (containerViewId, fragment, null); }
 		public FragmentTransaction Replace (int containerViewId, Fragment fragment, string tag)
 		{
 			ops.Add (new Op { Cmd = Cmd.Remove, Container = containerViewId });
@@ -335,7 +332,6 @@ namespace Android.App
 	{
 		internal bool RetainedCreated;
 		public View View { get; internal set; }
-		public LayoutInflater LayoutInflater { get { return Activity == null ? null : Activity.LayoutInflater; } }
 		public virtual View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) { return null; }
 
 		ViewGroup Container {

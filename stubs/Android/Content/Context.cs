@@ -1,6 +1,5 @@
 // Stands in for Android.Content.Context and ContextWrapper (Mono.Android): storage folders under the
 // device's data folder, resources, assets, system services, starting activities and sending broadcasts.
-using System;
 using System.IO;
 
 namespace Android.Content
@@ -10,7 +9,6 @@ namespace Android.Content
 		public const string ConnectivityService = "connectivity";
 		public const string LayoutInflaterService = "layout_inflater";
 		public const string SearchService = "search";
-		public const string InputMethodService = "input_method";
 		public const string WindowService = "window";
 
 		static string Folder (params string[] parts)
@@ -25,7 +23,6 @@ namespace Android.Content
 		public virtual Android.Content.Res.AssetManager Assets { get { return Android.Content.Res.AssetManager.Instance; } }
 		public virtual Android.Content.PM.PackageManager PackageManager { get { return Android.Content.PM.PackageManager.Instance; } }
 		public virtual ContentResolver ContentResolver { get { return ContentResolver.Instance; } }
-		public virtual Java.IO.File FilesDir { get { return new Java.IO.File (Folder ("files")); } }
 		public virtual Java.IO.File GetExternalFilesDir (string type)
 		{
 			return new Java.IO.File (type == null ? Folder ("sdcard", "Android", "data", PackageName, "files") : Folder ("sdcard", "Android", "data", PackageName, "files", type));
@@ -48,14 +45,11 @@ namespace Android.Content
 		partial void CreateViewService (string name, ref object service);
 
 		public virtual void StartActivity (Intent intent) { Device.Activities.Start (intent, null, -1); }
-		public virtual void StartActivity (Type type) { StartActivity (new Intent (this, type)); }
 	}
 
 	public partial class ContextWrapper : Context
 	{
-		Context baseContext;
 		public ContextWrapper () { }
-		public ContextWrapper (Context @base) { baseContext = @base; }
-		public Context BaseContext { get { return baseContext ?? this; } }
+		public Context BaseContext { get { return this; } }
 	}
 }

@@ -2,7 +2,6 @@
 // BroadcastReceiver, DialogClickEventArgs, IDialogInterface, TrimMemory, ActivityNotFoundException, ClipData,
 // ContentValues.
 using System;
-using System.Collections.Generic;
 using System.IO;
 
 namespace Android.Content
@@ -68,20 +67,17 @@ namespace Android.Content
 		public abstract void OnReceive (Context context, Intent intent);
 	}
 
-	public enum TrimMemory { Complete = 80, Moderate = 60, Background = 40, UiHidden = 20, RunningCritical = 15, RunningLow = 10, RunningModerate = 5 }
+	public enum TrimMemory { Complete = 80 }
 
 	public partial class ActivityNotFoundException : Java.Lang.RuntimeException
 	{
-		public ActivityNotFoundException () { }
 		public ActivityNotFoundException (string message) : base (message) { }
 	}
 
-	public enum DialogButtonType { Positive = -1, Negative = -2, Neutral = -3 }
+	public enum DialogButtonType { Positive = -1, Negative = -2 }
 
 	public partial interface IDialogInterface : Android.Runtime.IJavaObject
 	{
-		void Cancel ();
-		void Dismiss ();
 	}
 
 	public partial class DialogClickEventArgs : EventArgs
@@ -92,10 +88,7 @@ namespace Android.Content
 
 	public partial class ClipData : Java.Lang.Object
 	{
-		public ClipData (string label, string text) { Label = label; Text = text; }
-		public string Label { get; private set; }
-		internal string Text { get; private set; }
-		public static ClipData NewPlainText (string label, string text) { return new ClipData (label, text); }
+		public static ClipData NewPlainText (string label, string text) { return new ClipData (); }
 	}
 
 	public sealed partial class ContentValues : Java.Lang.Object { }

@@ -12,7 +12,6 @@ namespace Android.Content
 {
 	public abstract partial class ContentProvider : Java.Lang.Object
 	{
-		public Context Context { get { return Android.App.Application.Context; } }
 		public abstract bool OnCreate ();
 		public abstract Android.Database.ICursor Query (Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder);
 		public abstract string GetType (Android.Net.Uri uri);

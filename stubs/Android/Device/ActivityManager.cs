@@ -41,7 +41,6 @@ namespace Android
 		internal Assembly App;
 		internal Type MainLauncher;
 		internal Activity Recreating;
-		internal Bundle RecreatingState;
 		internal PendingRequest Pending;
 
 		internal sealed class PendingRequest { public Activity From; public int RequestCode; public Intent Intent; public Android.App.Fragment Fragment; }
@@ -280,7 +279,7 @@ namespace Android
 			var next = Top;
 			if (wasTop && next != null && resumeNext && next.LifeState == Activity.State.Stopped) { next.DoRestart (); StartA (next); }
 			if (a.ResultTo != null && a.RequestCode >= 0 && Stack.Contains (a.ResultTo))
-				DeliverResult (a.ResultTo, a.ResultFragment, a.RequestCode, a.ResultCode, a.ResultData);
+				DeliverResult (a.ResultTo, a.ResultFragment, a.RequestCode, Result.Canceled, null);
 			if (wasTop && next != null && resumeNext && !next.IsFinishing && next.LifeState != Activity.State.Resumed) Resume (next);
 			Destroy (a);
 		}
@@ -303,11 +302,11 @@ namespace Android
 				a.IsChangingConfigurations = true;
 				Stack.Remove (a);
 				Destroy (a);
-				Recreating = a; RecreatingState = saved;
+				Recreating = a;
 				try {
 					var n = Create (a.GetType (), a.Intent, a.ResultTo, a.RequestCode, a.ResultFragment, saved, index, null);
 					if (!wasTop && n.LifeState == Activity.State.Resumed) { Pause (n); Stop (n); }
-				} finally { Recreating = null; RecreatingState = null; }
+				} finally { Recreating = null; }
 			});
 		}
 

@@ -1,4 +1,4 @@
-// The device (part of the Android stand-in): boots the app's MainLauncher activity on one UI thread, reads
+// Stands in for the Android device (part of the Android stand-in): boots the app's MainLauncher activity on one UI thread, reads
 // one command per line, and after each prints what happened (toasts, speech, outgoing intents, crashes) and
 // the screen: activity, action bar menu, view tree, preferences, open dialogs.
 using System;
@@ -193,7 +193,6 @@ namespace Android
 		{
 			var words = line.Split (new [] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 			string cmd = words[0];
-			string Arg (int i) { return i < words.Length ? words[i] : null; }
 			string Rest (int i) { var p = line.Split (new [] { ' ' }, i + 1, StringSplitOptions.RemoveEmptyEntries); return p.Length > i ? p[i] : ""; }
 			int Num (int i, int def) { int n; return i < words.Length && int.TryParse (words[i], out n) ? n : def; }
 			var top = Activities.Top;

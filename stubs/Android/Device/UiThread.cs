@@ -1,5 +1,5 @@
-// Part of the device (stand-in for the Android main thread): one UI thread with a queue, delayed posts on
-// virtual time, and the wait until the queue, async-void operations and pending ThreadPool work are idle.
+// Part of the device (stand-in for the Android main thread): one UI thread with a queue, and the wait
+// until the queue, async-void operations and pending ThreadPool work are idle.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -10,8 +10,6 @@ namespace Android
 	{
 		static readonly object gate = new object ();
 		static readonly Queue<Action> queue = new Queue<Action> ();
-		static readonly List<Tuple<long, long, Action>> delayed = new List<Tuple<long, long, Action>> ();
-		static long seq, now;
 		internal static Thread Thread;
 		internal static int Operations;
 		internal static int BaselineBusy;
@@ -21,24 +19,13 @@ namespace Android
 
 		internal static void Reset ()
 		{
-			lock (gate) { queue.Clear (); delayed.Clear (); Operations = 0; now = 0; }
+			lock (gate) { queue.Clear (); Operations = 0; }
 			BaselineBusy = BusyWorkers ();
 		}
 
 		internal static void Post (Action action)
 		{
 			lock (gate) { queue.Enqueue (action); Monitor.PulseAll (gate); }
-		}
-
-		// Delayed posts run in the order of their due time once nothing else is left to do: the clock is
-		// virtual and jumps to the due time of the post it runs.
-		internal static void PostDelayed (Action action, long delayMillis)
-		{
-			lock (gate) {
-				delayed.Add (Tuple.Create (now + Math.Max (0, delayMillis), seq++, action));
-				delayed.Sort ((a, b) => a.Item1 != b.Item1 ? a.Item1.CompareTo (b.Item1) : a.Item2.CompareTo (b.Item2));
-				Monitor.PulseAll (gate);
-			}
 		}
 
 		internal static void Run (Action action)
@@ -86,10 +73,6 @@ namespace Android
 					lock (gate) { if (queue.Count == 0) Monitor.Wait (gate, 2); }
 					continue;
 				}
-				lock (gate) {
-					if (delayed.Count > 0) { now = delayed[0].Item1; next = delayed[0].Item3; delayed.RemoveAt (0); }
-				}
-				if (next != null) { quiet = 0; Execute (next); continue; }
 				return;
 			}
 		}

@@ -1,6 +1,5 @@
 // Stands in for Android.Graphics.Drawables (Mono.Android): Drawable, ColorDrawable, BitmapDrawable (holding
 // a stand-in Bitmap); nothing is drawn.
-using System;
 using System.IO;
 
 namespace Android.Graphics.Drawables
@@ -14,7 +13,6 @@ namespace Android.Graphics.Drawables
 
 	public partial class ColorDrawable : Drawable
 	{
-		public ColorDrawable () { }
 		public ColorDrawable (Color color) { Color = color; }
 		public virtual Color Color { get; set; }
 		public override int Alpha { get { return Color.A; } set { var c = Color; Color = new Color (c.R, c.G, c.B, value); } }
@@ -26,8 +24,6 @@ namespace Android.Graphics.Drawables
 		public BitmapDrawable (Bitmap bitmap) { Bitmap = bitmap; }
 		public BitmapDrawable (Android.Content.Res.Resources res, Bitmap bitmap) { Bitmap = bitmap; }
 		public BitmapDrawable (Stream @is) { Bitmap = BitmapFactory.DecodeStream (@is); }
-		public BitmapDrawable (Android.Content.Res.Resources res, Stream @is) : this (@is) { }
-		public BitmapDrawable (string filepath) { Bitmap = BitmapFactory.DecodeFile (filepath); }
 		public Bitmap Bitmap { get; private set; }
 	}
 

@@ -18,8 +18,6 @@ namespace Android.Graphics
 		public byte B { get { return (byte) argb; } }
 		public int ToArgb () { return argb; }
 		public static explicit operator int (Color c) { return c.argb; }
-		public static bool operator == (Color a, Color b) { return a.argb == b.argb; }
-		public static bool operator != (Color a, Color b) { return a.argb != b.argb; }
 		public override bool Equals (object obj) { return obj is Color && ((Color) obj).argb == argb; }
 		public override int GetHashCode () { return argb; }
 		public override string ToString () { return "Color [A=" + A + ", R=" + R + ", G=" + G + ", B=" + B + "]"; }
@@ -58,7 +56,6 @@ namespace Android.Graphics
 		public int Height { get; private set; }
 		public Config BitmapConfig { get; private set; }
 		public bool IsRecycled { get; private set; }
-		internal byte[] Bytes { get { return bytes; } }
 
 		public void Recycle () { IsRecycled = true; bytes = null; }
 
@@ -83,7 +80,7 @@ namespace Android.Graphics
 			readonly string name;
 			Config (string name) { this.name = name; }
 			public override string ToString () { return name; }
-			public static readonly Config Alpha8 = new Config ("ALPHA_8"), Argb4444 = new Config ("ARGB_4444"), Argb8888 = new Config ("ARGB_8888"), Rgb565 = new Config ("RGB_565");
+			public static readonly Config Alpha8 = new Config ("ALPHA_8"), Argb8888 = new Config ("ARGB_8888");
 		}
 
 		public sealed partial class CompressFormat : Java.Lang.Object
@@ -91,7 +88,7 @@ namespace Android.Graphics
 			readonly string name;
 			CompressFormat (string name) { this.name = name; }
 			public override string ToString () { return name; }
-			public static readonly CompressFormat Jpeg = new CompressFormat ("JPEG"), Png = new CompressFormat ("PNG"), Webp = new CompressFormat ("WEBP");
+			public static readonly CompressFormat Jpeg = new CompressFormat ("JPEG");
 		}
 	}
 
@@ -115,7 +112,6 @@ namespace Android.Graphics
 			Array.Copy (data, offset, bytes, 0, bytes.Length);
 			return Decode (bytes, opts);
 		}
-		public static Task<Bitmap> DecodeByteArrayAsync (byte[] data, int offset, int length) { return Task.Run (() => DecodeByteArray (data, offset, length, null)); }
 		public static Task<Bitmap> DecodeByteArrayAsync (byte[] data, int offset, int length, Options opts) { return Task.Run (() => DecodeByteArray (data, offset, length, opts)); }
 		public static Bitmap DecodeFile (string pathName) { return DecodeFile (pathName, null); }
 		public static Bitmap DecodeFile (string pathName, Options opts)
@@ -131,7 +127,6 @@ namespace Android.Graphics
 			stream.CopyTo (ms);
 			return Decode (ms.ToArray (), null);
 		}
-		public static Bitmap DecodeResource (Android.Content.Res.Resources res, int id) { return DecodeResource (res, id, null); }
 		public static Bitmap DecodeResource (Android.Content.Res.Resources res, int id, Options opts)
 		{
 			var path = Android.Views.ResourceLookup.DrawablePath (id);

@@ -8,8 +8,6 @@ namespace Android.Net
 
 	public partial class NetworkInfo : Java.Lang.Object
 	{
-		public bool IsConnected { get { return true; } }
 		public bool IsConnectedOrConnecting { get { return true; } }
-		public bool IsAvailable { get { return true; } }
 	}
 }

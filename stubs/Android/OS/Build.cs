@@ -8,9 +8,7 @@ namespace Android.OS
 {
 	public enum BuildVersionCodes
 	{
-		Base = 1, Donut = 4, Eclair = 5, Froyo = 8, Gingerbread = 9, Honeycomb = 11, HoneycombMr1 = 12, HoneycombMr2 = 13,
-		IceCreamSandwich = 14, IceCreamSandwichMr1 = 15, JellyBean = 16, JellyBeanMr1 = 17, JellyBeanMr2 = 18, Kitkat = 19,
-		KitkatWatch = 20, Lollipop = 21, LollipopMr1 = 22, M = 23,
+		JellyBean = 16, Lollipop = 21, LollipopMr1 = 22
 	}
 
 	public static partial class Build

@@ -26,6 +26,4 @@ namespace Android.OS
 
 namespace Android.OS
 {
-	// Stands in for Android.OS.IBinder: a window token (View.WindowToken) handed to the input method manager.
-	public partial interface IBinder : Android.Runtime.IJavaObject { }
 }

@@ -16,9 +16,8 @@ namespace Android.Preferences
 		public partial interface IOnPreferenceChangeListener : Android.Runtime.IJavaObject { bool OnPreferenceChange (Preference preference, Java.Lang.Object newValue); }
 		public partial class PreferenceClickEventArgs : EventArgs
 		{
-			public PreferenceClickEventArgs (bool handled, Preference preference) { Handled = handled; Preference = preference; }
+			public PreferenceClickEventArgs (bool handled) { Handled = handled; }
 			public bool Handled { get; set; }
-			public Preference Preference { get; private set; }
 		}
 
 		public Preference (Context context) { Context = context; Enabled = true; }
@@ -27,11 +26,8 @@ namespace Android.Preferences
 		public string Title { get; set; }
 		public string Summary { get; set; }
 		public bool Enabled { get; set; }
-		public int Order { get; set; }
 		public Intent Intent { get; set; }
-		public Java.Lang.Object DefaultValue { get; private set; }
-		public void SetDefaultValue (Java.Lang.Object defaultValue) { DefaultValue = defaultValue; }
-		public void SetTitle (int titleResId) { Title = Context.GetString (titleResId); }
+		public void SetDefaultValue (Java.Lang.Object defaultValue) { }
 		public IOnPreferenceChangeListener OnPreferenceChangeListener { get; set; }
 		public event EventHandler<PreferenceClickEventArgs> PreferenceClick;
 
@@ -49,7 +45,7 @@ namespace Android.Preferences
 			if (!Enabled) return;
 			OnClick ();
 			var h = PreferenceClick;
-			if (h != null) { var args = new PreferenceClickEventArgs (true, this); h (this, args); if (args.Handled) return; }
+			if (h != null) { var args = new PreferenceClickEventArgs (true); h (this, args); if (args.Handled) return; }
 			if (Intent != null) Context.StartActivity (Intent);
 		}
 
@@ -88,7 +84,6 @@ namespace Android.Preferences
 	{
 		public DialogPreference (Context context) : base (context) { }
 		public string DialogTitle { get; set; }
-		public string DialogMessage { get; set; }
 	}
 
 	public partial class ListPreference : DialogPreference
@@ -120,7 +115,6 @@ namespace Android.Preferences
 		readonly List<Preference> preferences = new List<Preference> ();
 		public PreferenceGroup (Context context) : base (context) { }
 		public bool AddPreference (Preference preference) { preferences.Add (preference); return true; }
-		public void RemoveAll () { preferences.Clear (); }
 		internal int Count { get { return preferences.Count; } }
 		public Preference GetPreference (int index) { return preferences [index]; }
 		internal IEnumerable<Preference> All () { foreach (var p in preferences) { yield return p; var g = p as PreferenceGroup; if (g != null) foreach (var c in g.All ()) yield return c; } }

@@ -1,4 +1,4 @@
-// Stands in for Android.Runtime (Mono.Android): IJavaObject, handle ownership, [GeneratedEnum], resource id update.
+// Stands in for Android.Runtime (Mono.Android): IJavaObject, [GeneratedEnum], resource id update.
 using System;
 
 namespace Android.Runtime
@@ -7,8 +7,6 @@ namespace Android.Runtime
 	{
 		IntPtr Handle { get; }
 	}
-
-	public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1, TransferGlobalRef = 2 }
 
 	[AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue, AllowMultiple = false)]
 	public sealed partial class GeneratedEnumAttribute : Attribute { }

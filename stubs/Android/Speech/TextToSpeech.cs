@@ -9,7 +9,7 @@ using Java.Util;
 
 namespace Android.Speech.Tts
 {
-	public enum OperationResult { Success = 0, Error = -1, Stopped = -2 }
+	public enum OperationResult { Success = 0, Error = -1 }
 
 	public enum QueueMode { Flush = 0, Add = 1 }
 
@@ -20,7 +20,6 @@ namespace Android.Speech.Tts
 		public abstract void OnStart (string utteranceId);
 		public abstract void OnDone (string utteranceId);
 		public abstract void OnError (string utteranceId);
-		public virtual void OnStop (string utteranceId, bool interrupted) { }
 	}
 
 	public partial class TextToSpeech : Java.Lang.Object
@@ -38,12 +37,10 @@ namespace Android.Speech.Tts
 		public TextToSpeech (Context context, IOnInitListener listener) : this (context, listener, null) { }
 		public TextToSpeech (Context context, IOnInitListener listener, string engine)
 		{
-			Language = Locale.Default;
 			if (listener != null) UiThread.Post (() => listener.OnInit (OperationResult.Success));
 		}
 
 		public string DefaultEngine { get { return DeviceEngineName; } }
-		public Locale Language { get; private set; }
 		public ICollection<Locale> AvailableLanguages { get { return new List<Locale> (Voices); } }
 
 		// As Android's engines answer: a language of its voices is available (with the country, if a voice has it);
@@ -60,9 +57,7 @@ namespace Android.Speech.Tts
 		}
 		public LanguageAvailableResult SetLanguage (Locale loc)
 		{
-			var result = IsLanguageAvailable (loc);
-			if (result >= LanguageAvailableResult.Available) Language = loc;
-			return result;
+			return IsLanguageAvailable (loc);
 		}
 		public OperationResult SetOnUtteranceProgressListener (UtteranceProgressListener listener) { progress = listener; return OperationResult.Success; }
 

@@ -1,6 +1,5 @@
 // Stands in for Android.Util (Mono.Android): Log (only errors, which the device shows),
 // DisplayMetrics of the device screen, TypedValue, ComplexUnitType, IAttributeSet.
-using System;
 
 namespace Android.Util
 {
@@ -12,15 +11,11 @@ namespace Android.Util
 	public partial class DisplayMetrics : Java.Lang.Object
 	{
 		public float Density = 1.0f;
-		public DisplayMetricsDensity DensityDpi = DisplayMetricsDensity.Medium;
 		public float ScaledDensity = 1.0f;
 		public int WidthPixels = 360;
 		public int HeightPixels = 640;
 		public float Xdpi = 160f;
-		public float Ydpi = 160f;
 	}
-
-	public enum DisplayMetricsDensity { Low = 120, Medium = 160, High = 240, Xhigh = 320, Xxhigh = 480 }
 
 	public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2, Pt = 3, In = 4, Mm = 5 }
 
@@ -41,8 +36,6 @@ namespace Android.Util
 
 	public partial interface IAttributeSet : Android.Runtime.IJavaObject
 	{
-		string GetAttributeValue (string namespaceUri, string name);
-		int AttributeCount { get; }
 	}
 }
 

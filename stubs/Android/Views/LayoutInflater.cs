@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
@@ -19,7 +18,6 @@ namespace Android.Views
 		readonly Context context;
 
 		public LayoutInflater (Context context) { this.context = context; }
-		public Context Context { get { return context; } }
 
 		public View Inflate (int resource, ViewGroup root) { return Inflate (resource, root, root != null); }
 
@@ -105,14 +103,7 @@ namespace Android.Views
 		{
 			int w = Dimension (Attr (e, "layout_width"), ViewGroup.LayoutParams.WrapContent);
 			int h = Dimension (Attr (e, "layout_height"), ViewGroup.LayoutParams.WrapContent);
-			var lp = parent.CreateLayoutParams (w, h);
-			var margins = lp as ViewGroup.MarginLayoutParams;
-			if (margins != null) {
-				int all = Dimension (Attr (e, "layout_margin"), 0);
-				margins.SetMargins (Dimension (Attr (e, "layout_marginLeft"), all), Dimension (Attr (e, "layout_marginTop"), all),
-					Dimension (Attr (e, "layout_marginRight"), all), Dimension (Attr (e, "layout_marginBottom"), all));
-			}
-			return lp;
+			return parent.CreateLayoutParams (w, h);
 		}
 
 		void Apply (View view, XElement e)
@@ -154,12 +145,6 @@ namespace Android.Views
 			all = e.Attributes ().Where (a => !a.IsNamespaceDeclaration).ToList ();
 			foreach (var a in all) Map [a.Name.LocalName] = a.Value;
 		}
-		public string GetAttributeValue (string namespaceUri, string name)
-		{
-			var a = all.FirstOrDefault (x => x.Name.LocalName == name && (namespaceUri == null || x.Name.NamespaceName == namespaceUri));
-			return a == null ? null : a.Value;
-		}
-		public int AttributeCount { get { return all.Count; } }
 		internal static Dictionary<string, string> Values (IAttributeSet attrs)
 		{
 			var set = attrs as XmlAttributeSet;

@@ -10,7 +10,7 @@ using Android.Content;
 namespace Android.Views
 {
 	[Flags]
-	public enum ShowAsAction { Never = 0, IfRoom = 1, Always = 2, WithText = 4, CollapseActionView = 8 }
+	public enum ShowAsAction { IfRoom = 1, Always = 2, WithText = 4, CollapseActionView = 8 }
 
 	public partial interface IMenuItem : Android.Runtime.IJavaObject
 	{

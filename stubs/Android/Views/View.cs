@@ -1,5 +1,5 @@
 // Stands in for Android.Views.View (Mono.Android): a real view object with id, tags, visibility, background,
-// layout params, position, click/long-click/touch/drag listeners, Post, Animate, and the device's
+// layout params, position, click/long-click/touch/drag listeners, Animate, and the device's
 // dump/tap/hold/type/drag entry points. Sizes are not laid out: Width/Height come from the layout params.
 using System;
 using System.Collections.Generic;
@@ -13,18 +13,18 @@ namespace Android.Views
 {
 	public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
 
-	public enum MeasureSpecMode { Unspecified = 0, Exactly = 1073741824, AtMost = -2147483648 }
+	public enum MeasureSpecMode { Exactly = 1073741824, AtMost = -2147483648 }
 
-	public enum OverScrollMode { Always = 0, IfContentScrolls = 1, Never = 2 }
-
-	[Flags]
-	public enum SystemUiFlags { Visible = 0, LowProfile = 1, HideNavigation = 2, Fullscreen = 4, LayoutStable = 256, LayoutHideNavigation = 512, LayoutFullscreen = 1024, Immersive = 2048, ImmersiveSticky = 4096 }
+	public enum OverScrollMode { Always = 0 }
 
 	[Flags]
-	public enum StatusBarVisibility { Visible = 0, Hidden = 1 }
+	public enum SystemUiFlags { Fullscreen = 4 }
 
 	[Flags]
-	public enum GravityFlags { NoGravity = 0, Left = 3, Right = 5, Top = 48, Bottom = 80, CenterVertical = 16, CenterHorizontal = 1, Center = 17, Start = 8388611, End = 8388613, FillHorizontal = 7, FillVertical = 112, Fill = 119 }
+	public enum StatusBarVisibility { }
+
+	[Flags]
+	public enum GravityFlags { Left = 3 }
 
 	public partial interface IViewParent : Android.Runtime.IJavaObject
 	{
@@ -41,13 +41,12 @@ namespace Android.Views
 		IOnTouchListener touchListener;
 		IOnDragListener dragListener;
 		ViewPropertyAnimator animator;
-		int measuredWidth, measuredHeight;
+		int measuredHeight;
 		internal ViewGroup parent;
 		internal Dictionary<string, string> xmlAttributes;
 
 		public View (Context context) { this.context = context; Enabled = true; Alpha = 1f; ScaleX = 1f; ScaleY = 1f; }
 		public View (Context context, IAttributeSet attrs) : this (context) { xmlAttributes = Android.Views.XmlAttributeSet.Values (attrs); }
-		public View (Context context, IAttributeSet attrs, int defStyleAttr) : this (context, attrs) { }
 
 		public Context Context { get { return context; } }
 		public virtual int Id { get; set; } = -1;
@@ -75,7 +74,6 @@ namespace Android.Views
 		public virtual void ClearFocus () { IsFocused = false; }
 		public virtual View FindFocus () { return IsFocused ? this : null; }
 		public virtual void RequestLayout () { }
-		public virtual bool HasTransientState { get; set; }
 		public virtual StatusBarVisibility SystemUiVisibility { get; set; }
 		public virtual OverScrollMode OverScrollMode { get; set; }
 
@@ -112,14 +110,12 @@ namespace Android.Views
 		internal void SetExplicitWidth (int w) { explicitWidth = w; }
 		public int Width { get { return Size (true); } }
 		public int Height { get { return Size (false); } }
-		public int Left { get { return (int) left; } }
-		public int Top { get { return (int) top; } }
 		public int MeasuredHeight { get { return measuredHeight & MeasuredSizeMask; } }
 		protected virtual void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
 		{
 			SetMeasuredDimension (GetDefaultSize (Width, widthMeasureSpec), GetDefaultSize (Height, heightMeasureSpec));
 		}
-		protected void SetMeasuredDimension (int measuredWidth, int measuredHeight) { this.measuredWidth = measuredWidth; this.measuredHeight = measuredHeight; }
+		protected void SetMeasuredDimension (int measuredWidth, int measuredHeight) { this.measuredHeight = measuredHeight; }
 		public static int GetDefaultSize (int size, int measureSpec)
 		{
 			return MeasureSpec.GetMode (measureSpec) == MeasureSpecMode.Exactly ? MeasureSpec.GetSize (measureSpec) : size;
@@ -144,9 +140,7 @@ namespace Android.Views
 		public virtual float Rotation { get; set; }
 		public virtual float ScaleX { get; set; }
 		public virtual float ScaleY { get; set; }
-		public virtual int ScrollX { get; set; }
-		public virtual int ScrollY { get; set; }
-		public virtual void ScrollTo (int x, int y) { ScrollX = x; ScrollY = y; }
+		public virtual void ScrollTo (int x, int y) { }
 		internal void Place (float x, float y) { left = x; top = y; }
 
 		// Animations end at once
@@ -164,17 +158,12 @@ namespace Android.Views
 			if (attached) OnAttachedToWindow (); else OnDetachedFromWindow ();
 		}
 
-		// UI queue
-		public bool Post (Action action) { UiThread.Post (action); return true; }
 		public bool Post (Java.Lang.IRunnable action) { UiThread.Post (action.Run); return true; }
-		public bool PostDelayed (Action action, long delayMillis) { UiThread.PostDelayed (action, delayMillis); return true; }
-		public bool PostDelayed (Java.Lang.IRunnable action, long delayMillis) { UiThread.PostDelayed (action.Run, delayMillis); return true; }
 
 		// Lookup
 		public View FindViewById (int id) { return FindViewTraversal (id); }
 		public T FindViewById<T> (int id) where T : View { return (T) FindViewTraversal (id); }
 		internal virtual View FindViewTraversal (int id) { return id == Id ? this : null; }
-		internal virtual View FindViewWithTagTraversal (Java.Lang.Object tag) { return tag != null && tag.Equals (Tag) ? this : null; }
 
 		// Listeners and events
 		public partial interface IOnTouchListener : Android.Runtime.IJavaObject { bool OnTouch (View v, MotionEvent e); }
@@ -182,8 +171,8 @@ namespace Android.Views
 		public partial interface IOnCreateContextMenuListener : Android.Runtime.IJavaObject { void OnCreateContextMenu (IContextMenu menu, View v, IContextMenuContextMenuInfo menuInfo); }
 
 		public partial class LongClickEventArgs : EventArgs { public LongClickEventArgs (bool handled) { Handled = handled; } public bool Handled { get; set; } }
-		public partial class TouchEventArgs : EventArgs { public TouchEventArgs (bool handled, MotionEvent e) { Handled = handled; Event = e; } public bool Handled { get; set; } public MotionEvent Event { get; private set; } }
-		public partial class DragEventArgs : EventArgs { public DragEventArgs (bool handled, DragEvent e) { Handled = handled; Event = e; } public bool Handled { get; set; } public DragEvent Event { get; private set; } }
+		public partial class TouchEventArgs : EventArgs { public TouchEventArgs (bool handled) { Handled = handled; } public bool Handled { get; set; } }
+		public partial class DragEventArgs : EventArgs { public DragEventArgs (bool handled) { Handled = handled; } public bool Handled { get; set; } }
 
 		public event EventHandler Click;
 		public event EventHandler<LongClickEventArgs> LongClick;
@@ -192,9 +181,7 @@ namespace Android.Views
 
 		public virtual void SetOnTouchListener (IOnTouchListener l) { touchListener = l; }
 		public virtual void SetOnDragListener (IOnDragListener l) { dragListener = l; }
-		/// <summary>Who fills the context menu of a long press (Activity/Fragment.RegisterForContextMenu set it too).</summary>
-		public IOnCreateContextMenuListener DeviceContextMenuListener { get; private set; }
-		public virtual void SetOnCreateContextMenuListener (IOnCreateContextMenuListener l) { DeviceContextMenuListener = l; if (l != null) LongClickable = true; }
+		public virtual void SetOnCreateContextMenuListener (IOnCreateContextMenuListener l) { if (l != null) LongClickable = true; }
 
 		internal bool HasClickHandler { get { return Click != null; } }
 		internal bool HasLongClickHandler { get { return LongClick != null; } }
@@ -221,7 +208,7 @@ namespace Android.Views
 		{
 			if (touchListener != null && Enabled && touchListener.OnTouch (this, e)) return true;
 			var h = Touch;
-			if (h != null) { var args = new TouchEventArgs (true, e); h (this, args); if (args.Handled) return true; }
+			if (h != null) { var args = new TouchEventArgs (true); h (this, args); if (args.Handled) return true; }
 			return OnTouchEvent (e);
 		}
 		public virtual bool OnTouchEvent (MotionEvent e) { return false; }
@@ -230,7 +217,7 @@ namespace Android.Views
 		{
 			if (dragListener != null && Enabled && dragListener.OnDrag (this, e)) return true;
 			var h = Drag;
-			if (h != null) { var args = new DragEventArgs (true, e); h (this, args); if (args.Handled) return true; }
+			if (h != null) { var args = new DragEventArgs (true); h (this, args); if (args.Handled) return true; }
 			return OnDragEvent (e);
 		}
 		public virtual bool OnDragEvent (DragEvent e) { return false; }
@@ -241,9 +228,7 @@ namespace Android.Views
 		internal static DragEvent CurrentDrag;
 		public partial class DragShadowBuilder : Java.Lang.Object
 		{
-			public DragShadowBuilder () { }
-			public DragShadowBuilder (View view) { View = view; }
-			public View View { get; private set; }
+			public DragShadowBuilder (View view) { }
 		}
 		public bool StartDrag (ClipData data, DragShadowBuilder shadowBuilder, Java.Lang.Object myLocalState, int flags)
 		{
@@ -322,8 +307,8 @@ namespace Android.Views
 			for (var v = this; v != null; v = v.parent) {
 				if (!v.Enabled || v.Visibility != ViewStates.Visible) return false;
 				if (v.HasTouchHandler) {
-					bool used = v.DispatchTouchEvent (new MotionEvent (MotionEventActions.Down, v.Width / 2f, v.Height / 2f));
-					v.DispatchTouchEvent (new MotionEvent (MotionEventActions.Up, v.Width / 2f, v.Height / 2f));
+					bool used = v.DispatchTouchEvent (new MotionEvent (MotionEventActions.Down));
+					v.DispatchTouchEvent (new MotionEvent (MotionEventActions.Up));
 					if (used) return true;
 				}
 				if (v.HasClickHandler || v.Clickable) return v.PerformClick ();
@@ -361,17 +346,8 @@ namespace Android.Views
 		internal ViewPropertyAnimator (View view) { this.view = view; }
 		public ViewPropertyAnimator X (float value) { view.SetX (value); return this; }
 		public ViewPropertyAnimator Y (float value) { view.SetY (value); return this; }
-		public ViewPropertyAnimator TranslationX (float value) { view.TranslationX = value; return this; }
-		public ViewPropertyAnimator TranslationY (float value) { view.TranslationY = value; return this; }
-		public ViewPropertyAnimator Alpha (float value) { view.Alpha = value; return this; }
-		public ViewPropertyAnimator Rotation (float value) { view.Rotation = value; return this; }
-		public ViewPropertyAnimator ScaleX (float value) { view.ScaleX = value; return this; }
-		public ViewPropertyAnimator ScaleY (float value) { view.ScaleY = value; return this; }
-		public ViewPropertyAnimator SetDuration (long duration) { Duration = duration; return this; }
-		public ViewPropertyAnimator SetStartDelay (long delay) { return this; }
+		public ViewPropertyAnimator SetDuration (long duration) { return this; }
 		public ViewPropertyAnimator SetInterpolator (Android.Animation.ITimeInterpolator interpolator) { return this; }
-		public long Duration { get; private set; }
-		public void Start () { }
 		public void Cancel () { }
 	}
 }

@@ -1,6 +1,5 @@
 // Stands in for Android.Views.ViewGroup (Mono.Android): the children of a view, its layout params classes,
 // attachment of children to the window, layout transitions, and dumping/dragging through children.
-using System;
 using System.Collections.Generic;
 using System.IO;
 using Android.Content;
@@ -27,8 +26,6 @@ namespace Android.Views
 		public int IndexOfChild (View child) { return children.IndexOf (child); }
 
 		public virtual void AddView (View child) { AddView (child, -1, child.LayoutParameters ?? GenerateDefaultLayoutParams ()); }
-		public virtual void AddView (View child, int index) { AddView (child, index, child.LayoutParameters ?? GenerateDefaultLayoutParams ()); }
-		public virtual void AddView (View child, int width, int height) { AddView (child, -1, new LayoutParams (width, height)); }
 		public virtual void AddView (View child, LayoutParams @params) { AddView (child, -1, @params); }
 		public virtual void AddView (View child, int index, LayoutParams @params)
 		{
@@ -92,17 +89,6 @@ namespace Android.Views
 			return null;
 		}
 
-		internal override View FindViewWithTagTraversal (Java.Lang.Object tag)
-		{
-			var self = base.FindViewWithTagTraversal (tag);
-			if (self != null) return self;
-			foreach (var child in children.ToArray ()) {
-				var v = child.FindViewWithTagTraversal (tag);
-				if (v != null) return v;
-			}
-			return null;
-		}
-
 		public override void DeviceDump (TextWriter w, string indent)
 		{
 			base.DeviceDump (w, indent);
@@ -123,7 +109,7 @@ namespace Android.Views
 		internal bool DeliverDrag (View item, float x, float y)
 		{
 			View.CurrentDrag = null;
-			item.DispatchTouchEvent (new MotionEvent (MotionEventActions.Down, item.Width / 2f, item.Height / 2f));
+			item.DispatchTouchEvent (new MotionEvent (MotionEventActions.Down));
 			var drag = View.CurrentDrag;
 			View.CurrentDrag = null;
 			if (drag == null) return false;
@@ -156,8 +142,6 @@ namespace Android.Views
 			public const int MatchParent = -1;
 			public const int WrapContent = -2;
 			public LayoutParams (int width, int height) { Width = width; Height = height; }
-			public LayoutParams (LayoutParams source) { Width = source.Width; Height = source.Height; }
-			public LayoutParams (Context c, IAttributeSet attrs) { }
 			public int Width { get; set; }
 			public int Height { get; set; }
 		}
@@ -165,12 +149,7 @@ namespace Android.Views
 		public partial class MarginLayoutParams : LayoutParams
 		{
 			public MarginLayoutParams (int width, int height) : base (width, height) { }
-			public MarginLayoutParams (LayoutParams source) : base (source) { }
-			public int LeftMargin { get; set; }
-			public int TopMargin { get; set; }
-			public int RightMargin { get; set; }
-			public int BottomMargin { get; set; }
-			public void SetMargins (int left, int top, int right, int bottom) { LeftMargin = left; TopMargin = top; RightMargin = right; BottomMargin = bottom; }
+			public void SetMargins (int left, int top, int right, int bottom) { }
 		}
 	}
 }

@@ -1,10 +1,8 @@
 // Stands in for Android.Webkit (Mono.Android): a WebView that loads nothing over the network but keeps the
 // URL it was given and its history (the back-forward list).
-using System;
 using System.Collections.Generic;
 using Android.Content;
 using Android.Util;
-using Android.Views;
 
 namespace Android.Webkit
 {
@@ -23,15 +21,13 @@ namespace Android.Webkit
 	{
 		readonly List<string> history = new List<string> ();
 		int current = -1;
-		WebViewClient client;
 
 		public WebView (Context context) : base (context) { }
 		public WebView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public WebView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 
 		public WebSettings Settings { get; } = new WebSettings ();
 		public string Url { get { return current < 0 ? null : history [current]; } }
-		public void SetWebViewClient (WebViewClient client) { this.client = client; }
+		public void SetWebViewClient (WebViewClient client) { }
 
 		public void LoadUrl (string url)
 		{
@@ -54,6 +50,5 @@ namespace Android.Widget
 	{
 		public AbsoluteLayout (Android.Content.Context context) : base (context) { }
 		public AbsoluteLayout (Android.Content.Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
-		public AbsoluteLayout (Android.Content.Context context, Android.Util.IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 	}
 }

@@ -37,11 +37,6 @@ namespace Android.Widget
 		public virtual void NotifyDataSetChanged () { var h = DataSetChanged; if (h != null) h (); }
 	}
 
-	public abstract partial class BaseAdapter<T> : BaseAdapter
-	{
-		public abstract T this [int position] { get; }
-	}
-
 	public abstract partial class AdapterView : ViewGroup
 	{
 		public const int InvalidPosition = -1;
@@ -55,20 +50,16 @@ namespace Android.Widget
 
 		public partial class ItemClickEventArgs : EventArgs
 		{
-			public ItemClickEventArgs (AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
-			public AdapterView Parent { get; private set; }
+			public ItemClickEventArgs (View view, int position) { View = view; Position = position; }
 			public View View { get; private set; }
 			public int Position { get; private set; }
-			public long Id { get; private set; }
 		}
 		public partial class ItemLongClickEventArgs : EventArgs
 		{
-			public ItemLongClickEventArgs (bool handled, AdapterView parent, View view, int position, long id) { Handled = handled; Parent = parent; View = view; Position = position; Id = id; }
+			public ItemLongClickEventArgs (bool handled, View view, int position) { Handled = handled; View = view; Position = position; }
 			public bool Handled { get; set; }
-			public AdapterView Parent { get; private set; }
 			public View View { get; private set; }
 			public int Position { get; private set; }
-			public long Id { get; private set; }
 		}
 
 		public event EventHandler<ItemClickEventArgs> ItemClick;
@@ -94,23 +85,12 @@ namespace Android.Widget
 
 		public virtual int Count { get { return adapter == null ? 0 : adapter.Count; } }
 		public virtual int FirstVisiblePosition { get { return 0; } }
-		public Java.Lang.Object GetItemAtPosition (int position) { return adapter == null || position < 0 ? null : adapter.GetItem (position); }
-
-		/// <summary>The item whose cell holds the point (x, y), or InvalidPosition.</summary>
-		public int PointToPosition (int x, int y)
-		{
-			for (int i = ChildCount - 1; i >= 0; i--) {
-				var c = GetChildAt (i);
-				if (c.Visibility == ViewStates.Visible && x >= c.GetX () && x < c.GetX () + c.Width && y >= c.GetY () && y < c.GetY () + c.Height) return i + FirstVisiblePosition;
-			}
-			return InvalidPosition;
-		}
 
 		public virtual bool PerformItemClick (View view, int position, long id)
 		{
 			bool handled = false;
 			var h = ItemClick;
-			if (h != null) { h (this, new ItemClickEventArgs (this, view, position, id)); handled = true; }
+			if (h != null) { h (this, new ItemClickEventArgs (view, position)); handled = true; }
 			return handled;
 		}
 
@@ -118,7 +98,7 @@ namespace Android.Widget
 		{
 			var h = ItemLongClick;
 			if (h == null) return false;
-			var args = new ItemLongClickEventArgs (true, this, view, position, id);
+			var args = new ItemLongClickEventArgs (true, view, position);
 			h (this, args);
 			return args.Handled;
 		}
@@ -300,8 +280,6 @@ namespace Android.Widget
 		public new partial class LayoutParams : ViewGroup.LayoutParams
 		{
 			public LayoutParams (int width, int height) : base (width, height) { }
-			public LayoutParams (int width, int height, int viewType) : base (width, height) { }
-			public LayoutParams (ViewGroup.LayoutParams source) : base (source) { }
 		}
 	}
 
@@ -360,6 +338,5 @@ namespace Android.Widget
 	{
 		public ListView (Context context) : base (context) { }
 		public ListView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public ListView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 	}
 }

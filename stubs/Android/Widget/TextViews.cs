@@ -16,15 +16,12 @@ namespace Android.Widget
 		string text = "";
 		public TextView (Context context) : base (context) { }
 		public TextView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public TextView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 
 		internal override void ApplyXml (Func<string, string> attr)
 		{
 			var t = attr ("text");
 			if (t != null) text = LayoutInflater.Text (t) ?? "";
 			Hint = LayoutInflater.Text (attr ("hint"));
-			var size = attr ("textSize");
-			if (size != null) TextSize = LayoutInflater.Dimension (size, 0);
 		}
 
 		public event EventHandler<TextChangedEventArgs> TextChanged;
@@ -32,21 +29,17 @@ namespace Android.Widget
 		public virtual string Text {
 			get { return text; }
 			set {
-				var old = text;
 				text = value ?? "";
 				var handler = TextChanged;
-				if (handler != null) handler (this, new TextChangedEventArgs (new Java.Lang.String (text), 0, old.Length, text.Length));
+				if (handler != null) handler (this, new TextChangedEventArgs ());
 			}
 		}
 		public virtual string Hint { get; set; }
 		public virtual InputTypes InputType { get; set; }
 		public virtual ImeAction ImeOptions { get; set; }
-		public float TextSize { get; set; }
-		public virtual void SetTextSize (ComplexUnitType unit, float size) { TextSize = TypedValue.ApplyDimension (unit, size, Resources.DisplayMetrics); }
-		public Color CurrentTextColor { get; private set; }
-		public virtual void SetTextColor (Color color) { CurrentTextColor = color; }
+		public virtual void SetTextSize (ComplexUnitType unit, float size) { }
+		public virtual void SetTextColor (Color color) { }
 		public virtual void SetTextAppearance (Context context, int resId) { }
-		public virtual GravityFlags Gravity { get; set; }
 		public virtual void SetWidth (int pixels) { SetExplicitWidth (pixels); }
 
 		protected internal override string DeviceDescription ()
@@ -61,13 +54,8 @@ namespace Android.Widget
 	{
 		public EditText (Context context) : base (context) { Focusable = true; }
 		public EditText (Context context, IAttributeSet attrs) : base (context, attrs) { Focusable = true; }
-		public EditText (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { Focusable = true; }
-		public int SelectionStart { get; private set; }
-		public int SelectionEnd { get; private set; }
-		public void SetSelection (int index) { SelectionStart = SelectionEnd = Math.Min (index, Text.Length); }
-		public void SetSelection (int start, int stop) { SelectionStart = start; SelectionEnd = stop; }
-		public void SelectAll () { SelectionStart = 0; SelectionEnd = Text.Length; }
-		public override string Text { get { return base.Text; } set { base.Text = value; SetSelection (Text.Length); } }
+		public void SetSelection (int index) { }
+		public void SelectAll () { }
 
 		/// <summary>Typing replaces the text.</summary>
 		public override bool DeviceType (string text)
@@ -83,7 +71,6 @@ namespace Android.Widget
 	{
 		public Button (Context context) : base (context) { Clickable = true; }
 		public Button (Context context, IAttributeSet attrs) : base (context, attrs) { Clickable = true; }
-		public Button (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { Clickable = true; }
 	}
 
 	public partial class CompoundButton : Button
@@ -91,13 +78,11 @@ namespace Android.Widget
 		bool isChecked;
 		public CompoundButton (Context context) : base (context) { }
 		public CompoundButton (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public CompoundButton (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 		internal override void ApplyXml (Func<string, string> attr) { base.ApplyXml (attr); isChecked = attr ("checked") == "true"; }
 
 		public partial class CheckedChangeEventArgs : EventArgs
 		{
-			public CheckedChangeEventArgs (bool isChecked) { IsChecked = isChecked; }
-			public bool IsChecked { get; private set; }
+			public CheckedChangeEventArgs () { }
 		}
 		public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
@@ -107,7 +92,7 @@ namespace Android.Widget
 				if (value == isChecked) return;
 				isChecked = value;
 				var h = CheckedChange;
-				if (h != null) h (this, new CheckedChangeEventArgs (value));
+				if (h != null) h (this, new CheckedChangeEventArgs ());
 			}
 		}
 		public virtual void Toggle () { Checked = !Checked; }
@@ -119,7 +104,6 @@ namespace Android.Widget
 	{
 		public CheckBox (Context context) : base (context) { }
 		public CheckBox (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public CheckBox (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 	}
 
 	public partial class ImageView : View
@@ -127,7 +111,6 @@ namespace Android.Widget
 		Drawable drawable;
 		public ImageView (Context context) : base (context) { }
 		public ImageView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public ImageView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 		internal override void ApplyXml (Func<string, string> attr)
 		{
 			var src = attr ("src");
@@ -170,7 +153,7 @@ namespace Android.Widget
 			query = new EditText (context) { Id = Android.Resource.Id.SearchSrcText };
 			query.TextChanged += (s, e) => {
 				var h = QueryTextChange;
-				if (h != null) { var args = new QueryTextChangeEventArgs (true, query.Text); h (this, args); if (args.Handled) return; }
+				if (h != null) { var args = new QueryTextChangeEventArgs (true); h (this, args); if (args.Handled) return; }
 				QuerySuggestions (query.Text);
 			};
 			AddView (query);
@@ -178,15 +161,13 @@ namespace Android.Widget
 
 		public partial class QueryTextChangeEventArgs : EventArgs
 		{
-			public QueryTextChangeEventArgs (bool handled, string newText) { Handled = handled; NewText = newText; }
+			public QueryTextChangeEventArgs (bool handled) { Handled = handled; }
 			public bool Handled { get; set; }
-			public string NewText { get; private set; }
 		}
 		public partial class QueryTextSubmitEventArgs : EventArgs
 		{
-			public QueryTextSubmitEventArgs (bool handled, string query) { Handled = handled; Query = query; }
+			public QueryTextSubmitEventArgs (bool handled) { Handled = handled; }
 			public bool Handled { get; set; }
-			public string Query { get; private set; }
 		}
 		public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
 		public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;
@@ -207,7 +188,7 @@ namespace Android.Widget
 			var q = query.Text;
 			if (string.IsNullOrWhiteSpace (q)) return;
 			var h = QueryTextSubmit;
-			if (h != null) { var args = new QueryTextSubmitEventArgs (true, q); h (this, args); if (args.Handled) return; }
+			if (h != null) { var args = new QueryTextSubmitEventArgs (true); h (this, args); if (args.Handled) return; }
 			if (searchable == null) return;
 			var intent = new Intent (Intent.ActionSearch);
 			intent.SetComponent (searchable.SearchActivity);

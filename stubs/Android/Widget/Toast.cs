@@ -7,8 +7,7 @@ namespace Android.Widget
 	{
 		string text;
 		public Toast (Android.Content.Context context) { }
-		public ToastLength Duration { get; set; }
-		public static Toast MakeText (Android.Content.Context context, string text, ToastLength duration) { return new Toast (context) { text = text, Duration = duration }; }
+		public static Toast MakeText (Android.Content.Context context, string text, ToastLength duration) { return new Toast (context) { text = text }; }
 		public void Show () { Device.Print ("toast: " + text); }
 	}
 }

@@ -20,22 +20,18 @@ namespace Java.Lang
 	}
 	public partial class IllegalStateException : RuntimeException
 	{
-		public IllegalStateException () { }
 		public IllegalStateException (string message) : base (message) { }
 	}
 	public partial class IllegalArgumentException : RuntimeException
 	{
-		public IllegalArgumentException () { }
 		public IllegalArgumentException (string message) : base (message) { }
 	}
 	public partial class UnsupportedOperationException : RuntimeException
 	{
 		public UnsupportedOperationException () { }
-		public UnsupportedOperationException (string message) : base (message) { }
 	}
 	public partial class NullPointerException : RuntimeException
 	{
-		public NullPointerException () { }
 		public NullPointerException (string message) : base (message) { }
 	}
 }
@@ -44,12 +40,10 @@ namespace Java.IO
 {
 	public partial class IOException : Java.Lang.Exception
 	{
-		public IOException () { }
 		public IOException (string message) : base (message) { }
 	}
 	public partial class FileNotFoundException : IOException
 	{
-		public FileNotFoundException () { }
 		public FileNotFoundException (string message) : base (message) { }
 	}
 }

@@ -15,7 +15,6 @@ namespace Java.Lang
 		public static explicit operator int (Object value) { return System.Convert.ToInt32 (((IBoxed) value).Value); }
 		public static explicit operator bool (Object value) { return System.Convert.ToBoolean (((IBoxed) value).Value); }
 		public static explicit operator float (Object value) { return System.Convert.ToSingle (((IBoxed) value).Value); }
-		public static explicit operator string (Object value) { return value == null ? null : value.ToString (); }
 	}
 
 	internal interface IBoxed { object Value { get; } }

@@ -8,7 +8,6 @@ namespace Java.Util
 	{
 		static Locale @default = new Locale ("en", "US");
 		public static Locale Default { get { return @default; } set { @default = value; } }
-		public static readonly Locale Germany = new Locale ("de", "DE");
 
 		public Locale (string language) : this (language, "") { }
 		public Locale (string language, string country)

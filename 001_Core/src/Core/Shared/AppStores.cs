@@ -10,7 +10,6 @@ namespace Core.Shared
 		AmazonMarketPlace,
 		AppleAppStore,
 		NokiaAppStore,
-		NONE,
-		GoogleMarket = GooglePlayStore
+		NONE
 	}
 }

@@ -3,15 +3,15 @@ using System.Collections.Generic;
 namespace Core.Shared
 {
 	/// <summary>
-	/// A dictionary of at most capacity entries. Reading or adding an entry makes it the most
-	/// recently used; adding beyond capacity drops the least recently used (the oldest key).
+	/// A dictionary of at most capacity entries. Adding an entry makes it the newest; reading does
+	/// not (HandleBitmaps reads the oldest before an add); adding beyond capacity drops the oldest key.
 	/// </summary>
 	public class LRUCache<TKey, TValue>
 	{
 		private readonly int capacity;
 		private readonly Dictionary<TKey, LinkedListNode<KeyValuePair<TKey, TValue>>> entries = new Dictionary<TKey, LinkedListNode<KeyValuePair<TKey, TValue>>> ();
 		/// <summary>
-		/// Most recently used first.
+		/// Newest first.
 		/// </summary>
 		private readonly LinkedList<KeyValuePair<TKey, TValue>> usage = new LinkedList<KeyValuePair<TKey, TValue>> ();
 		private readonly object locker = new object ();
@@ -49,8 +49,6 @@ namespace Core.Shared
 			lock (locker) {
 				LinkedListNode<KeyValuePair<TKey, TValue>> node;
 				if (entries.TryGetValue (key, out node)) {
-					usage.Remove (node);
-					usage.AddFirst (node);
 					value = node.Value.Value;
 					return true;
 				}

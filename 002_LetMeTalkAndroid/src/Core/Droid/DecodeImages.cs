@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using Android.App;
 using Debug = Android.Util.Log;
 using Android.Content.Res;
-using Core.Shared;
 using DataClasses;
 
 namespace Core.Droid

@@ -3,7 +3,6 @@ using Core.Shared;
 
 using Debug = Android.Util.Log;
 using Android.App;
-using Core.Shared;
 
 namespace Core.Droid
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Core.Shared;
 
 using Android.App;
-using Core.Shared;
-using Core.Shared;
 using Debug = Android.Util.Log;
 
 namespace Core.Droid

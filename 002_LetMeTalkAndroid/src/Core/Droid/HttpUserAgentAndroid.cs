@@ -1,7 +1,6 @@
 using Android.Content;
 using Core.Shared;
 using Android.OS;
-using Core.Shared;
 
 using Debug = Android.Util.Log;
 

@@ -10,7 +10,6 @@ using Android.Graphics.Drawables;
 using Android.Views.Animations;
 using Android.Graphics;
 
-using Core.Shared;
 
 namespace Core.Droid
 {

@@ -6,7 +6,6 @@ using Android.Widget;
 
 using Core.Shared;
 using DataClasses;
-using Core.Shared;
 
 using Exception = System.Exception;
 using Debug = Android.Util.Log;

@@ -8,7 +8,6 @@ using Android.Widget;
 using Android.App;
 
 using Core.Droid;
-using Core.Shared;
 
 using Debug = Android.Util.Log;
 using Core.Shared;

@@ -1,5 +1,4 @@
 using Core.Shared;
-using Core.Shared;
 
 using Debug = Android.Util.Log;
 

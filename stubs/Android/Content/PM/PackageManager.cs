@@ -9,7 +9,7 @@ namespace Android.Content.PM
 	public enum PackageInfoFlags { MatchDefaultOnly = 0x10000 }
 
 	[Flags]
-	public enum ConfigChanges { Mcc = 1, Mnc = 2, Locale = 4, Touchscreen = 8, Keyboard = 16, KeyboardHidden = 32, Navigation = 64, Orientation = 128, ScreenLayout = 256, UiMode = 512, ScreenSize = 1024, SmallestScreenSize = 2048, FontScale = 0x40000000 }
+	public enum ConfigChanges { KeyboardHidden = 32, Orientation = 128 }
 
 	public enum LaunchMode { Multiple = 0, SingleTop = 1, SingleTask = 2, SingleInstance = 3 }
 

@@ -55,7 +55,7 @@ namespace Android.Content.Res
 	}
 
 	[Flags]
-	public enum ScreenLayout { SizeMask = 15, LayoutsizeUndefined = 0, LayoutsizeSmall = 1, LayoutsizeNormal = 2, LayoutsizeLarge = 3, LayoutsizeXlarge = 4, SizeSmall = 1, SizeNormal = 2, SizeLarge = 3, SizeXlarge = 4 }
+	public enum ScreenLayout { LayoutsizeSmall = 1, LayoutsizeNormal = 2, LayoutsizeLarge = 3, LayoutsizeXlarge = 4 }
 
 	public partial class Configuration : Java.Lang.Object
 	{

@@ -1,0 +1,133 @@
+// The rules the jobs rest on: profile restore checks, the sentence bar, the missing-photo picture,
+// the English fallback of the UI texts (on the device) and the image cache (in process).
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Android.Graphics;
+using Core.Droid;
+using Core.Shared;
+using LetMeTalk_Android;
+using Xunit;
+
+namespace LetMeTalk.Tests
+{
+	// Tests that run the app in this process share its static state: they go in this collection.
+	[CollectionDefinition ("app in process")]
+	public class AppInProcess { }
+
+	[Collection ("app in process")]
+	public class CoreTests
+	{
+		const string Load = "menu menu_settings\npref 6\n";
+
+		static string Files (string data) => Path.Combine (Directory.GetDirectories (Path.Combine (data, "sdcard/Android/data"))[0], "files");
+
+		static string Grid (string screen) => string.Join (",", Regex.Matches (screen, "textView(?:Img|Cat) TextView \"([^\"]*)\"").Select (m => m.Groups[1].Value));
+
+		static string[] Steps (string script, string data = null, string locale = "en_US") => ("\n" + Device.Run (script, data, locale)).Split ("\n> ");
+
+		static string[] Spoken (string step) => step.Split ('\n').Where (l => l.StartsWith ("speaks: ")).Select (l => l.Substring (8)).ToArray ();
+
+		static string[] Bar (string step) => Regex.Matches (step, "sentencebar_text TextView(?: \"([^\"]*)\")?").Select (m => m.Groups[1].Value).ToArray ();
+
+		// The shipped profile (with "Grandma") under another name, changed by the given action.
+		static void Profile (string folder, string name, Action<ZipArchive> change)
+		{
+			string file = Path.Combine (folder, name);
+			File.Copy (Path.Combine (AppContext.BaseDirectory, "Assets", "TalriLia.lmtbackup"), file);
+			using var zip = ZipFile.Open (file, ZipArchiveMode.Update);
+			change (zip);
+		}
+
+		static void Write (ZipArchive zip, string entry, string text)
+		{
+			zip.GetEntry (entry)?.Delete ();
+			using var writer = new StreamWriter (zip.CreateEntry (entry).Open ());
+			writer.Write (text);
+		}
+
+		[Fact]
+		public void RestoreKeepsTheProfileOnABrokenOrNewerFileAndUnpacksNoImageOutsideThePictures ()
+		{
+			string data = Device.NewDataFolder ();
+			Device.Run ("", data);
+			string backup = Path.Combine (Files (data), "backup");
+			File.WriteAllText (Path.Combine (backup, "A0.lmtbackup"), "no zip");
+			Profile (backup, "A1.lmtbackup", zip => Write (zip, "Manifest.json", "{\"FileVersion\":2}"));
+			Profile (backup, "A2.lmtbackup", zip => Write (zip, "images/../evil.png", "outside"));
+			var s = Steps (Load + "tap LoadBackupListView 0\n" + Load + "tap LoadBackupListView 1\n" + Load + "tap LoadBackupListView 2", data);
+			Assert.Contains ("toast: Problem loading profile A0. ", s[3]);
+			foreach (int i in new[] { 3, 6 })
+				Assert.Equal ("People,Food,Actions,I,want,yes,no", Grid (s[i]));
+			Assert.Contains ("textViewImg TextView \"Grandma\"", s[9]);
+			Assert.False (File.Exists (Path.Combine (Files (data), "evil.png")));
+		}
+
+		[Fact]
+		public void ABlankNameKeepsThePictogramWordAndTheBarRemovesTheHeldItemAndErasesUntilEmpty ()
+		{
+			var s = Steps ("hold gridviewCategoryDetail 4\ndialog 0\ntype - \ndialog ok\ntap gridviewCategoryDetail 3\ntap gridviewCategoryDetail 4\n"
+				+ "tap gridviewCategoryDetail 5\ntap gridviewCategoryDetail 4\nhold sentencebar_text 3\nmenu iconbarmenu_PlaySentence\nmenu iconbarmenu_Erase\nmenu iconbarmenu_Erase\nmenu iconbarmenu_Erase\nmenu iconbarmenu_Erase");
+			Assert.Equal ("People,Food,Actions,I,want,yes,no", Grid (s[4]));
+			Assert.Equal (new[] { "I", "want", "yes", "want" }, Bar (s[8]));
+			Assert.Equal (new[] { "I", "want", "yes" }, Bar (s[9]));
+			Assert.Equal (new[] { "I", "want", "yes" }, Spoken (s[10]));
+			Assert.Equal (new[] { "I" }, Bar (s[12]));
+			Assert.Empty (Bar (s[14]));
+			Assert.DoesNotContain ("crash:", s[14]);
+		}
+
+		[Fact]
+		public void AUserPhotoThatIsGoneShowsTheCouldNotOpenPictogram ()
+		{
+			string data = Device.NewDataFolder ();
+			string photo = Path.Combine (AppContext.BaseDirectory, "Resources", "drawable", "add.png");
+			string added = Device.Run ("menu iconbarmenu_add\ndialog 2\npick " + photo + "\ntype - Red\ndialog ok", data);
+			Assert.Contains ("imageViewImg ManagedImageView image 24x24", Device.After (added, "dialog ok"));
+			foreach (string file in Directory.GetFiles (Path.Combine (Files (data), "Pictures"), "*.jpg"))
+				File.Delete (file);
+			string screen = Device.After (Device.Run ("screen", data), "screen");
+			string red = screen.Substring (screen.IndexOf ("item 7:"));
+			Assert.Contains ("imageViewImg ManagedImageView image 32x32", red);
+			Assert.Contains ("textViewImg TextView \"Red\"", red);
+		}
+
+		[Fact]
+		public void AnEmptyTextInTheMenuLanguageShowsTheEnglishOne ()
+		{
+			string screen = Steps ("", locale: "fr_FR")[0];
+			Assert.Contains ("menu_settings \"Paramètres\"", screen);
+			Assert.Contains ("iconbarmenu_voicehelper \"Voice Helper\"", screen);
+			Assert.Contains ("iconbarmenu_Messenger \"Send the sentence\"", screen);
+		}
+
+		// A full cache drops its oldest image and frees it unless it is shown; a new cache frees all the
+		// old one held.
+		[Fact]
+		public void FullImageCacheDropsAndFreesItsOldestImage ()
+		{
+			Android.Device.Run (typeof (StartUpActivity).Assembly, Device.NewDataFolder (), new StringReader (""), new StringWriter ());
+			byte[] png = File.ReadAllBytes (Path.Combine (AppContext.BaseDirectory, "Resources", "drawable", "add.png"));
+			ManagedBitmapDrawable New () => new ManagedBitmapDrawable (BitmapFactory.DecodeByteArray (png, 0, png.Length));
+			var cache = new HandleBitmaps (100, new DecodeImages (100));
+			cache.ChangeCacheSize (2);
+			var (a, b, c, d) = (New (), New (), New (), New ());
+			cache.StoreImageInCache ("a", a);
+			cache.StoreImageInCache ("b", b);
+			Assert.False (a.Bitmap.IsRecycled);
+			cache.StoreImageInCache ("c", c);
+			Assert.Null (cache.GetBitmapFromCacheByUserImage ("a"));
+			Assert.True (a.Bitmap.IsRecycled);
+			b.SetIsDisplayed (true);
+			cache.StoreImageInCache ("d", d);
+			Assert.Null (cache.GetBitmapFromCacheByUserImage ("b"));
+			Assert.False (b.Bitmap.IsRecycled);
+			b.SetIsDisplayed (false);
+			Assert.True (b.Bitmap.IsRecycled);
+			cache.ChangeCacheSize (100);
+			Assert.True (c.Bitmap.IsRecycled && d.Bitmap.IsRecycled);
+		}
+	}
+}
