@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
+using static LetMeTalk.Tests.Device;
 
 namespace LetMeTalk.Tests
 {
@@ -9,20 +10,7 @@ namespace LetMeTalk.Tests
 	{
 		const string Settings = "menu menu_settings\n";
 
-		// The output of each typed command: [0] is the start screen, [i] what command i printed.
-		static string[] Steps (string script) { return ("\n" + Device.Run (script)).Split ("\n> "); }
-
 		static int Count (string text, string what) { return Regex.Matches (text, Regex.Escape (what)).Count; }
-
-		static string[] Spoken (string step)
-		{
-			return step.Split ('\n').Where (l => l.StartsWith ("speaks: ")).Select (l => l.Substring (8)).ToArray ();
-		}
-
-		static string[] Bar (string step)
-		{
-			return Regex.Matches (step, "sentencebar_text TextView(?: \"([^\"]*)\")?").Select (m => m.Groups [1].Value).ToArray ();
-		}
 
 		[Fact]
 		public void CategoryTapReplacesTheGridAndBackOrUpReturns ()

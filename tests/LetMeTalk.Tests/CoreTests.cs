@@ -10,6 +10,7 @@ using Core.Droid;
 using Core.Shared;
 using LetMeTalk_Android;
 using Xunit;
+using static LetMeTalk.Tests.Device;
 
 namespace LetMeTalk.Tests
 {
@@ -21,16 +22,6 @@ namespace LetMeTalk.Tests
 	public class CoreTests
 	{
 		const string Load = "menu menu_settings\npref 6\n";
-
-		static string Files (string data) => Path.Combine (Directory.GetDirectories (Path.Combine (data, "sdcard/Android/data"))[0], "files");
-
-		static string Grid (string screen) => string.Join (",", Regex.Matches (screen, "textView(?:Img|Cat) TextView \"([^\"]*)\"").Select (m => m.Groups[1].Value));
-
-		static string[] Steps (string script, string data = null, string locale = "en_US") => ("\n" + Device.Run (script, data, locale)).Split ("\n> ");
-
-		static string[] Spoken (string step) => step.Split ('\n').Where (l => l.StartsWith ("speaks: ")).Select (l => l.Substring (8)).ToArray ();
-
-		static string[] Bar (string step) => Regex.Matches (step, "sentencebar_text TextView(?: \"([^\"]*)\")?").Select (m => m.Groups[1].Value).ToArray ();
 
 		// The shipped profile (with "Grandma") under another name, changed by the given action.
 		static void Profile (string folder, string name, Action<ZipArchive> change)

@@ -3,6 +3,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace LetMeTalk.Tests
 {
@@ -37,6 +39,26 @@ namespace LetMeTalk.Tests
 			}
 			return output + error.Result;
 		}
+
+		/// <summary>The output of each typed command: [0] is the start screen, [i] what command i printed.</summary>
+		public static string[] Steps (string script, string data = null, string locale = "en_US") =>
+			("\n" + Run (script, data, locale)).Split ("\n> ");
+
+		/// <summary>The app's own files folder in a data folder (databases, backup/, Pictures/).</summary>
+		public static string Files (string data) =>
+			Path.Combine (Directory.GetDirectories (Path.Combine (data, "sdcard/Android/data"))[0], "files");
+
+		/// <summary>The words of the grid's tiles in order.</summary>
+		public static string Grid (string screen) =>
+			string.Join (",", Regex.Matches (screen, "textView(?:Img|Cat) TextView \"([^\"]*)\"").Select (m => m.Groups[1].Value));
+
+		/// <summary>What was spoken, in order.</summary>
+		public static string[] Spoken (string step) =>
+			step.Split ('\n').Where (l => l.StartsWith ("speaks: ")).Select (l => l.Substring (8)).ToArray ();
+
+		/// <summary>The words in the sentence bar, in order.</summary>
+		public static string[] Bar (string step) =>
+			Regex.Matches (step, "sentencebar_text TextView(?: \"([^\"]*)\")?").Select (m => m.Groups[1].Value).ToArray ();
 
 		/// <summary>The part of the output after the last echo of the given command.</summary>
 		public static string After (string output, string command)

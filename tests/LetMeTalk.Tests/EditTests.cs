@@ -6,16 +6,12 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
+using static LetMeTalk.Tests.Device;
 
 namespace LetMeTalk.Tests
 {
 	public class EditTests
 	{
-		static string Files (string data) => Path.Combine (Directory.GetDirectories (Path.Combine (data, "sdcard/Android/data"))[0], "files");
-
-		// The words of the grid's tiles in order.
-		static string Grid (string screen) => string.Join (",", Regex.Matches (screen, "textView(?:Img|Cat) TextView \"([^\"]*)\"").Select (m => m.Groups[1].Value));
-
 		static long Sql (string data, string query, params object[] args)
 		{
 			using var db = new SQLite.SQLiteConnection (Path.Combine (Files (data), "User.db3"));

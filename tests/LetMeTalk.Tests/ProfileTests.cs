@@ -15,7 +15,7 @@ namespace LetMeTalk.Tests
 
 		static string BackupFolder (string data)
 		{
-			return Directory.GetDirectories (Path.Combine (data, "sdcard", "Android", "data"), "backup", SearchOption.AllDirectories).Single ();
+			return Path.Combine (Device.Files (data), "backup");
 		}
 
 		// A copy of the shipped profile (one photo, "Grandma") under another name.

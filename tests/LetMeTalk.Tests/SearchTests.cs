@@ -104,7 +104,7 @@ namespace LetMeTalk.Tests
 
 		static long CategoryImage (string data, int catId)
 		{
-			string db = Directory.GetFiles (Path.Combine (data, "sdcard", "Android", "data"), "User.db3", SearchOption.AllDirectories)[0];
+			string db = Path.Combine (Device.Files (data), "User.db3");
 			using var connection = new SqliteConnection ("Data Source=" + db + ";Mode=ReadOnly;Pooling=False");
 			connection.Open ();
 			using var command = connection.CreateCommand ();

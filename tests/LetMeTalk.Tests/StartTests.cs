@@ -7,8 +7,7 @@ namespace LetMeTalk.Tests
 {
 	public class StartTests
 	{
-		static string UserDb (string data) =>
-			Directory.GetFiles (data, "User.db3", SearchOption.AllDirectories).Single ();
+		static string UserDb (string data) => Path.Combine (Device.Files (data), "User.db3");
 
 		[Fact]
 		public void StartShowsCategoryOneWithItsWordsAndImages ()
