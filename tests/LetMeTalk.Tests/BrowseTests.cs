@@ -124,14 +124,15 @@ namespace LetMeTalk.Tests
 		}
 
 		[Fact]
-		public void RingingCallMutesSpeechWithoutHarm ()
+		public void RingingCallDuringSpeechStopsIt ()
 		{
-			var s = Steps ("tap gridviewCategoryDetail 3\ntap gridviewCategoryDetail 4\ncall RINGING 0123\ncall IDLE\nmenu iconbarmenu_PlaySentence");
-			Assert.DoesNotContain ("note:", s [3]);
-			Assert.DoesNotContain ("crash:", s [3]);
-			Assert.Empty (Spoken (s [3]));
-			Assert.Equal (new[] { "I", "want" }, Bar (s [3]));
-			Assert.Equal (new[] { "I", "want" }, Spoken (s [5]));
+			var s = Steps ("tap gridviewCategoryDetail 3\ntap gridviewCategoryDetail 4\nmenu iconbarmenu_PlaySentence &\ncall RINGING 0123\nscreen\nmenu iconbarmenu_PlaySentence");
+			Assert.Equal (new[] { "I" }, Spoken (s [3]));
+			Assert.DoesNotContain ("crash:", s [4]);
+			Assert.Empty (Spoken (s [4]));
+			Assert.Empty (Spoken (s [5]));
+			Assert.Equal (new[] { "I", "want" }, Bar (s [5]));
+			Assert.Equal (new[] { "I", "want" }, Spoken (s [6]));
 		}
 
 		[Fact]

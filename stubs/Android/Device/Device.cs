@@ -107,9 +107,13 @@ namespace Android
 					if (line.Length == 0 || line.StartsWith ("#")) continue;
 					if (echo) output.WriteLine ("> " + line);
 					if (line == "quit") break;
+					bool background = line.EndsWith (" &");
+					if (background) line = line.Substring (0, line.Length - 2).TrimEnd ();
 					Settle ();
 					string error = null;
 					Try (() => error = Command (line));
+					Android.Speech.Tts.TextToSpeech.Release ();
+					if (background) Android.Speech.Tts.TextToSpeech.Hold ();
 					Settle ();
 					if (error != null) Print (error);
 					Show (output);
@@ -118,6 +122,7 @@ namespace Android
 				output.Flush ();
 			} finally {
 				AppDomain.CurrentDomain.UnhandledException -= died;
+				Android.Speech.Tts.TextToSpeech.Release (false);
 				UiThread.OnCrash = null;
 				UiThread.Thread = null;
 				SynchronizationContext.SetSynchronizationContext (null);

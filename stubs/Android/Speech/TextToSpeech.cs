@@ -1,6 +1,7 @@
 // Stands in for Android.Speech.Tts (Mono.Android): a text-to-speech engine that takes the languages of its
 // voices, "speaks" by printing `speaks: <text>` on the device, and reports its start (OnInit) and each
-// utterance's progress (UtteranceProgressListener) on the UI queue, in queue order.
+// utterance's progress (UtteranceProgressListener) on the UI queue, in queue order. After a device command
+// that ends in `&`, it speaks one utterance and goes on with the rest only after the next command.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -31,6 +32,8 @@ namespace Android.Speech.Tts
 		public partial interface IOnInitListener : Android.Runtime.IJavaObject { void OnInit (OperationResult status); }
 
 		readonly List<Action> pending = new List<Action> ();
+		static readonly List<Action> held = new List<Action> ();
+		static bool holding, spokeWhileHolding;
 		UtteranceProgressListener progress;
 		bool shut;
 
@@ -69,7 +72,12 @@ namespace Android.Speech.Tts
 			if (@params != null) @params.TryGetValue ("utteranceId", out id);
 			Action utterance = null;
 			utterance = () => {
-				lock (pending) { if (!pending.Remove (utterance)) return; }
+				lock (pending) {
+					if (!pending.Contains (utterance)) return;
+					if (holding && spokeWhileHolding) { held.Add (utterance); return; }
+					pending.Remove (utterance);
+					spokeWhileHolding = true;
+				}
 				var listener = progress;
 				if (!string.IsNullOrEmpty (text)) Device.Print ("speaks: " + text);
 				if (listener != null && id != null) { listener.OnStart (id); listener.OnDone (id); }
@@ -86,5 +94,14 @@ namespace Android.Speech.Tts
 		}
 
 		public void Shutdown () { Stop (); shut = true; }
+
+		// The device: speech of a command ending in `&` is still going on while the next command runs.
+		internal static void Hold () { holding = true; spokeWhileHolding = false; }
+		internal static void Release (bool speak = true)
+		{
+			holding = false;
+			if (speak) foreach (var utterance in held) UiThread.Post (utterance);
+			held.Clear ();
+		}
 	}
 }
