@@ -66,5 +66,17 @@ namespace LetMeTalk.Tests
 			int i = output.LastIndexOf ("> " + command + "\n", StringComparison.Ordinal);
 			return i < 0 ? "" : output.Substring (i);
 		}
+
+		// What the device printed after each echo of the command, up to the next command.
+		public static string[] Replies (string output, string command)
+		{
+			return output.Split ("> " + command + "\n").Skip (1).Select (r => r.Split ("\n> ")[0]).ToArray ();
+		}
+
+		// The first line of the reply that starts (after its indent) with the text.
+		public static string Line (string reply, string start)
+		{
+			return reply.Split ('\n').Select (l => l.Trim ()).FirstOrDefault (l => l.StartsWith (start)) ?? "";
+		}
 	}
 }

@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
+using static LetMeTalk.Tests.Device;
 
 namespace LetMeTalk.Tests
 {
@@ -15,21 +16,9 @@ namespace LetMeTalk.Tests
 			return "menu menu_settings\npref WHICH_MESSENGER " + messenger + "\nback\n";
 		}
 
-		// What the device printed after each echo of the command, up to the next command.
-		internal static string[] Replies (string output, string command)
-		{
-			return output.Split ("> " + command + "\n").Skip (1).Select (r => r.Split ("\n> ")[0]).ToArray ();
-		}
-
 		static string Intent (string reply)
 		{
 			return Line (reply, "intent: ");
-		}
-
-		// The first line of the reply that starts (after its indent) with the text.
-		internal static string Line (string reply, string start)
-		{
-			return reply.Split ('\n').Select (l => l.Trim ()).FirstOrDefault (l => l.StartsWith (start)) ?? "";
 		}
 
 		[Fact]

@@ -1,6 +1,7 @@
 using System.Linq;
 using Core.Shared;
 using Xunit;
+using static LetMeTalk.Tests.Device;
 
 namespace LetMeTalk.Tests
 {
@@ -8,12 +9,6 @@ namespace LetMeTalk.Tests
 	public class SettingsTests
 	{
 		const string Settings = "menu menu_settings\n";
-
-		// The output of each typed command: [0] is the start screen, [i] what command i printed.
-		static string[] Steps (string script, string data = null, string locale = "en_US")
-		{
-			return ("\n" + Device.Run (script, data, locale)).Split ("\n> ");
-		}
 
 		[Fact]
 		public void SettingsShowsFourCategoriesWithEveryPreference ()

@@ -1,5 +1,5 @@
 using Xunit;
-using static LetMeTalk.Tests.MessengerTests;
+using static LetMeTalk.Tests.Device;
 
 namespace LetMeTalk.Tests
 {
