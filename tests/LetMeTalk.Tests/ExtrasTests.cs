@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
-using Android.Webkit;
 using Core.Droid;
 using LetMeTalk_Android;
 using Xunit;
 
 namespace LetMeTalk.Tests
 {
-	[Collection ("app in process")]
 	public class ExtrasTests
 	{
 		[Fact]
@@ -63,8 +60,9 @@ namespace LetMeTalk.Tests
 		[Fact]
 		public void LmtWebViewShowsItsPageFollowsLinksAndGoesBackInItsHistory ()
 		{
-			string[] steps = InProcess.Value;
-			Assert.StartsWith ("start LmtWebView", steps[1]);
+			const string start = "start LmtWebView URL=http://profiles.example/list.html TITLE=\"Shared profiles\"";
+			var steps = Device.Steps (start + "\nlink http://profiles.example/page2.html\nback\nback\n"
+				+ start + "\nlink http://profiles.example/files/Talk.lmtbackup\ndialog cancel");
 			Assert.Contains ("screen: LmtWebView \"Shared profiles\"\n  home \"up\"\n  - LinearLayout\n    WebViewId WebView url: http://profiles.example/list.html", steps[1]);
 			Assert.Contains ("WebViewId WebView url: http://profiles.example/page2.html", steps[2]);
 			Assert.Contains ("WebViewId WebView url: http://profiles.example/list.html", steps[3]);
@@ -72,49 +70,32 @@ namespace LetMeTalk.Tests
 			Assert.Contains ("screen: ImportProfiles \"Load profile\"\ndialog: \"Import profile\"\n  message: \"Do you want to import the profile 'Talk.lmtbackup'?\"", steps[6]);
 			Assert.Contains ("screen: LmtWebView \"Shared profiles\"", steps[7]);
 		}
+	}
 
+	// Runs the app in this process, so that a step can call the app's code on the device's UI thread.
+	[Collection ("app in process")]
+	public class OpenUrlTests
+	{
 		[Fact]
 		public void OpenUrlToastsWhenNothingOpensTheUrl ()
 		{
-			Assert.Contains ("toast: Please install a webbrowser app", InProcess.Value[8]);
-		}
-
-		// One run of the device in this process, where a step may act as the page would: a link on the
-		// page goes through the app's own WebViewClient. Element i is the output after the i-th command.
-		static readonly Lazy<string[]> InProcess = new Lazy<string[]> (() => {
-			const string start = "start LmtWebView URL=http://profiles.example/list.html TITLE=\"Shared profiles\"";
-			var script = new Script (start, Link ("http://profiles.example/page2.html"), "back", "back",
-				start, Link ("http://profiles.example/files/Talk.lmtbackup"), "dialog cancel",
-				(Action) (() => OpenUrl.OpenUrlInBrowser (DalviraActivity.CurrentActivity, "ftp://files.example/list.txt")));
+			var script = new Script (() => OpenUrl.OpenUrlInBrowser (DalviraActivity.CurrentActivity, "ftp://files.example/list.txt"));
 			var output = new StringWriter ();
 			Android.Device.Run (typeof (StartUpActivity).Assembly, Device.NewDataFolder (), script, output);
-			return output.ToString ().Split ("\n> ");
-		});
-
-		static Action Link (string url)
-		{
-			return () => {
-				var view = DalviraActivity.CurrentActivity.FindViewById<WebView> (LetMeTalk_Android.Resource.Id.WebViewId);
-				var client = (WebViewClient) Activator.CreateInstance (typeof (LmtWebView).GetNestedType ("LmtWebViewClient", BindingFlags.NonPublic));
-				client.ShouldOverrideUrlLoading (view, url);
-			};
+			Assert.Contains ("toast: Please install a webbrowser app", output.ToString ());
 		}
 
-		// Typed commands; an action runs on the device's UI thread and is followed by "screen".
+		// Each action runs on the device's UI thread as a typed command would, and is followed by "screen".
 		sealed class Script : TextReader
 		{
-			readonly Queue<object> steps;
-			public Script (params object[] steps) { this.steps = new Queue<object> (steps); }
+			readonly Queue<Action> steps;
+			public Script (params Action[] steps) { this.steps = new Queue<Action> (steps); }
 
 			public override string ReadLine ()
 			{
 				if (steps.Count == 0) return null;
-				object step = steps.Dequeue ();
-				if (step is Action action) {
-					action ();
-					return "screen";
-				}
-				return (string) step;
+				steps.Dequeue () ();
+				return "screen";
 			}
 		}
 	}

@@ -309,6 +309,14 @@ namespace Android
 				if (words.Length > 2) intent.PutExtra (Android.Telephony.TelephonyManager.ExtraIncomingNumber, words[2]);
 				return Broadcasts.Send (Application.Context, intent) ? null : "note: no receiver for the phone state";
 			}
+			case "link": {
+				if (words.Length < 2) return "error: usage: link URL";
+				if (ShownDialogs ().Any ()) return "error: a dialog is open";
+				var web = ShownWebView (top.DeviceContentView);
+				if (web == null) return "error: no web page on the screen";
+				web.DeviceLink (Rest (1));
+				return null;
+			}
 			case "wear": {
 				if (words.Length < 2) return "error: usage: wear PATH";
 				return Android.Gms.Wearable.WearableDevice.Send (words[1]) > 0 ? null : "note: no watch listener";
@@ -324,6 +332,15 @@ namespace Android
 			var g = v as ViewGroup;
 			if (g != null) for (int i = 0; i < g.ChildCount; i++) if (TypeFirst (g.GetChildAt (i), text)) return true;
 			return false;
+		}
+
+		static Android.Webkit.WebView ShownWebView (View v)
+		{
+			if (v == null || v.Visibility != ViewStates.Visible) return null;
+			if (v is Android.Webkit.WebView web) return web;
+			var g = v as ViewGroup;
+			if (g != null) for (int i = 0; i < g.ChildCount; i++) if ((web = ShownWebView (g.GetChildAt (i))) != null) return web;
+			return null;
 		}
 
 		static string MimeType (string path)

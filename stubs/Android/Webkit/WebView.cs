@@ -1,5 +1,5 @@
 // Stands in for Android.Webkit (Mono.Android): a WebView that loads nothing over the network but keeps the
-// URL it was given and its history (the back-forward list).
+// URL it was given, its history (the back-forward list) and the client that links go through.
 using System.Collections.Generic;
 using Android.Content;
 using Android.Util;
@@ -27,7 +27,14 @@ namespace Android.Webkit
 
 		public WebSettings Settings { get; } = new WebSettings ();
 		public string Url { get { return current < 0 ? null : history [current]; } }
-		public void SetWebViewClient (WebViewClient client) { }
+		WebViewClient client;
+		public void SetWebViewClient (WebViewClient client) { this.client = client; }
+
+		/// <summary>A tap on a link in the page: the client may take the URL; else the page loads in place.</summary>
+		internal void DeviceLink (string url)
+		{
+			if (client == null || !client.ShouldOverrideUrlLoading (this, url)) LoadUrl (url);
+		}
 
 		public void LoadUrl (string url)
 		{
