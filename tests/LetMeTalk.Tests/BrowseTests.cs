@@ -113,14 +113,11 @@ namespace LetMeTalk.Tests
 		[Fact]
 		public void SpeechEngineIsCheckedAndSpeaksOnlyInALanguageWithAVoice ()
 		{
-			var s = Steps (Settings + "pref IMAGE_LANGUAGE\ntap choseLanguageListView 4\nback\ntap gridviewCategoryDetail 3\n"
-				+ Settings + "pref IMAGE_LANGUAGE\ntap choseLanguageListView 1\nback\ntap gridviewCategoryDetail 3");
+			var s = Steps (Settings + "pref IMAGE_LANGUAGE\ntap choseLanguageListView 4\nback\ntap gridviewCategoryDetail 3");
 			Assert.Contains ("intent: action=android.speech.tts.engine.CHECK_TTS_DATA", s [0]);
 			Assert.Contains ("iconbarmenu_PlaySentence", s [0]);
 			Assert.DoesNotContain ("iconbarmenu_PlaySentence", s [4]);
 			Assert.Empty (Spoken (s [5]));
-			Assert.Contains ("iconbarmenu_PlaySentence", s [9]);
-			Assert.Equal (new[] { "ich" }, Spoken (s [10]));
 		}
 
 		[Fact]

@@ -14,23 +14,14 @@ using static LetMeTalk.Tests.Device;
 
 namespace LetMeTalk.Tests
 {
-	// Tests that run the app in this process share its static state: they go in this collection.
-	[CollectionDefinition ("app in process")]
+	// Tests that run the app in this process share its static state, and the device's idle rule counts the
+	// process's pool threads: they go in this collection, which runs alone.
+	[CollectionDefinition ("app in process", DisableParallelization = true)]
 	public class AppInProcess { }
 
-	[Collection ("app in process")]
 	public class CoreTests
 	{
 		const string Load = "menu menu_settings\npref 6\n";
-
-		// The shipped profile (with "Grandma") under another name, changed by the given action.
-		static void Profile (string folder, string name, Action<ZipArchive> change)
-		{
-			string file = Path.Combine (folder, name);
-			File.Copy (Path.Combine (AppContext.BaseDirectory, "Assets", "TalriLia.lmtbackup"), file);
-			using var zip = ZipFile.Open (file, ZipArchiveMode.Update);
-			change (zip);
-		}
 
 		static void Write (ZipArchive zip, string entry, string text)
 		{
@@ -93,7 +84,11 @@ namespace LetMeTalk.Tests
 			Assert.Contains ("iconbarmenu_voicehelper \"Voice Helper\"", screen);
 			Assert.Contains ("iconbarmenu_Messenger \"Send the sentence\"", screen);
 		}
+	}
 
+	[Collection ("app in process")]
+	public class ImageCacheTests
+	{
 		// A full cache drops its oldest image and frees it unless it is shown; a new cache frees all the
 		// old one held.
 		[Fact]

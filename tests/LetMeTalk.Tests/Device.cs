@@ -3,6 +3,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Text.RegularExpressions;
 
@@ -47,6 +48,19 @@ namespace LetMeTalk.Tests
 		/// <summary>The app's own files folder in a data folder (databases, backup/, Pictures/).</summary>
 		public static string Files (string data) =>
 			Path.Combine (Directory.GetDirectories (Path.Combine (data, "sdcard/Android/data"))[0], "files");
+
+		/// <summary>A copy of the shipped profile (one photo, "Grandma") under another name, changed by the given action.</summary>
+		public static string Profile (string folder, string name, Action<ZipArchive> change = null)
+		{
+			Directory.CreateDirectory (folder);
+			string file = Path.Combine (folder, name);
+			File.Copy (Path.Combine (AppContext.BaseDirectory, "Assets", "TalriLia.lmtbackup"), file);
+			if (change != null) {
+				using var zip = ZipFile.Open (file, ZipArchiveMode.Update);
+				change (zip);
+			}
+			return file;
+		}
 
 		/// <summary>The words of the grid's tiles in order.</summary>
 		public static string Grid (string screen) =>

@@ -18,15 +18,6 @@ namespace LetMeTalk.Tests
 			return Path.Combine (Device.Files (data), "backup");
 		}
 
-		// A copy of the shipped profile (one photo, "Grandma") under another name.
-		static string Profile (string folder, string name)
-		{
-			Directory.CreateDirectory (folder);
-			string file = Path.Combine (folder, name);
-			File.Copy (Path.Combine (AppContext.BaseDirectory, "Assets", "TalriLia.lmtbackup"), file);
-			return file;
-		}
-
 		[Fact]
 		public void StoreBackupSavesCategoriesPictogramsAndPhotosAndAsksBeforeOverwriting ()
 		{
@@ -79,7 +70,7 @@ namespace LetMeTalk.Tests
 		public void OpeningAProfileFileImportsCopiesAndLoadsIt ()
 		{
 			string data = Device.NewDataFolder ();
-			string file = Profile (Path.Combine (data, "outside"), "Talk.lmtbackup");
+			string file = Device.Profile (Path.Combine (data, "outside"), "Talk.lmtbackup");
 			string output = Device.Run ("open file://" + file + "\ndialog ok\ndialog ok", data);
 			string[] steps = output.Split ("\n> ");
 			Assert.Contains ("screen: ImportProfiles \"Load profile\"\ndialog: \"Import profile\"", steps[1]);
@@ -94,8 +85,8 @@ namespace LetMeTalk.Tests
 		public void ImportTakesTheContentAndHttpBranchesAndRefusesWhatIsNoProfile ()
 		{
 			string data = Device.NewDataFolder ();
-			Profile (Path.Combine (data, "sdcard", "Download"), "Shared.lmtbackup");
-			string web = Profile (Path.Combine (data, "web"), "Web.lmtbackup");
+			Device.Profile (Path.Combine (data, "sdcard", "Download"), "Shared.lmtbackup");
+			string web = Device.Profile (Path.Combine (data, "web"), "Web.lmtbackup");
 			string notes = Path.Combine (data, "web", "notes.zip");
 			File.WriteAllText (notes, "no profile");
 			var socket = new TcpListener (IPAddress.Loopback, 0);

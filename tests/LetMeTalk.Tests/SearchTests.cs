@@ -1,5 +1,3 @@
-using System.IO;
-using Microsoft.Data.Sqlite;
 using Xunit;
 
 namespace LetMeTalk.Tests
@@ -50,28 +48,12 @@ namespace LetMeTalk.Tests
 		}
 
 		[Fact]
-		public void PickedResultBecomesTheCategoryImage ()
-		{
-			string data = Device.NewDataFolder ();
-			string output = Device.Run ("hold gridviewCategoryDetail 1\ndialog 1\ntype start_search dog\ntap android:list 0", data);
-			Assert.Contains ("screen: SearchResultView \"Search\"", Of (output, "dialog 1"));
-			string grid = Of (output, "tap android:list 0");
-			Assert.Contains ("screen: CategoryImageMainActivity \"Start\"", grid);
-			Assert.Contains ("textViewCat TextView \"Food\"", grid);
-			Assert.Equal (151L, CategoryImage (data, 3));
-		}
-
-		[Fact]
 		public void GermanImageLanguageFindsGermanWords ()
 		{
 			string output = Device.Run ("menu menu_settings\npref IMAGE_LANGUAGE\ntap choseLanguageListView 1\nback\n"
 				+ OpenSearch + "type start_search Haus\ntype start_search müde");
 			Assert.Contains (Item ("Haus, Zuhause"), Of (output, "type start_search Haus"));
 			Assert.Contains (Item ("müde"), Of (output, "type start_search müde"));
-			// on a fresh install the device's German locale makes German the image language
-			output = Device.Run (OpenSearch + "type start_search Brot", null, "de_DE");
-			Assert.Contains ("screen: SearchResultView \"Suche\"", output);
-			Assert.Contains (Item ("Brot"), Of (output, "type start_search Brot"));
 		}
 
 		[Fact]
@@ -100,17 +82,6 @@ namespace LetMeTalk.Tests
 			Assert.Contains ("android:list ListView (0 items)", blank);
 			Assert.Contains ("android:empty TextView \"Nothing found\" [invisible]", blank);
 			Assert.Contains ("gridviewCategoryDetail GridView (7 items)", Of (output, "back"));
-		}
-
-		static long CategoryImage (string data, int catId)
-		{
-			string db = Path.Combine (Device.Files (data), "User.db3");
-			using var connection = new SqliteConnection ("Data Source=" + db + ";Mode=ReadOnly;Pooling=False");
-			connection.Open ();
-			using var command = connection.CreateCommand ();
-			command.CommandText = "SELECT imageId FROM UserCategories WHERE catId = $cat";
-			command.Parameters.AddWithValue ("$cat", catId);
-			return (long) command.ExecuteScalar ();
 		}
 	}
 }

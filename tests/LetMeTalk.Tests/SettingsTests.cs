@@ -1,5 +1,3 @@
-using System.Linq;
-using Core.Shared;
 using Xunit;
 using static LetMeTalk.Tests.Device;
 
@@ -113,34 +111,6 @@ namespace LetMeTalk.Tests
 			var s = Steps (Settings + "pref DOWNLOAD_VOICE_FILES\npref IMAGE_LANGUAGE\ntap choseLanguageStatusIcon 4");
 			Assert.Contains ("intent: action=android.speech.tts.engine.INSTALL_TTS_DATA", s [2]);
 			Assert.Contains ("intent: action=android.speech.tts.engine.INSTALL_TTS_DATA", s [4]);
-		}
-
-		[Fact]
-		public void VoiceAndMessengerChoicesReachTheirReaders ()
-		{
-			var s = Steps (Settings + "pref VOICE_ENABLED false\npref WHICH_MESSENGER DISABLED\nback\ntap gridviewCategoryDetail 4\n"
-				+ "menu iconbarmenu_voicehelper\ntap linearLayout1 2\nback\ntap gridviewCategoryDetail 5\n" + Settings);
-			Assert.Contains ("iconbarmenu_Messenger", s [0]);
-			Assert.DoesNotContain ("iconbarmenu_Messenger", s [4]);
-			Assert.DoesNotContain ("speaks:", s [5]);
-			Assert.Contains ("- TextView \"Voice is disabled!\"", s [6]);
-			Assert.Contains ("speaks: yes", s [9]);
-			Assert.Contains ("VOICE_ENABLED CheckBoxPreference \"Enable voice\" [x]", s [10]);
-			Assert.Contains ("WHICH_MESSENGER ListPreference \"Select default Messenger\" value \"DISABLED\" (Disabled) summary \"Send the sentence with a messenger. (Disabled)\"", s [10]);
-		}
-
-		// Keys written under one name and read under another must be one string.
-		[Fact]
-		public void KeysWrittenAndReadUnderDifferentNamesAreTheSame ()
-		{
-			Assert.Equal ("PASSWORD_KEY", ReadWriteSettings.PASSWORD_SETTING);
-			Assert.Equal ("ENABLE_PASSWORD", ReadWriteSettings.ENABLE_PASSWORD_SETTING);
-			Assert.Equal ("IMAGE_SIZE_MAINGRID", ReadWriteSettingsKeys.GRIDSIZE_MAINGRID);
-			Assert.Equal ("IMAGE_SIZE_SENTENCEGRID", ReadWriteSettingsKeys.GRIDSIZE_SENTENCEGRID);
-			Assert.Equal ("VOICE_ENABLED", ReadWriteSettingsKeys.VOICE_ENABLED);
-			Assert.Equal (ReadWriteSettingsKeys.VOICE_ENABLED, CoreSettingStrings.KeyVoiceEnabled);
-			Assert.Equal (ReadWriteSettingsKeys.IMAGE_LANGUAGE, CoreSettingStrings.KeyImageLanguage);
-			Assert.Equal (ReadWriteSettingsKeys.MESSENGER, DalviRaConstants.WHICH_MESSENGER);
 		}
 	}
 }

@@ -36,8 +36,8 @@ namespace LetMeTalk.Tests
 			string data = Device.NewDataFolder ();
 			Device.Run ("", data);
 			string folder = Path.GetDirectoryName (UserDb (data));
-			Execute (Path.Combine (folder, "Main.db3"), "UPDATE userCategoriesTranslations SET en = 'Meals' WHERE id = 3");
-			Execute (UserDb (data), "UPDATE UserCategories SET userCategoryName = 'Family' WHERE catId = 2");
+			Execute (Path.Combine (folder, "Main.db3"), "UPDATE userCategoriesTranslations SET en = $0 WHERE id = $1", "Meals", 3);
+			Execute (UserDb (data), "UPDATE UserCategories SET userCategoryName = $0 WHERE catId = $1", "Family", 2);
 			string second = Device.Run ("", data);
 			Assert.Contains ("\"Meals\"", second);
 			Assert.Contains ("\"Family\"", second);
@@ -47,11 +47,14 @@ namespace LetMeTalk.Tests
 			Assert.Contains ("\"Family\"", screen);
 		}
 
-		static void Execute (string database, string sql)
+		// Values are bound to $0, $1, ...
+		static void Execute (string database, string sql, params object[] values)
 		{
 			using var db = new SqliteConnection ("Data Source=" + database + ";Pooling=False");
 			db.Open ();
-			new SqliteCommand (sql, db).ExecuteNonQuery ();
+			var command = new SqliteCommand (sql, db);
+			for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue ("$" + i, values[i]);
+			command.ExecuteNonQuery ();
 		}
 
 		[Fact]
@@ -59,7 +62,7 @@ namespace LetMeTalk.Tests
 		{
 			string data = Device.NewDataFolder ();
 			Device.Run ("", data);
-			Execute (UserDb (data), "DROP TABLE Preference; DELETE FROM UserImages WHERE catId = 1");
+			Execute (UserDb (data), "DROP TABLE Preference; DELETE FROM UserImages WHERE catId = $0", 1);
 			string output = Device.Run ("dialog ok", data);
 			Assert.Contains ("dialog: \"Unusable database!\"", output);
 			string after = Device.After (output, "dialog ok");
