@@ -133,7 +133,7 @@ namespace LetMeTalk_Android
 				{
 					// The request code reused here is the one OnActivityResult matches, so the two
 					// must stay the same constant.
-					StartActivityForResult(intent, AndroidConstants.REQUESTCODE_CHECK_TEXT2SPEECH);
+					StartActivityForResult(intent, MIN_SIZE_SHOW_LARGE_BACKSPACE);
 				} catch (System.Exception ex) {
 					Logger.Debug(TAG, "PrepareSpeechEngine: problem initiating the speech engine. Do nothing as it should not cause much problem: "+ex.Message);
 				}
@@ -149,7 +149,7 @@ namespace LetMeTalk_Android
 			// The base call runs before the branch, and runs again in the else branch, so unknown
 			// codes reach the base twice.
 			base.OnActivityResult(requestCode, resultCode, data);
-			if (requestCode == AndroidConstants.REQUESTCODE_CHECK_TEXT2SPEECH)
+			if (requestCode == MIN_SIZE_SHOW_LARGE_BACKSPACE)
 			{
 				Logger.Debug(TAG, "OnActivityResult: TextToSpeech engine was started: resultcode = "+resultCode);
 				// The engine is built whatever the result code is, and data may carry no install

@@ -149,6 +149,8 @@ namespace LetMeTalk_Android
         protected override void OnResume()
         {
             base.OnResume();
+            
+            FillPage();
         }
         
         /// <summary>

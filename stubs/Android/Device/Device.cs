@@ -74,7 +74,8 @@ namespace Android
 			// Work on other threads that throws ends the process, as it ends the app on Android: say so first.
 			int dying = 0;
 			UnhandledExceptionEventHandler died = (sender, e) => {
-				if (Interlocked.Exchange (ref dying, 1) == 1) return;
+				// A second crash waits: the first one says so and ends the process.
+				if (Interlocked.Exchange (ref dying, 1) == 1) { Thread.Sleep (Timeout.Infinite); return; }
 				Crash ((Exception) e.ExceptionObject);
 				lock (events) { foreach (var l in events) output.WriteLine (l); events.Clear (); }
 				output.WriteLine ("app ended");

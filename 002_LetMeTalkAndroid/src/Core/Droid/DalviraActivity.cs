@@ -50,7 +50,7 @@ namespace Core.Droid
 
             // Registration happens only once per process. This call and the one in OnResume are
             // no-ops after the first.
-            DalviraHockeyAndroid.InitializeHockeyApp(this, AndroidConstants.HOCKEY_APP_ID);
+            DalviraHockeyAndroid.InitializeHockeyApp(this, "YOUR_HOCKEYAPP_APP_ID");
 
             if (bundle == null)
             {
@@ -105,7 +105,7 @@ namespace Core.Droid
         protected override void OnResume()
         {
             Logger.Debug(TAG, "OnResume:");
-            DalviraHockeyAndroid.InitializeHockeyApp(this, AndroidConstants.HOCKEY_APP_ID);
+            DalviraHockeyAndroid.InitializeHockeyApp(this, "YOUR_HOCKEYAPP_APP_ID");
             DalviraHockeyAndroid.StartUsageTracking(this);
             // Set again on resume so the activity returning to the foreground becomes the dialog
             // host.
