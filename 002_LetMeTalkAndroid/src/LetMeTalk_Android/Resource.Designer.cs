@@ -776,12 +776,6 @@ namespace LetMeTalk_Android {
             // aapt resource value: 0x7F080106
             public const int abouttwitter = 2131230982;
             
-            // aapt resource value: 0x7F080107
-            public const int action_help = 2131230983;
-            
-            // aapt resource value: 0x7F080108
-            public const int action_settings_help = 2131230984;
-            
             // aapt resource value: 0x7F0800E2
             public const int ActionBarSearch = 2131230946;
             
@@ -1051,9 +1045,6 @@ namespace LetMeTalk_Android {
             
             // aapt resource value: 0x7F08014B
             public const int layoutFragment1 = 2131231051;
-            
-            // aapt resource value: 0x7F08014C
-            public const int layoutFragment2 = 2131231052;
             
             // aapt resource value: 0x7F0800D4
             public const int LegalNotices = 2131230932;
