@@ -20,10 +20,6 @@ namespace Core.Shared
 		/// </summary>
 		VoiceAvailable[] CheckLanguagesAvailable (List<LanguageList> languageEntries);
 
-		bool IsLanguageAvailable (int languageId);
-
-		VoiceAvailable IsLanguageAvailable (string languageId);
-
 		bool IsSpeechActive ();
 
 		string GetDefaultEngine ();

@@ -37,8 +37,6 @@ namespace Core.Shared
 			CheckCreateBool (ReadWriteSettingsKeys.SHOW_ACTIONBAR_MENU, true);
 			CheckCreateBool (ReadWriteSettingsKeys.ALLOW_MODIFICATION, true);
 			CheckCreateBool (ReadWriteSettingsKeys.SHOW_TEXT__BELOW_IMAGE, true);
-			CheckCreateBool (ReadWriteSettingsKeys.ENABLE_IMAGE_CACHE, true);
-			CheckCreateValue (ReadWriteSettingsKeys.IMAGE_CACHE_SIZE, LmtConstants.IMAGE_CACHE_SIZE.ToString ());
 			CheckCreateValue (ReadWriteSettingsKeys.MESSENGER, DalviRaConstants.CHOOSER);
 		}
 

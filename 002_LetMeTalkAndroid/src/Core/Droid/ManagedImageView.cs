@@ -14,7 +14,6 @@ namespace Core.Droid
     {
         private const string TAG = "ManagedImageView";
 
-        public ManagedImageView(Context context) : base(context) { }
         public ManagedImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
         public override void SetImageDrawable(Drawable drawable)
