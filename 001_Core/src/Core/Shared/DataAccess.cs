@@ -447,8 +447,8 @@ namespace Core.Shared {
 		public int GetMaxPositionInCategory (int categoryId)
 		{
 			Logger.Debug (TAG, "GetMaxPositionInCategory: categoryId = " + categoryId);
-			// One past the largest position the database reports for this category, e.g. a maximum
-			// of 4 gives 5.
+			// One past the larger of the highest user category position (of any category, the catId
+			// is ignored there) and the highest position of the category's pictures, e.g. 4 gives 5.
 			int position = Math.Max (UserDatabase.GetMaxSubCategoryPositionByCatId (categoryId), GetCustomPicsInCategory (categoryId).Select (image => image.position).DefaultIfEmpty ().Max ()) + 1;
 			
 			Logger.Debug (TAG, "GetMaxPositionInCategory: maxPosition = " + position);

@@ -140,7 +140,7 @@ namespace Core.Droid
         /// <summary>
         /// Sets the progress bar.
         /// </summary>
-        /// <param name="percentage">Percentage (0 to 100).</param>
+        /// <param name="percentage">Not used: the bar counts kBytes (currentValue of maxValue).</param>
         public void SetProgressBar(int percentage, int currentValue, int maxValue)
         {
             if (alertDialog != null)

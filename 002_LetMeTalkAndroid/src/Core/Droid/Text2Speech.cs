@@ -104,7 +104,8 @@ namespace Core.Droid
                 {
                     var helperString = UiTranslations.GetText(214);
                     new ShowToast().Show(helperString);
-                    this.tts = this.StartSpeechEngine(context); this.tts.SetOnUtteranceProgressListener(new EndSpeechListener(speechUpdates));
+                    this.tts = this.StartSpeechEngine(context);
+                    this.tts.SetOnUtteranceProgressListener(new EndSpeechListener(speechUpdates));
                 }
             }
         }
