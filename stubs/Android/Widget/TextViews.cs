@@ -22,6 +22,7 @@ namespace Android.Widget
 			var t = attr ("text");
 			if (t != null) text = LayoutInflater.Text (t) ?? "";
 			Hint = LayoutInflater.Text (attr ("hint"));
+			if (attr ("inputType") == "textPassword") InputType = InputTypes.ClassText | InputTypes.TextVariationPassword;
 		}
 
 		public event EventHandler<TextChangedEventArgs> TextChanged;
