@@ -76,7 +76,7 @@ namespace LetMeTalk.Tests
 			string data = Device.NewDataFolder ();
 			string photo = Path.Combine (AppContext.BaseDirectory, "Resources", "drawable", "add.png");
 			string added = Device.Run ("menu iconbarmenu_add\ndialog 2\npick " + photo + "\ntype - Red\ndialog ok", data);
-			Assert.Contains ("imageViewImg ManagedImageView image 24x24", Device.After (added, "dialog ok"));
+			Assert.Contains ("imageViewImg ManagedImageView image 125x125", Device.After (added, "dialog ok"));
 			foreach (string file in Directory.GetFiles (Path.Combine (Files (data), "Pictures"), "*.jpg"))
 				File.Delete (file);
 			string screen = Device.After (Device.Run ("screen", data), "screen");

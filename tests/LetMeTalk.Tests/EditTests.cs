@@ -40,6 +40,13 @@ namespace LetMeTalk.Tests
 			return file;
 		}
 
+		// The format and size of the one picture stored, as its bytes give them.
+		static string Stored (string data)
+		{
+			using var codec = SkiaSharp.SKCodec.Create (Assert.Single (Directory.GetFiles (Path.Combine (Files (data), "Pictures"), "*.jpg")));
+			return codec.EncodedFormat + " " + codec.Info.Width + "x" + codec.Info.Height;
+		}
+
 		static byte[] Big (uint v) => new[] { (byte) (v >> 24), (byte) (v >> 16), (byte) (v >> 8), (byte) v };
 
 		[Fact]
@@ -60,11 +67,11 @@ namespace LetMeTalk.Tests
 			string output = Device.Run ("menu iconbarmenu_add\ndialog 2\n" + pick + "\ntype - Red\ndialog ok", data);
 			Assert.Contains ("intent: action=android.intent.action.PICK type=image/*", output);
 			Assert.Contains ("- EditText \"edit-photo-", Device.After (output, pick));
-			Assert.Single (Directory.GetFiles (Path.Combine (Files (data), "Pictures"), "*.jpg"));
+			Assert.Equal ("Jpeg 250x167", Stored (data));
 			Assert.Equal (1, Sql (data, "select count(*) from UserImages where catId = ? and userImageText = ? and imageId = 0", 1, "Red"));
 			string restarted = Device.After (Device.Run ("screen", data), "screen");
 			Assert.Equal ("People,Food,Actions,I,want,yes,no,Red", Grid (restarted));
-			Assert.Contains ("imageViewImg ManagedImageView image 300x200", restarted);
+			Assert.Contains ("imageViewImg ManagedImageView image 125x84", restarted);
 		}
 
 		[Fact]
@@ -103,10 +110,11 @@ namespace LetMeTalk.Tests
 			string data = Device.NewDataFolder ();
 			string output = Device.Run ("tap gridviewCategoryDetail 1\nmenu iconbarmenu_add\ndialog 2\npick " + Photo () + "\ndialog ok\n"
 				+ "hold gridviewCategoryDetail 5\ndialog 1\nback", data);
-			Assert.Contains ("imageViewCat ManagedImageView image 300x200", Device.After (output, "back"));
+			Assert.Equal ("Jpeg 250x167", Stored (data));
+			Assert.Contains ("imageViewCat ManagedImageView image 125x84", Device.After (output, "back"));
 			output = Device.Run ("hold gridviewCategoryDetail 1\ndialog 1\ntype start_search apple\ntap android:list 0", data);
 			Assert.Contains ("screen: SearchResultView", Device.After (output, "dialog 1"));
-			Assert.DoesNotContain ("300x200", Device.After (Device.Run ("screen", data), "screen"));
+			Assert.DoesNotContain ("125x84", Device.After (Device.Run ("screen", data), "screen"));
 			Assert.Equal (1, Sql (data, "select count(*) from UserCategories where catId = ? and imageId > 0 and imageName = ''", 3));
 		}
 

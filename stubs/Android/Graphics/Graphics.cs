@@ -1,8 +1,9 @@
-// Stands in for Android.Graphics (Mono.Android): Color, Bitmap, BitmapFactory (width and height read from PNG,
-// JPEG, GIF and BMP headers; the bytes are kept, nothing is decoded into pixels).
+// Stands in for Android.Graphics (Mono.Android): Color, Bitmap, BitmapFactory (pictures decoded, scaled and
+// encoded through SkiaSharp, the graphics library that Android's own are built on).
 using System;
 using System.IO;
 using System.Threading.Tasks;
+using SkiaSharp;
 
 namespace Android.Graphics
 {
@@ -50,29 +51,27 @@ namespace Android.Graphics
 
 	public partial class Bitmap : Java.Lang.Object
 	{
-		byte[] bytes;
-		internal Bitmap (int width, int height, byte[] bytes, Config config) { Width = width; Height = height; this.bytes = bytes; BitmapConfig = config ?? Config.Argb8888; }
+		SKBitmap pixels;
+		internal Bitmap (SKBitmap pixels, Config config) { Width = pixels.Width; Height = pixels.Height; this.pixels = pixels; BitmapConfig = config ?? Config.Argb8888; }
 		public int Width { get; private set; }
 		public int Height { get; private set; }
 		public Config BitmapConfig { get; private set; }
 		public bool IsRecycled { get; private set; }
 
-		public void Recycle () { IsRecycled = true; bytes = null; }
+		public void Recycle () { IsRecycled = true; if (pixels != null) pixels.Dispose (); pixels = null; }
 
-		/// <summary>Writes the kept bytes (the picture as it was read); a scaled or created bitmap has none of its own.</summary>
+		/// <summary>Encodes the pixels in the format and quality asked for.</summary>
 		public bool Compress (CompressFormat format, int quality, Stream stream)
 		{
 			if (IsRecycled) throw new Java.Lang.IllegalStateException ("Can't compress a recycled bitmap");
-			if (bytes == null) return false;
-			stream.Write (bytes, 0, bytes.Length);
-			return true;
+			return pixels.Encode (stream, format.Format, quality);
 		}
 
 		public static Bitmap CreateScaledBitmap (Bitmap src, int dstWidth, int dstHeight, bool filter)
 		{
 			if (src.IsRecycled) throw new Java.Lang.IllegalStateException ("Can't scale a recycled bitmap");
 			if (src.Width == dstWidth && src.Height == dstHeight) return src;
-			return new Bitmap (dstWidth, dstHeight, src.bytes, src.BitmapConfig);
+			return new Bitmap (src.pixels.Resize (new SKSizeI (dstWidth, dstHeight), new SKSamplingOptions (filter ? SKFilterMode.Linear : SKFilterMode.Nearest)), src.BitmapConfig);
 		}
 
 		public sealed partial class Config : Java.Lang.Object
@@ -86,9 +85,10 @@ namespace Android.Graphics
 		public sealed partial class CompressFormat : Java.Lang.Object
 		{
 			readonly string name;
-			CompressFormat (string name) { this.name = name; }
+			internal readonly SKEncodedImageFormat Format;
+			CompressFormat (string name, SKEncodedImageFormat format) { this.name = name; Format = format; }
 			public override string ToString () { return name; }
-			public static readonly CompressFormat Jpeg = new CompressFormat ("JPEG");
+			public static readonly CompressFormat Jpeg = new CompressFormat ("JPEG", SKEncodedImageFormat.Jpeg);
 		}
 	}
 
@@ -142,9 +142,9 @@ namespace Android.Graphics
 		// As Android: bounds only with InJustDecodeBounds (no bitmap); InSampleSize divides by the power of two at or below it.
 		static Bitmap Decode (byte[] bytes, Options opts)
 		{
-			int w, h;
-			string mime;
-			if (!ReadSize (bytes, out w, out h, out mime)) return NoPicture (opts);
+			var info = SKBitmap.DecodeBounds (bytes);
+			int w = info.Width, h = info.Height;
+			if (w <= 0 || h <= 0) return NoPicture (opts);
 			if (opts != null) {
 				int sample = 1;
 				while (sample * 2 <= opts.InSampleSize) sample *= 2;
@@ -153,44 +153,9 @@ namespace Android.Graphics
 				opts.OutWidth = w; opts.OutHeight = h;
 				if (opts.InJustDecodeBounds) return null;
 			}
-			return new Bitmap (w, h, bytes, opts == null ? null : opts.InPreferredConfig);
-		}
-
-		internal static bool ReadSize (byte[] b, out int w, out int h, out string mime)
-		{
-			w = h = 0; mime = null;
-			if (b.Length >= 24 && b [0] == 0x89 && b [1] == (byte) 'P' && b [2] == (byte) 'N' && b [3] == (byte) 'G') {
-				w = b [16] << 24 | b [17] << 16 | b [18] << 8 | b [19];
-				h = b [20] << 24 | b [21] << 16 | b [22] << 8 | b [23];
-				mime = "image/png";
-				return w > 0 && h > 0;
-			}
-			if (b.Length >= 10 && b [0] == (byte) 'G' && b [1] == (byte) 'I' && b [2] == (byte) 'F') {
-				w = b [6] | b [7] << 8; h = b [8] | b [9] << 8; mime = "image/gif";
-				return w > 0 && h > 0;
-			}
-			if (b.Length >= 26 && b [0] == (byte) 'B' && b [1] == (byte) 'M') {
-				w = BitConverter.ToInt32 (b, 18); h = Math.Abs (BitConverter.ToInt32 (b, 22)); mime = "image/bmp";
-				return w > 0 && h > 0;
-			}
-			if (b.Length >= 4 && b [0] == 0xFF && b [1] == 0xD8) {
-				int i = 2;
-				while (i + 9 < b.Length) {
-					if (b [i] != 0xFF) { i++; continue; }
-					int marker = b [i + 1];
-					if (marker == 0xFF) { i++; continue; }
-					if (marker == 0xD8 || marker == 0x01 || (marker >= 0xD0 && marker <= 0xD7)) { i += 2; continue; }
-					int len = b [i + 2] << 8 | b [i + 3];
-					if (marker >= 0xC0 && marker <= 0xCF && marker != 0xC4 && marker != 0xC8 && marker != 0xCC) {
-						h = b [i + 5] << 8 | b [i + 6];
-						w = b [i + 7] << 8 | b [i + 8];
-						mime = "image/jpeg";
-						return w > 0 && h > 0;
-					}
-					i += 2 + len;
-				}
-			}
-			return false;
+			var pixels = SKBitmap.Decode (bytes);
+			if (pixels.Width != w) { var sampled = pixels.Resize (new SKSizeI (w, h), SKSamplingOptions.Default); pixels.Dispose (); pixels = sampled; }
+			return new Bitmap (pixels, opts == null ? null : opts.InPreferredConfig);
 		}
 	}
 }
