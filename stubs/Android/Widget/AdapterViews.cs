@@ -286,7 +286,7 @@ namespace Android.Widget
 	public partial class GridView : AbsListView
 	{
 		public const int AutoFit = -1;
-		int numColumns = AutoFit;
+		int numColumns = 1; // as Android's, when the layout sets none
 
 		public GridView (Context context) : base (context) { }
 		public GridView (Context context, IAttributeSet attrs) : base (context, attrs) { }
@@ -295,7 +295,8 @@ namespace Android.Widget
 		internal override void ApplyXml (Func<string, string> attr)
 		{
 			int n;
-			if (int.TryParse (attr ("numColumns"), out n)) numColumns = n;
+			if (attr ("numColumns") == "auto_fit") numColumns = AutoFit;
+			else if (int.TryParse (attr ("numColumns"), out n)) numColumns = n;
 			ColumnWidth = LayoutInflater.Dimension (attr ("columnWidth"), 0);
 			HorizontalSpacing = LayoutInflater.Dimension (attr ("horizontalSpacing"), 0);
 			VerticalSpacing = LayoutInflater.Dimension (attr ("verticalSpacing"), 0);
