@@ -14,6 +14,7 @@ namespace Android.Widget
 	public partial class TextView : View
 	{
 		string text = "";
+		float textSize; // in pixels, as Android keeps it; 0 until the app sets one
 		public TextView (Context context) : base (context) { }
 		public TextView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 
@@ -37,15 +38,17 @@ namespace Android.Widget
 		public virtual string Hint { get; set; }
 		public virtual InputTypes InputType { get; set; }
 		public virtual ImeAction ImeOptions { get; set; }
-		public virtual void SetTextSize (ComplexUnitType unit, float size) { }
+		public virtual void SetTextSize (ComplexUnitType unit, float size) { textSize = TypedValue.ApplyDimension (unit, size, Resources.DisplayMetrics); }
 		public virtual void SetTextColor (Color color) { }
 		public virtual void SetTextAppearance (Context context, int resId) { }
 		public virtual void SetWidth (int pixels) { SetExplicitWidth (pixels); }
 
+		// The text (or hint), then the text size where one is set.
 		protected internal override string DeviceDescription ()
 		{
-			if (!string.IsNullOrEmpty (Text)) return Quote ((InputType & InputTypes.TextVariationPassword) == InputTypes.TextVariationPassword && (InputType & InputTypes.ClassText) != 0 ? new string ('*', Text.Length) : Text);
-			return string.IsNullOrEmpty (Hint) ? null : "hint " + Quote (Hint);
+			var size = textSize > 0 ? " text size " + textSize.ToString (System.Globalization.CultureInfo.InvariantCulture) : "";
+			if (!string.IsNullOrEmpty (Text)) return Quote ((InputType & InputTypes.TextVariationPassword) == InputTypes.TextVariationPassword && (InputType & InputTypes.ClassText) != 0 ? new string ('*', Text.Length) : Text) + size;
+			return ((string.IsNullOrEmpty (Hint) ? "" : "hint " + Quote (Hint)) + size).Trim ();
 		}
 
 	}
