@@ -1,7 +1,8 @@
 // Stands in for Android.Speech.Tts (Mono.Android): a text-to-speech engine that takes the languages of its
 // voices, "speaks" by printing `speaks: <text>` on the device, and reports its start (OnInit) and each
 // utterance's progress (UtteranceProgressListener) on the UI queue, in queue order. After a device command
-// that ends in `&`, it speaks one utterance and goes on with the rest only after the next command.
+// that ends in `&`, it speaks one utterance and goes on with the rest only after the next command. The voice
+// that a language set takes is printed when it changes (`speech language: de_DE`).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -35,6 +36,7 @@ namespace Android.Speech.Tts
 		static readonly List<Action> held = new List<Action> ();
 		static bool holding, spokeWhileHolding;
 		UtteranceProgressListener progress;
+		Locale language;
 		bool shut;
 
 		public TextToSpeech (Context context, IOnInitListener listener) : this (context, listener, null) { }
@@ -58,9 +60,14 @@ namespace Android.Speech.Tts
 			if (same.Count == 0) return LanguageAvailableResult.MissingData;
 			return country.Length > 0 && same.Any (v => v.ISO3Country == country) ? LanguageAvailableResult.CountryAvailable : LanguageAvailableResult.Available;
 		}
+		// An available language takes the engine's voice of it, of the same country where it has one.
 		public LanguageAvailableResult SetLanguage (Locale loc)
 		{
-			return IsLanguageAvailable (loc);
+			var result = IsLanguageAvailable (loc);
+			if (result < 0) return result;
+			var voice = Voices.Where (v => v.ISO3Language == loc.ISO3Language).OrderBy (v => v.ISO3Country == loc.ISO3Country ? 0 : 1).First ();
+			if (!voice.Equals (language)) Device.Print ("speech language: " + (language = voice));
+			return result;
 		}
 		public OperationResult SetOnUtteranceProgressListener (UtteranceProgressListener listener) { progress = listener; return OperationResult.Success; }
 
