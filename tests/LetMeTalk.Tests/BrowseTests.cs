@@ -17,14 +17,14 @@ namespace LetMeTalk.Tests
 		{
 			var s = Steps ("tap gridviewCategoryDetail 0\nmenu home\ntap gridviewCategoryDetail 1\nback\nback");
 			Assert.Contains ("screen: CategoryImageMainActivity \"People\"\n  home \"up\"", s [1]);
-			Assert.Contains ("gridviewCategoryDetail GridView (5 items)", s [1]);
+			Assert.Contains ("gridviewCategoryDetail GridView background #EBEBEB (5 items)", s [1]);
 			Assert.Equal (1, Count (s [1], "gridviewCategoryDetail GridView"));
 			Assert.Equal (1, Count (s [1], "menu_settings \"Settings\""));
 			Assert.Empty (Spoken (s [1]));
 			foreach (int i in new[] { 2, 4 }) {
 				Assert.Contains ("screen: CategoryImageMainActivity \"Start\"", s [i]);
 				Assert.DoesNotContain ("home \"up\"", s [i]);
-				Assert.Equal (1, Count (s [i], "gridviewCategoryDetail GridView (7 items)"));
+				Assert.Equal (1, Count (s [i], "gridviewCategoryDetail GridView background #EBEBEB (7 items)"));
 				Assert.Equal (1, Count (s [i], "menu_settings \"Settings\""));
 			}
 			Assert.Contains ("screen: CategoryImageMainActivity \"Food\"", s [3]);

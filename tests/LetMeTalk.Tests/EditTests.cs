@@ -160,7 +160,7 @@ namespace LetMeTalk.Tests
 			string text = Path.Combine (data, "note.jpg");
 			File.WriteAllText (text, "not a picture");
 			string output = Device.Run ("menu iconbarmenu_add\ndialog 2\nback\nmenu iconbarmenu_add\ndialog 2\npick " + text + "\ndialog ok", data);
-			Assert.Contains ("GridView (7 items)", Device.After (output, "back"));
+			Assert.Contains ("GridView background #EBEBEB (7 items)", Device.After (output, "back"));
 			Assert.Contains ("dialog: \"Not enough memory!\"", Device.After (output, "pick " + text));
 			Assert.Equal (0, Sql (data, "select count(*) from UserImages where imageId = 0"));
 			Assert.Equal ("People,Food,Actions,I,want,yes,no", Grid (Device.After (output, "dialog ok")));

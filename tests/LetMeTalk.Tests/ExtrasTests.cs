@@ -36,7 +36,7 @@ namespace LetMeTalk.Tests
 		{
 			string output = Device.Run ("menu menu_feedback\nmenu home");
 			string feedback = Device.After (output, "menu menu_feedback");
-			Assert.Contains ("screen: Feedback \"Let Me Talk\"\n  home \"up\"\n  feedbackMainLayout LinearLayout\n", feedback);
+			Assert.Contains ("screen: Feedback \"Let Me Talk\"\n  home \"up\"\n  feedbackMainLayout LinearLayout background #EBEBEB\n", feedback);
 			Assert.Contains ("screen: CategoryImageMainActivity \"Start\"", Device.After (output, "menu home"));
 		}
 

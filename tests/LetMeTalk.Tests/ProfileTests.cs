@@ -56,7 +56,7 @@ namespace LetMeTalk.Tests
 			Assert.Contains ("screen: CategoryImageMainActivity \"Start\"", loaded);
 			Assert.Contains ("textViewCat TextView \"People\"", loaded);
 			Assert.DoesNotContain ("\"Zoo\"", loaded);
-			Assert.DoesNotContain ("sentenceLayout LinearLayout\n              -", loaded);
+			Assert.DoesNotContain ("sentenceLayout LinearLayout background #EBEBEB\n              -", loaded);
 		}
 
 		[Fact]

@@ -45,7 +45,7 @@ namespace LetMeTalk.Tests
 			Assert.Contains ("dialog: \"Please choose the wanted word:\"\n  0: \"house\"\n  1: \"home\"\n", ask);
 			string grid = Of (output, "dialog 1");
 			Assert.Contains ("screen: CategoryImageMainActivity \"Start\"", grid);
-			Assert.Contains ("gridviewCategoryDetail GridView (8 items)", grid);
+			Assert.Contains ("gridviewCategoryDetail GridView background #EBEBEB (8 items)", grid);
 			Assert.Contains ("textViewImg TextView \"home\"", grid);
 		}
 
@@ -99,7 +99,7 @@ namespace LetMeTalk.Tests
 			string blank = Of (output, "type start_search /*");
 			Assert.Contains ("android:list ListView (0 items)", blank);
 			Assert.Contains ("android:empty TextView \"Nothing found\" [invisible]", blank);
-			Assert.Contains ("gridviewCategoryDetail GridView (7 items)", Of (output, "back"));
+			Assert.Contains ("gridviewCategoryDetail GridView background #EBEBEB (7 items)", Of (output, "back"));
 		}
 
 		static long CategoryImage (string data, int catId)

@@ -37,9 +37,9 @@ namespace LetMeTalk.Tests
 		{
 			string data = Device.NewDataFolder ();
 			var s = Steps ("tap gridviewCategoryDetail 3\n" + Settings + "pref IMAGE_SIZE_MAINGRID 200\npref IMAGE_SIZE_SENTENCEGRID 80\nback", data);
-			Assert.Contains ("GridView (7 items) 2 columns", s [1]);
+			Assert.Contains ("GridView background #EBEBEB (7 items) 2 columns", s [1]);
 			Assert.Contains ("sentencebar_image ManagedImageView image 32x32 background #DBDBDB size 120x120", s [1]);
-			Assert.Contains ("GridView (7 items) 1 columns", s [5]);
+			Assert.Contains ("GridView background #EBEBEB (7 items) 1 columns", s [5]);
 			Assert.Contains ("imageViewImg ManagedImageView image 64x64 background #DBDBDB size 200x200", s [5]);
 			Assert.Contains ("sentencebar_image ManagedImageView image 32x32 background #DBDBDB size 80x80", s [5]);
 			s = Steps ("tap gridviewCategoryDetail 3\n" + Settings, data);

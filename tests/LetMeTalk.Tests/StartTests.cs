@@ -18,7 +18,7 @@ namespace LetMeTalk.Tests
 			foreach (string word in new[] { "People", "Food", "Actions", "I", "want", "yes", "no" })
 				Assert.Contains ("\"" + word + "\"", screen);
 			Assert.Contains ("imageViewImg ManagedImageView image", screen);
-			Assert.Contains ("sentenceLayout LinearLayout\n", screen);
+			Assert.Contains ("sentenceLayout LinearLayout background #EBEBEB\n", screen);
 		}
 
 		[Fact]

@@ -26,7 +26,7 @@ namespace LetMeTalk.Tests
 				Assert.Contains ("info TextView \"" + row, info);
 			Assert.DoesNotContain ("basic LinearLayout [gone]", info);
 			string all = Replies (output, "tap button3")[0];
-			Assert.Contains ("eninelayout LinearLayout\n        - TextView \" \"\n        - TextView \"Acapella\"\n", all);
+			Assert.Contains ("eninelayout LinearLayout\n        - TextView \" \" background #00EBEBEB\n        - TextView \"Acapella\"\n", all);
 			Assert.Equal ("intent: action=android.intent.action.VIEW data=http://www.speechhelp.example/tutorials/47-voices-troubleshooting-for-android.html?utm_campaign=voicehelper&utm_medium=appAndroidGoogle&utm_source=google",
 				Line (Replies (output, "tap button4")[0], "intent: "));
 			// install an engine: its store page, then the helper starts again (both lists hidden)

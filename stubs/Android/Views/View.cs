@@ -254,6 +254,8 @@ namespace Android.Views
 			var line = DeviceIdName + " " + GetType ().Name;
 			var description = DeviceDescription ();
 			if (!string.IsNullOrEmpty (description)) line += " " + description;
+			var background = Background as ColorDrawable; // an image view shows its own, before its size
+			if (background != null && !(this is Android.Widget.ImageView)) line += " background " + background.Color.DeviceName;
 			if (Visibility == ViewStates.Gone) line += " [gone]";
 			else if (Visibility == ViewStates.Invisible) line += " [invisible]";
 			if (!Enabled) line += " [disabled]";
