@@ -102,7 +102,8 @@ namespace Xamarin.InAppBilling
 		}
 	}
 
-	/// <summary>The store behind the stand-in: its price, and the purchases tests record.</summary>
+	/// <summary>The store behind the stand-in: its price, and its purchases, which stay empty since no purchase
+	/// completes (so none is owned and none can be consumed).</summary>
 	public static class InAppBillingStore
 	{
 		public const string Price = "$0.99";
