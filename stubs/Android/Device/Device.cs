@@ -221,7 +221,8 @@ namespace Android
 					// "-": the first text field without an id (the dialog's, if one is open)
 					var d = ShownDialogs ().LastOrDefault ();
 					var root = d != null ? d.DeviceContentView : top.DeviceContentView;
-					return root != null && TypeFirst (root, Rest (2)) ? null : "error: no text field without an id";
+					var text = Rest (2);
+					return FirstShown (root, x => x.Id <= 0 && x.DeviceType (text)) != null ? null : "error: no text field without an id";
 				}
 				int none = -1;
 				View v; var err = FindView (words[1], ref none, out v);
@@ -313,7 +314,7 @@ namespace Android
 			case "link": {
 				if (words.Length < 2) return "error: usage: link URL";
 				if (ShownDialogs ().Any ()) return "error: a dialog is open";
-				var web = ShownWebView (top.DeviceContentView);
+				var web = (Android.Webkit.WebView) FirstShown (top.DeviceContentView, x => x is Android.Webkit.WebView);
 				if (web == null) return "error: no web page on the screen";
 				web.DeviceLink (Rest (1));
 				return null;
@@ -326,22 +327,15 @@ namespace Android
 			return "error: unknown command " + cmd;
 		}
 
-		static bool TypeFirst (View v, string text)
-		{
-			if (v.Visibility != ViewStates.Visible) return false;
-			if (v.Id <= 0 && v.DeviceType (text)) return true;
-			var g = v as ViewGroup;
-			if (g != null) for (int i = 0; i < g.ChildCount; i++) if (TypeFirst (g.GetChildAt (i), text)) return true;
-			return false;
-		}
-
-		static Android.Webkit.WebView ShownWebView (View v)
+		// The first shown view, in tree order, that takes the action.
+		static View FirstShown (View v, Func<View, bool> take)
 		{
 			if (v == null || v.Visibility != ViewStates.Visible) return null;
-			if (v is Android.Webkit.WebView web) return web;
+			if (take (v)) return v;
 			var g = v as ViewGroup;
-			if (g != null) for (int i = 0; i < g.ChildCount; i++) if ((web = ShownWebView (g.GetChildAt (i))) != null) return web;
-			return null;
+			View found = null;
+			if (g != null) for (int i = 0; i < g.ChildCount && found == null; i++) found = FirstShown (g.GetChildAt (i), take);
+			return found;
 		}
 
 		static string MimeType (string path)
