@@ -39,11 +39,12 @@ namespace LetMeTalk.Tests
 			File.WriteAllText (Path.Combine (backup, "A0.lmtbackup"), "no zip");
 			Profile (backup, "A1.lmtbackup", zip => Write (zip, "Manifest.json", "{\"FileVersion\":2}"));
 			Profile (backup, "A2.lmtbackup", zip => Write (zip, "images/../evil.png", "outside"));
-			var s = Steps (Load + "tap LoadBackupListView 0\n" + Load + "tap LoadBackupListView 1\n" + Load + "tap LoadBackupListView 2", data);
+			Profile (backup, "A3.lmtbackup", zip => Write (zip, "database/UserCategories.json", "no json"));
+			var s = Steps (string.Join ("\n", new[] { 0, 1, 3, 2 }.Select (i => Load + "tap LoadBackupListView " + i)), data);
 			Assert.Contains ("toast: Problem loading profile A0. ", s[3]);
-			foreach (int i in new[] { 3, 6 })
+			foreach (int i in new[] { 3, 6, 9 })
 				Assert.Equal ("People,Food,Actions,I,want,yes,no", Grid (s[i]));
-			Assert.Contains ("textViewImg TextView \"Grandma\"", s[9]);
+			Assert.Contains ("textViewImg TextView \"Grandma\"", s[12]);
 			Assert.False (File.Exists (Path.Combine (Files (data), "evil.png")));
 		}
 
@@ -74,6 +75,11 @@ namespace LetMeTalk.Tests
 			string red = screen.Substring (screen.IndexOf ("item 7:"));
 			Assert.Contains ("imageViewImg ManagedImageView image 32x32", red);
 			Assert.Contains ("textViewImg TextView \"Red\"", red);
+			// With no file name either, there are no bytes to decode: the bar takes the word without a picture.
+			StartTests.Execute (Path.Combine (Files (data), "User.db3"), "UPDATE UserImages SET userFilename = $0 WHERE userImageText = $1", "", "Red");
+			string tapped = Device.After (Device.Run ("tap gridviewCategoryDetail 7", data), "tap gridviewCategoryDetail 7");
+			Assert.Equal (new[] { "Red" }, Bar (tapped));
+			Assert.DoesNotContain ("crash:", tapped);
 		}
 
 		[Fact]
@@ -114,6 +120,21 @@ namespace LetMeTalk.Tests
 			Assert.True (b.Bitmap.IsRecycled);
 			cache.ChangeCacheSize (100);
 			Assert.True (c.Bitmap.IsRecycled && d.Bitmap.IsRecycled);
+		}
+	}
+
+	[Collection ("app in process")]
+	public class DataAccessTests
+	{
+		// A restore closes the data access; a closed one must say so, and not reopen itself when asked.
+		[Fact]
+		public void AClosedDataAccessIsNotAliveAndTheNextUserGetsANewOne ()
+		{
+			Android.Device.Run (typeof (StartUpActivity).Assembly, Device.NewDataFolder (), new StringReader (""), new StringWriter ());
+			DataAccess closed = DataStorage.DataAccess;
+			closed.Close ();
+			Assert.False (closed.IsAlive ());
+			Assert.NotSame (closed, DataStorage.DataAccess);
 		}
 	}
 }

@@ -48,7 +48,7 @@ namespace LetMeTalk.Tests
 		}
 
 		// Values are bound to $0, $1, ...
-		static void Execute (string database, string sql, params object[] values)
+		internal static void Execute (string database, string sql, params object[] values)
 		{
 			using var db = new SqliteConnection ("Data Source=" + database + ";Pooling=False");
 			db.Open ();

@@ -20,7 +20,7 @@ namespace Database
     {
         const string TAG = "DatabaseCore";
 
-        private object _locker;
+        private object _locker = new object();
 
         private DatabaseCore(String path) : base(path, true)
         {
@@ -40,8 +40,8 @@ namespace Database
         }
 
         /// <summary>
-        /// Created on first read; the setter ignores its value, so the lock object, once made, is
-        /// never replaced.
+        /// Made with the instance, so all threads lock the same object; the setter ignores its
+        /// value, so it is never replaced.
         /// </summary>
         private object locker
         {

@@ -157,7 +157,7 @@ namespace FullTextSearching
             }
             if (sqlConnection.State == ConnectionState.Open)
             {
-                var cmd = sqlConnection.CreateCommand();
+                using var cmd = sqlConnection.CreateCommand();
                 cmd.CommandText = query;
 
                 IDataReader reader;
@@ -184,6 +184,10 @@ namespace FullTextSearching
                     Logger.Error(TAG, "ExecuteSearchQuery: crash inm reader.Read loop: exception = " + e.Message);
                     // Ids read before the failure are still returned.
                     return results;
+                }
+                finally
+                {
+                    reader.Close();
                 }
             }
             return results;

@@ -174,8 +174,11 @@ namespace Core.Shared
             else
             {
                 Logger.Debug(TAG, "ChangeItemPosition2");
-                AddItemAtPosition(item, newPosition);
+                // Removed first, so the renumbering in AddItemAtPosition also covers the items
+                // that the removal moved up; the item lands where inserting at newPosition and
+                // then removing would put it.
                 RemoveItemAtPosition(oldPosition);
+                AddItemAtPosition(item, newPosition - 1);
             }
         }
 

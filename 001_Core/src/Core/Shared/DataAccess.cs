@@ -16,10 +16,11 @@ namespace Core.Shared {
 		private Dictionary<int, DataClasses.userCategoriesTranslations> CategoryTranslations;
 		private Dictionary<int, FilePositionLength> CachedFilepositions;
 		private Dictionary<int, string> currentArasaacImageTranslations;
-		private object _lock;
+		private object _lock = new object ();
 		
 		/// <summary>
-		/// Created on first use; the same object guards additions to both image caches.
+		/// Made with the instance, so every thread locks the same object; it guards additions to
+		/// both image caches.
 		/// </summary>
 		private object LOCK {
 			get {
@@ -94,11 +95,11 @@ namespace Core.Shared {
 		}
 		/// <summary>
 		/// False after Close or before Initialize, and whenever either connection reports it is not
-		/// open.
+		/// open. It reads the fields, so asking does not reopen the databases.
 		/// </summary>
 		public bool IsAlive ()
 		{
-			if (MainDatabase == null || UserDatabase == null || CategoryTranslations == null || CachedFilepositions == null || currentArasaacImageTranslations == null || !MainDatabase.IsOpen || !UserDatabase.IsOpen) {
+			if (_mainDatabase == null || _userDatabase == null || CategoryTranslations == null || CachedFilepositions == null || currentArasaacImageTranslations == null || !_mainDatabase.IsOpen || !_userDatabase.IsOpen) {
 				return false;
 			}
 			return true;

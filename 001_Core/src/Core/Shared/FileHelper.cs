@@ -368,14 +368,20 @@ namespace Core.Shared
         public static async Task CopyStream2FileAsync(Stream inputStream, string destinationFilePath, int bufferSize = 8192)
         {
             Logger.Debug(TAG, "CopyStream2FileAsync: destinationFilePath = " + destinationFilePath);
-            // FileMode.Create truncates an existing destination. Both streams are closed only if
-            // the copy succeeds.
+            // FileMode.Create truncates an existing destination. Both streams are closed, also
+            // when the copy fails.
             FileStream fileStream = new FileStream(destinationFilePath, FileMode.Create, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite, bufferSize);
-            await inputStream.CopyToAsync(fileStream, bufferSize);
-            // This method closes the caller's input stream, so the caller must not reuse it
-            // afterwards.
-            inputStream.Close();
-            fileStream.Close();
+            try
+            {
+                await inputStream.CopyToAsync(fileStream, bufferSize);
+            }
+            finally
+            {
+                // This method closes the caller's input stream, so the caller must not reuse it
+                // afterwards.
+                inputStream.Close();
+                fileStream.Close();
+            }
         }
 
         public static void CopyStream2File(Stream inputStream, string destinationFilePath, int bufferSize)
@@ -383,12 +389,18 @@ namespace Core.Shared
             Logger.Debug(TAG, "CopyStream2FileAsync: destinationFilePath = " + destinationFilePath);
             try 
             {
-                // Both streams are disposed here on success. On any error the original exception
-                // is wrapped in an IOException that carries only its message.
+                // Both streams are disposed here, also when the copy fails. On any error the
+                // original exception is wrapped in an IOException that carries only its message.
                 FileStream fileStream = new FileStream(destinationFilePath, FileMode.Create, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite, bufferSize);
-                inputStream.CopyTo(fileStream, bufferSize);
-                inputStream.Dispose();
-                fileStream.Dispose();
+                try
+                {
+                    inputStream.CopyTo(fileStream, bufferSize);
+                }
+                finally
+                {
+                    inputStream.Dispose();
+                    fileStream.Dispose();
+                }
             }
             catch (Exception e)
             {

@@ -57,6 +57,12 @@ namespace Core.Shared
 				byte[] imageBuffer = LoadImageFromDiscAsync(largeImageFilename, image, useAsync);
 				Logger.Debug(TAG, "start decodeByteArray for imageId = " + 
 						image.imageId + ", handleBitmap hash = " + GetHashCode() + ", fileLength = " + imageBuffer?.Length);
+
+				// No bytes to decode (no id and no file name, or an unreadable asset): no bitmap,
+				// as for a missing image.
+				if (imageBuffer == null) {
+					return null;
+				}
 				
 				bitmapFromCache = DecodeByteArray(imageBuffer, useAsync);
 				Logger.Debug(TAG, "GetBitmapByUserImage: image was decoded, imageId = " + image.imageId);

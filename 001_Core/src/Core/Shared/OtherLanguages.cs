@@ -32,9 +32,16 @@ namespace Core.Shared
 		}
 
 		/// <summary>
-		/// Builds the tables on first read. The null check has no lock, so two threads reading at
-		/// once can both run PrepareOtherLanguages; each run replaces all three arrays with
-		/// identical contents.
+		/// The runtime runs this once, before the first read, and makes every other thread wait
+		/// for it, so no thread sees a table that is still being filled.
+		/// </summary>
+		static OtherLanguages ()
+		{
+			PrepareOtherLanguages ();
+		}
+
+		/// <summary>
+		/// The tables are built by the static constructor; the null check finds them filled.
 		/// </summary>
 		public static string[] OtherLanguageIso3Code {
 			get {

@@ -210,9 +210,7 @@ namespace Core.Shared
             words [(int)TextConstants.ExpandMediaLanguagesDescription] = string.Empty;
             words [(int)TextConstants.ExpandMediaLanguagesWithContextMenu2] = string.Empty;
             words [(int)TextConstants.ChooseBufferSize] = "Kies buffergrootte";
-            // Same text as DownloadExtraSpeechFilesDescription on the next line, so the caching
-            // description currently reads as the speech-download text.
-            words [(int)TextConstants.EnableCachingDescription] = "Download extra talen voor spraak. Dit dient te gebeuren als u één van de talen gebruikt waarin het wordt aangeboden. Controleer dit vooraleer u gebruik maakt van de spraak als u betere geluidskwaliteit wil";
+            words [(int)TextConstants.EnableCachingDescription] = "Standaard";
             words [(int)TextConstants.DownloadExtraSpeechFilesDescription] = "Download extra talen voor spraak. Dit dient te gebeuren als u één van de talen gebruikt waarin het wordt aangeboden. Controleer dit vooraleer u gebruik maakt van de spraak als u betere geluidskwaliteit wil";
             words [(int)TextConstants.DownloadExtraSpeechFiles] = "Download extra spraakbestanden";
             words [(int)TextConstants.EnableImageCaching] = "Het inschakelen van het afbeeldinggeheugen verbetert de prestaties enorm, maar het kan misschien problemen met de stabiliteit op lage geheugenapparaten veroorzaken.";

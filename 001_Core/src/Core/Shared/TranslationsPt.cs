@@ -257,7 +257,7 @@ namespace Core.Shared
 			// inherited array must have at least 279 entries or this method throws
 			// IndexOutOfRangeException.
 			words [201] = "Compartilhe LetMeTalk com esses aplicativos";
-			words [202] = "Oi!\n\n/Eu achei esse novo e interessante aplicativo LetMeTalk, que faz com que fique muito mais fácil para eu me comunicar com os outros. %VALUE%";
+			words [202] = "Oi!\n\nEu achei esse novo e interessante aplicativo LetMeTalk, que faz com que fique muito mais fácil para eu me comunicar com os outros. %VALUE%";
 			words [203] = "LetMeTalk app";
 			words [204] = "Eu achei esse novo e interessante aplicativo LetMeTalk, que faz com que fique muito mais fácil para eu me comunicar com os outros.";
 			words [205] = "Deixar outras pessoas saberem que você curte o LetMeTalk.\n\n";

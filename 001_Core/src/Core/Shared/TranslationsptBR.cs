@@ -248,7 +248,7 @@ namespace Core.Shared
 			words [201] = "Compartilhe LetMeTalk com esses aplicativos";
 			// A blank line follows the greeting. The placeholder stays at the end so the appended
 			// content lands after the sentence.
-			words [202] = "Oi!\n\n/Eu achei esse novo e interessante aplicativo LetMeTalk, que faz com que fique muito mais fácil para eu me comunicar com os outros. %VALUE%";
+			words [202] = "Oi!\n\nEu achei esse novo e interessante aplicativo LetMeTalk, que faz com que fique muito mais fácil para eu me comunicar com os outros. %VALUE%";
 			words [203] = "LetMeTalk app";
 			words [204] = "Eu achei esse novo e interessante aplicativo LetMeTalk, que faz com que fique muito mais fácil para eu me comunicar com os outros.";
 			words [205] = "Deixar outras pessoas saberem que você curte o LetMeTalk.\n\n";

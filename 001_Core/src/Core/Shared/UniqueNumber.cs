@@ -8,15 +8,14 @@ namespace Core.Shared
     public static class UniqueNumber
     {
         private static int counter = 0;
-        private static object lockObject;
+        private static object lockObject = new object();
 
         /// <summary>
         /// Ids start at 1 and only grow for the process lifetime.
         /// </summary>
         public static int GetUniqueNumber()
         {
-            // The lock object is created lazily without a lock, so two first callers could each
-            // create and lock a different object.
+            // The lock object is made with the class, so all callers lock the same one.
             if (lockObject == null)
             {
                 lockObject = new object();

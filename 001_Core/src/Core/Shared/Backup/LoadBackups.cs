@@ -43,8 +43,10 @@ namespace Core.Shared.Backup
                     bool manifestOk =  this.CheckManifestVersion(1, zip, configuration); 
                     if (manifestOk)
                     {
-                        // The current profile is erased only after the manifest passes, but a
-                        // failure during unpacking or loading leaves it partly restored.
+                        // The current profile is erased only after the manifest passes and every
+                        // entry has been unpacked and read once, so a corrupt archive leaves it as
+                        // it was.
+                        this.CheckEntries(zip, configuration);
                         this.CleanOldProfile(configuration);
                         this.UnzipImages(zip, configuration);
                         this.StoreDatabases(zip, configuration, db);
@@ -63,6 +65,12 @@ namespace Core.Shared.Backup
             // extract manifest
             string entryFilename = "Manifest.json";
             string manifestFilename = configuration.TemporaryFolder + entryFilename;
+            // A manifest left by an earlier restore is removed first, so an archive without one
+            // fails below instead of passing with the old file.
+            if (File.Exists(manifestFilename))
+            {
+                File.Delete(manifestFilename);
+            }
             List<ZipStorer.ZipFileEntry> list = zip.ReadCentralDir();
             foreach (ZipStorer.ZipFileEntry entry in list)
             {
@@ -83,6 +91,31 @@ namespace Core.Shared.Backup
             }
             Logger.Debug(TAG, "CheckManifestVersion: backup file is NOT compatible");
             return false;
+        }
+
+        /// <summary>
+        /// Unpacks every file entry into TemporaryFolder and parses both tables, so that a corrupt
+        /// image or table throws here, before anything of the current profile is erased.
+        /// </summary>
+        private void CheckEntries(ZipStorer zip, BackupConfiguration configuration)
+        {
+            string checkFilename = configuration.TemporaryFolder + "check";
+            foreach (ZipStorer.ZipFileEntry entry in zip.ReadCentralDir())
+            {
+                if (entry.FilenameInZip.EndsWith("/"))
+                {
+                    continue;
+                }
+                zip.ExtractFile(entry, checkFilename);
+                if (entry.FilenameInZip.Equals("database/UserImages.json"))
+                {
+                    JsonConvert.DeserializeObject<List<UserImages>>(File.ReadAllText(checkFilename));
+                }
+                else if (entry.FilenameInZip.Equals("database/UserCategories.json"))
+                {
+                    JsonConvert.DeserializeObject<List<UserCategories>>(File.ReadAllText(checkFilename));
+                }
+            }
         }
 
         private void UnzipImages(ZipStorer zip, BackupConfiguration configuration)
