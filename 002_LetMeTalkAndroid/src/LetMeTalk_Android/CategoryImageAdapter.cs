@@ -131,9 +131,10 @@ namespace LetMeTalk_Android
 				}
 				else
 				{
-					//if the cached view has the same position and the same unique item string
-					//just return it, no need to do more.
-					if (holder.Position == position && holder.UniqueString.Equals(categoryImageHelper.GetUniqueItemString(item)))
+					//if the cached view has the same position, the same unique item string and
+					//still the current tile layout just return it, no need to do more.
+					if (holder.Position == position && holder.UniqueString.Equals(categoryImageHelper.GetUniqueItemString(item))
+					    && view.LayoutParameters == (showText ? layoutWithHeight : layoutWithoutHeight))
 					{
 						Logger.Debug(TAG, "GetView: cached view " + holder.ImageView.GetHashCode() + " was on the same position (" + position + ") -> just re-use it");
 					    return view;
@@ -141,6 +142,11 @@ namespace LetMeTalk_Android
 
 					//cached view is different, set new attributes
 					setViewHolderValues(holder, item);
+					// The sizes may have changed since the view was inflated (SetLayoutParams,
+					// EnableDisableText), so they are applied again as in createNewView.
+					holder.Text.SetTextSize(ComplexUnitType.Dip, textSize);
+					holder.ImageView.LayoutParameters = imageLayout;
+					setGridsize(view);
                 }
 			}
 
