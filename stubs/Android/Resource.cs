@@ -10,9 +10,9 @@ namespace Android
 			public const int List = 16908298;
 		}
 
-		public sealed partial class Attribute
+		public sealed partial class Style
 		{
-			public const int TextAppearanceLarge = 16842816;
+			public const int TextAppearanceLarge = 16973890;
 		}
 	}
 }

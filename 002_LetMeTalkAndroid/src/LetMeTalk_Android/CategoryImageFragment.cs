@@ -654,6 +654,7 @@ namespace LetMeTalk_Android
                             UiTranslations.GetText(103),
                             new EventHandler<DialogClickEventArgs>(DalviraDialogFragment.DoNothingStatic)
                         );
+                        DataStorage.WaitIndicator.ShowIndicator(false);
                         FragmentHelper.ShowDialogFragment(alertDialog, "ShrinkingFailedfragment");
                         return;
                     }
@@ -859,7 +860,7 @@ namespace LetMeTalk_Android
 			adb.SetTitle(UiTranslations.GetText(105));
 
 			TextView msgTextView = new TextView(Application.Context);
-			msgTextView.SetTextAppearance(Activity, Android.Resource.Attribute.TextAppearanceLarge);
+			msgTextView.SetTextAppearance(Activity, Android.Resource.Style.TextAppearanceLarge);
 			msgTextView.Text = message;
 			msgTextView.SetTextColor(Android.Graphics.Color.Black);
 			msgTextView.SetBackgroundColor(Android.Graphics.Color.Transparent);
@@ -957,6 +958,8 @@ namespace LetMeTalk_Android
                     icon = new Android.Graphics.Drawables.BitmapDrawable(imageStream);
                 } catch (Exception) {
                     GC.Collect(GC.MaxGeneration);
+                    // The failed decode has read the stream, so the retry starts at its beginning.
+                    imageStream.Position = 0;
                     icon = new Android.Graphics.Drawables.BitmapDrawable(imageStream);
                 }
                 imageStream.Dispose();
@@ -1057,17 +1060,17 @@ namespace LetMeTalk_Android
 			try 
             {
 				// The continuation runs on the captured synchronization context, so ReceiveImage
-				// runs on the calling thread. Exceptions thrown inside it surface on the task and
-				// are not caught by the surrounding try.
+				// runs on the calling thread. The surrounding try does not see what fails inside
+				// it (lookup or import), so the continuation shows that failure itself.
 				data.GetMediaFileExtraAsync(Application.Context).
 				ContinueWith (task => {
-						Logger.Debug(TAG, "OnActivityResult: path = " + task.Result.Path);
                         try
                         {
+						    Logger.Debug(TAG, "OnActivityResult: path = " + task.Result.Path);
 						    ReceiveImage(task.Result.Path);
                         } catch (Exception e)
                         {
-                            throw new Exception("CategoryImageFragment.OnActivityResult: catched exception: message = " + e.Message);
+                            Core.Droid.ShowToast.Show (UiTranslations.GetText(218) + e.Message, ToastLength.Long);
                         }
 					}, 
 					TaskScheduler.FromCurrentSynchronizationContext()
