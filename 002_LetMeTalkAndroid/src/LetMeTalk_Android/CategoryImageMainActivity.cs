@@ -146,9 +146,7 @@ namespace LetMeTalk_Android
 		protected override void OnActivityResult(int requestCode, Android.App.Result resultCode, Intent data)
 		{
 			Logger.Debug(TAG, "OnActivityResult: requestCode = "+requestCode+", resultCode = "+resultCode);
-			// The base call runs before the branch, and runs again in the else branch, so unknown
-			// codes reach the base twice.
-			base.OnActivityResult(requestCode, resultCode, data);
+			// Only codes other than the speech check reach the base, in the else branch.
 			if (requestCode == MIN_SIZE_SHOW_LARGE_BACKSPACE)
 			{
 				Logger.Debug(TAG, "OnActivityResult: TextToSpeech engine was started: resultcode = "+resultCode);
@@ -161,6 +159,18 @@ namespace LetMeTalk_Android
 				Logger.Debug(TAG, "OnActivityResult: unknown requestCode, call OnActivityResult in fragments");
 				base.OnActivityResult(requestCode, resultCode, data);
 			}
+		}
+
+		/// <summary>
+		/// Releases the static reference, so a destroyed activity is neither kept nor called.
+		/// </summary>
+		protected override void OnDestroy()
+		{
+			if (CurrentActivity == this)
+			{
+				CurrentActivity = null;
+			}
+			base.OnDestroy();
 		}
 
 		/// <summary>
