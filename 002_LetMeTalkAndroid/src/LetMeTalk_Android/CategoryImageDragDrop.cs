@@ -82,7 +82,9 @@ namespace LetMeTalk_Android
                     break;
                 case DragAction.Ended:
                     Logger.Debug(TAG, "OnDragEnded");
-                    // The grid is refreshed when every drag ends, whether or not there was a drop.
+                    // The grid is refreshed when every drag ends, whether or not there was a drop,
+                    // and the item hidden at the start is shown again.
+                    ItemView.Visibility = ViewStates.Visible;
                     Adapter.NotifyDataSetChanged();
                     result = true;
                     break;

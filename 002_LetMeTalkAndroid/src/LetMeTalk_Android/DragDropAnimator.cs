@@ -9,7 +9,6 @@ using Android.Widget;
 using Core.Droid;
 using Core.Shared;
 using DataClasses;
-using Math = System.Math;
 
 namespace LetMeTalk_Android
 {
@@ -233,9 +232,10 @@ namespace LetMeTalk_Android
             int y = dragView.Height + targetGrid.VerticalSpacing;
 
             int column = (int)(dragEvent.GetX() / x);
-            // Adds the first child's offset to correct for a scrolled grid. Example: 3 columns,
+            // Subtracts the first child's offset, so a scrolled grid (first child above the top)
+            // and top padding (first child below it) are both corrected. Example: 3 columns,
             // pitch 100, point (250, 120), first child at y -40 gives row 1, column 2, position 5.
-            int row = (int)((dragEvent.GetY() + Math.Abs(targetGrid.GetChildAt(0).GetY())) / y);
+            int row = (int)((dragEvent.GetY() - targetGrid.GetChildAt(0).GetY()) / y);
             int finalPosition = row * targetGrid.NumColumns + column;
 
             // Only the upper bound is clamped here; GetCurrentView clamps below zero.
