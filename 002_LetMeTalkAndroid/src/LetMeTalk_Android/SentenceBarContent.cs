@@ -148,8 +148,8 @@ namespace LetMeTalk_Android
         }
 
         /// <summary>
-        /// When words are hidden the view is left as it is and is never set to Gone here. Empty
-        /// text keeps the current text.
+        /// When words are hidden the view is set to Gone, matching the layout height without
+        /// text. Empty text keeps the current text.
         /// </summary>
         private void ShowHideTextView(string imageText, TextView textView)
         {
@@ -164,6 +164,10 @@ namespace LetMeTalk_Android
                 {
                     textView.Text = imageText;
                 }
+            }
+            else
+            {
+                textView.Visibility = ViewStates.Gone;
             }
         }
 
