@@ -2,8 +2,6 @@
 // listeners): listeners added through a connected client receive the messages the device's `wear PATH` sends.
 using System;
 using System.Collections.Generic;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using Android.Gms.Common.Apis;
 
 namespace Android.Gms.Wearable
@@ -82,8 +80,8 @@ namespace Android.Gms.Wearable
 	/// <summary>The paired watch of the device: `wear PATH` sends a message with that path and no data.</summary>
 	public static class WearableDevice
 	{
-		/// <summary>Hands the message to every listener whose client is connected, on a worker thread as Play
-		/// services' binder thread does; returns how many listeners were reached.</summary>
+		/// <summary>Hands the message to every listener whose client is connected, on the main thread, the
+		/// looper of a client built without one, as Play services does; returns how many listeners were reached.</summary>
 		public static int Send(string path)
 		{
 			var api = (MessageApiImpl)WearableClass.MessageApi;
@@ -100,18 +98,7 @@ namespace Android.Gms.Wearable
 			}
 			foreach (IMessageApiMessageListener listener in targets)
 			{
-				ThreadPool.QueueUserWorkItem(state =>
-				{
-					try
-					{
-						listener.OnMessageReceived(new MessageEvent(path, new byte[0]));
-					}
-					catch (Exception e)
-					{
-						// An exception on the binder thread ends the app, as one on the UI thread does.
-						UiThread.Post(() => ExceptionDispatchInfo.Capture(e).Throw());
-					}
-				});
+				UiThread.Post(() => listener.OnMessageReceived(new MessageEvent(path, new byte[0])));
 			}
 			return targets.Count;
 		}

@@ -231,8 +231,9 @@ namespace Core.Droid
         {
             Android.App.Instrumentation instr = new Android.App.Instrumentation();
             // Injects a key down/up pair into the focused window and waits until the pair has been
-            // handled.
-            instr.SendKeyDownUpSync(keyCode);
+            // handled. Android refuses this on the main thread, where the Wear listener is called,
+            // so it runs on a pool thread.
+            System.Threading.ThreadPool.QueueUserWorkItem(state => instr.SendKeyDownUpSync(keyCode));
         }
 
         void IDataApiDataListener.OnDataChanged(DataEventBuffer dataEvents)
