@@ -165,12 +165,14 @@ namespace Core.Droid
         /// <summary>
         /// While a start is pending, the existing engine is returned, so repeated errors never
         /// create several engines at once. The pending flag is cleared only by a successful OnInit.
+        /// Otherwise an existing engine is stopped and shut down before the new one is built.
         /// </summary>
         private TextToSpeech StartSpeechEngine(Context context)
         {
             TextToSpeech voice = tts;
             if (!engineIsStarting)
             {
+                Shutdown();
                 voice = new TextToSpeech(context, this);
                 engineIsStarting = true;
             }
@@ -194,12 +196,12 @@ namespace Core.Droid
 
         /// <summary>
         /// currentLanguageId is stored whatever the outcome. Calling again with the same id returns
-        /// true without touching the engine.
+        /// true without touching the engine once that language is set in it.
         /// </summary>
         public bool SetLanguage(int languageId)
         {
             Logger.Debug(TAG, "SetLanguage: languageId = " + languageId);
-            if (languageId == this.currentLanguageId)
+            if (languageId == this.currentLanguageId && this.languageIsSet)
             {
                 Logger.Debug(TAG, "SetLanguage: new language == old language -> do nothing!");
                 return true;
@@ -293,6 +295,8 @@ namespace Core.Droid
             {
                 this.engineIsActive = true;
                 this.engineIsStarting = false;
+                // A new engine starts with its default language.
+                this.languageIsSet = false;
 
                 // The language is applied only after the engine is ready, because SetLanguage
                 // needs a running engine.
@@ -420,6 +424,7 @@ namespace Core.Droid
             }
 
             tts = new TextToSpeech(context, this);
+            tts.SetOnUtteranceProgressListener(new EndSpeechListener(speechUpdates));
             Logger.Debug(TAG, "RestartSpeechEngine: finished");
         }
 
