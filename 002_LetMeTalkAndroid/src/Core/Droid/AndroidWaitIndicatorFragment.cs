@@ -126,8 +126,10 @@ namespace Core.Droid
         /// <param name="message">Message.</param>
         public void SetMessage(string message)
         {
+            // Kept for a dialog that is built later, e.g. after a rotation.
+            this.message = message;
             // Dialog views must be changed on the UI thread. A fragment without an activity has no
-            // thread to post to, so the update is skipped.
+            // thread to post to, so the shown dialog is not updated.
             if (alertDialog != null && Activity != null)
             {
                 Activity.RunOnUiThread(delegate
