@@ -134,6 +134,7 @@ namespace Core.Droid
                 catch( Exception )
                 {
                     Logger.Debug( TAG, "ShrinkJpgImage: CreateScaledBitmap failed, probably because of OutOfMemory" );
+                    sourceBitmap?.Recycle();
                     return false;
                 }
 
