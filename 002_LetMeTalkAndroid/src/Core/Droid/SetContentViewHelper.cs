@@ -49,7 +49,7 @@ namespace Core.Droid
 
         public static void MessageAndHardExit()
         {
-            ShowToast.Show("Please restart app.\nThanks!");
+            ShowToast.Show("Please restart app.\nThanks!", ToastLength.Long);
             // Ends the whole process, not only the current activity.
             System.Environment.Exit(0);
         }
