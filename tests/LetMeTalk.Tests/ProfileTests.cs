@@ -86,6 +86,8 @@ namespace LetMeTalk.Tests
 		{
 			string data = Device.NewDataFolder ();
 			Device.Profile (Path.Combine (data, "sdcard", "Download"), "Shared.lmtbackup");
+			Device.Profile (Path.Combine (data, "sdcard"), "Root.lmtbackup");
+			string gone = Path.Combine (data, "gone", "Gone.lmtbackup");
 			string web = Device.Profile (Path.Combine (data, "web"), "Web.lmtbackup");
 			string notes = Path.Combine (data, "web", "notes.zip");
 			File.WriteAllText (notes, "no profile");
@@ -106,14 +108,19 @@ namespace LetMeTalk.Tests
 				}
 			});
 			string content = "open content://com.android.externalstorage.documents/document/primary%3ADownload%2FShared.lmtbackup";
+			// a document id without a folder: the provider's display name is the file name
+			string root = "open content://com.android.externalstorage.documents/document/primary%3ARoot.lmtbackup";
 			string http = "open http://127.0.0.1:" + port + "/";
-			string output = Device.Run ("open " + notes + "\n" + content + "\ndialog ok\ndialog cancel\n"
+			string output = Device.Run ("open " + gone + "\ndialog ok\nback\nopen " + notes + "\n" + content + "\ndialog ok\ndialog cancel\n" + root + "\ndialog ok\ndialog cancel\n"
 				+ http + "Web.lmtbackup\ndialog ok\ndialog cancel\n" + http + "missing.lmtbackup\ndialog ok", data);
+			Assert.Contains ("toast: problem to import profile: Could not find a part of the path", Device.After (output, "open " + gone));
+			Assert.DoesNotContain ("crash:", output);
 			Assert.Contains ("toast: LetMeTalk: File 'notes.zip' is not a compatible profile\n", Device.After (output, "open " + notes));
+			Assert.Contains ("message: \"Do you want to import the profile 'Root.lmtbackup'?\"", Device.After (output, root));
 			Assert.Contains ("message: \"Do you want to import the profile 'Shared.lmtbackup'?\"", Device.After (output, content));
 			Assert.Contains ("message: \"Do you want to import the profile 'Web.lmtbackup'?\"", Device.After (output, http + "Web.lmtbackup"));
 			Assert.Contains ("toast: ImportHttpHttps: exception = Response status code does not indicate success: 404", Device.After (output, "dialog ok"));
-			foreach (string name in new[] { "Shared", "Web" })
+			foreach (string name in new[] { "Shared", "Root", "Web" })
 				Assert.Equal (File.ReadAllBytes (web), File.ReadAllBytes (Path.Combine (BackupFolder (data), name + ".lmtbackup")));
 		}
 	}

@@ -8,6 +8,7 @@ using Android.Widget;
 using Core.Shared;
 using System.Net.Http;
 using Android.Net;
+using Android.Provider;
 using Core.Shared.Backup;
 using System.Threading.Tasks;
 using System.IO;
@@ -147,17 +148,25 @@ namespace LetMeTalk_Android
             // BackupFolder is joined by plain concatenation, so it must end with a path separator.
             string destinationFile = _configuration.BackupFolder + destinationName;
 
-            // The copy is skipped when the file already sits in the backup folder under its own
-            // name, so opening a stored backup goes straight to the load dialog.
-            if (sourceFile.Equals(destinationFile) == false)
+            try
             {
-                Logger.Debug(TAG, "sourceFilename: filePath = " + sourceFile);
-                Logger.Debug(TAG, "destinationFilename: filePath = " + destinationFile);
-                var stream = new FileStream(sourceFile, FileMode.Open, FileAccess.Read);
-                await FileHelper.CopyStream2FileAsync(stream, destinationFile);
-            }
+                // The copy is skipped when the file already sits in the backup folder under its own
+                // name, so opening a stored backup goes straight to the load dialog.
+                if (sourceFile.Equals(destinationFile) == false)
+                {
+                    Logger.Debug(TAG, "sourceFilename: filePath = " + sourceFile);
+                    Logger.Debug(TAG, "destinationFilename: filePath = " + destinationFile);
+                    var stream = new FileStream(sourceFile, FileMode.Open, FileAccess.Read);
+                    await FileHelper.CopyStream2FileAsync(stream, destinationFile);
+                }
 
-            ShowUseNewProfile(destinationName, destinationFile);
+                ShowUseNewProfile(destinationName, destinationFile);
+            }
+            catch (Exception ex)
+            {
+                // A missing or unreadable file only shows a toast, as in ImportContent.
+                ShowToast.Show("problem to import profile: " + ex.Message, ToastLength.Short);
+            }
         }
 
         private async Task ImportContent(Android.Net.Uri uri)
@@ -189,7 +198,7 @@ namespace LetMeTalk_Android
 
         // Gives the file name for file, http and https uris
         // (.../Backup/LetMeTalk_LastWeek.lmtbackup gives LetMeTalk_LastWeek.lmtbackup), the
-        // provider name for content uris, and a marker text for other schemes.
+        // provider's display name for content uris, and a marker text for other schemes.
         private string Uri2Filename(Android.Net.Uri uri)
         {
             string filename;
@@ -235,14 +244,15 @@ namespace LetMeTalk_Android
 
         private string GetContentShortFilename(Android.Net.Uri uri)
         {
-            // Takes column 0 of the first row and strips any path part from it; a null or empty
-            // cursor throws here.
-            ICursor cursor = ContentResolver.Query(uri, null, null, null, null);
+            // Asks only for the display name, since the provider's first column may be a
+            // document id such as a number; a null or empty cursor throws here.
+            ICursor cursor = ContentResolver.Query(uri, new[] { OpenableColumns.DisplayName }, null, null, null);
             cursor.MoveToFirst();
-            string documentId = System.IO.Path.GetFileName(cursor.GetString(0));
+            string displayName = System.IO.Path.GetFileName(cursor.GetString(0));
+            cursor.Close();
 
-            Logger.Debug(TAG, "GetContentShortFilename: documentId = " + documentId);
-            return documentId;
+            Logger.Debug(TAG, "GetContentShortFilename: displayName = " + displayName);
+            return displayName;
         }
 
         private async Task ImportHttpHttps(Android.Net.Uri importUri)
@@ -256,7 +266,7 @@ namespace LetMeTalk_Android
 
                 Logger.Debug(TAG, "ImportHttpHttps: sourcePath = " + sourcePath + ", destinationFile = " + destinationFile);
 
-                var client = new HttpClient();
+                using var client = new HttpClient();
                 // The whole backup is held in memory and then written in one step; a failed
                 // request or write ends in the catch with a toast.
                 var contents = await client.GetByteArrayAsync(sourcePath);

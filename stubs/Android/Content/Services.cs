@@ -59,6 +59,7 @@ namespace Android.Content
 				if (position != 0) throw new Java.Lang.IllegalStateException ("Index " + position + " requested, with a size of 1");
 				return row[columnIndex];
 			}
+			public void Close () { }
 		}
 	}
 

@@ -1,10 +1,21 @@
-// Stands in for Android.Database.ICursor and Android.Content.ContentProvider / UriMatcher (Mono.Android).
+// Stands in for Android.Database.ICursor, Android.Provider.OpenableColumns and Android.Content.ContentProvider /
+// UriMatcher (Mono.Android).
 namespace Android.Database
 {
 	public partial interface ICursor : Android.Runtime.IJavaObject
 	{
 		bool MoveToFirst ();
 		string GetString (int columnIndex);
+		void Close ();
+	}
+}
+
+namespace Android.Provider
+{
+	// The columns every openable content uri answers (a document's name as the user sees it).
+	public abstract partial class OpenableColumns : Java.Lang.Object
+	{
+		public const string DisplayName = "_display_name";
 	}
 }
 
