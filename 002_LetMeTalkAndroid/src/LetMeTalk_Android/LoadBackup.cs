@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 
 using Android.App;
 using Android.Content;
@@ -85,9 +86,9 @@ namespace LetMeTalk_Android
             BackupConfiguration configuration = AndroidBackupHelper.GetBackupConfiguration(pureFilename);
             AndroidBackupHelper.CreateShowProgressBar(UiTranslations.GetText(159));
 
-            // Despite the name, this runs synchronously on the calling thread. The restore, data
-            // reload and restart all happen before this method returns.
-            RestoreBackupThreaded(configuration);
+            // The restore, data reload and restart run on a pool thread, so the UI thread is free
+            // to show the spinner; this method returns before they are done.
+            ThreadPool.QueueUserWorkItem(RestoreBackupThreaded, configuration);
         }
 
 
