@@ -211,11 +211,12 @@ namespace LetMeTalk_Android
                 {
                     emptyViewVisible = ViewStates.Visible;
                 }
-                // Built off the UI thread; only assigning the adapter and visibility is posted to
-                // it.
-                resultAdapter = new SearchResultAdapter(results.Results);
+                // Built off the UI thread; assigning the adapter field, the list's adapter and the
+                // visibility is posted to it, so a click always resolves against the shown list.
+                SearchResultAdapter adapter = new SearchResultAdapter(results.Results);
                 RunOnUiThread(() =>
                 {
+                    resultAdapter = adapter;
                     resultView.Adapter = resultAdapter;
                     emptyTextView.Visibility = emptyViewVisible;
 
@@ -325,7 +326,12 @@ namespace LetMeTalk_Android
         protected override void OnDestroy()
         {
             Logger.Debug(TAG, "OnDestroy");
-            AndroidClassStorage.SearchResultView = null;
+            // Only its own registration is cleared: the instance below may already have resumed
+            // and registered itself.
+            if (AndroidClassStorage.SearchResultView == this)
+            {
+                AndroidClassStorage.SearchResultView = null;
+            }
             base.OnDestroy();
         }
 
@@ -349,12 +355,20 @@ namespace LetMeTalk_Android
         {
             Logger.Debug(TAG, "OnResume");
             // Opens a fresh search index in the current image language each time, matching the
-            // Close in OnPause.
+            // Close in OnPause; one opened lazily before this resume is closed first.
+            if (_fullTextSearch != null)
+            {
+                _fullTextSearch.Close();
+            }
             FullTextSearch = GetFullTextSearch();
             ShowSearchResults(DataStorage.LastSearch);
             // Set after showing results so suggestion queries update this instance while it is in
-            // the foreground.
-            AndroidClassStorage.SearchResultView = this;
+            // the foreground. A search-intent instance is never stored, as in OnCreate, so that
+            // FinishResultView still finds the instance that started searching.
+            if (!Intent.ActionSearch.Equals(Intent.Action))
+            {
+                AndroidClassStorage.SearchResultView = this;
+            }
             base.OnResume();
         }
 
