@@ -118,7 +118,7 @@ namespace LetMeTalk_Android
 
     public class EngineInformations
     {
-        public const String LangAfrikaansId = "ar";
+        public const String LangAfrikaansId = "af";
         public const String LangAlbanicId = "sq";
         public const String LangAmharicId = "am";
         public const String LangArabicId = "ar";
@@ -147,7 +147,7 @@ namespace LetMeTalk_Android
         public const String LangGreekId = "el";
         public const String LangHebrewId = "he";
         public const String LangHindiId = "hi";
-        public const String LangHungarianId = "hi";
+        public const String LangHungarianId = "hu";
         public const String LangIcelandicId = "is";
         public const String LangIndonesianId = "in";
         public const String LangIrishId = "ga";
@@ -206,7 +206,7 @@ namespace LetMeTalk_Android
         public const String CountryIdSpain = "ES";
         public const String CountryIdSweden = "SE";
         public const String CountryIdTaiwan = "TW";
-        public const String CountryIdUnitedKingdom = "UK";
+        public const String CountryIdUnitedKingdom = "GB";
         public const String CountryIdUnitedStates = "US";
         public const String CountryId = "";
 
