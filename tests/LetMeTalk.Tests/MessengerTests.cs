@@ -68,7 +68,7 @@ namespace LetMeTalk.Tests
 			Assert.Equal ("intent: action=android.intent.action.VIEW data=market://details?id=com.twitter.android", Intent (Replies (output, "tap ShareAppTwitter")[0]));
 			string mail = Intent (Replies (output, "tap ShareAppEmail")[0]);
 			Assert.StartsWith ("intent: action=android.intent.action.CHOOSER android.intent.extra.INTENT={action=android.intent.action.SENDTO data=mailto:?subject=LetMeTalk%20", mail);
-			Assert.Contains ("&body=Hello,%0A%0AI%20found", mail);
+			Assert.Contains ("&body=Hello%2C%0A%0AI%20found", mail);
 			string sms = Intent (Replies (output, "tap ShareAppSms")[0]);
 			Assert.StartsWith ("intent: action=android.intent.action.CHOOSER android.intent.extra.INTENT={action=android.intent.action.VIEW data=sms: sms_body=I found", sms);
 			Assert.EndsWith ("http://share.example/sms} android.intent.extra.TITLE=Share LetMeTalk with these apps", sms);

@@ -165,8 +165,8 @@ namespace LetMeTalk_Android
                 UiTranslations.GetTextReplace(TEXT_EMAIL_MESSAGE, SHARE_LINK);
             // Subject and body are escaped separately because they sit inside the query part of
             // the mailto URI. Raw spaces or '&' in translated text would break it apart.
-            var data = "mailto:?subject=" + Uri.EscapeUriString(UiTranslations.GetText(TEXT_EMAIL_SUBJECT)) +
-                "&body=" + Uri.EscapeUriString(message);
+            var data = "mailto:?subject=" + Uri.EscapeDataString(UiTranslations.GetText(TEXT_EMAIL_SUBJECT)) +
+                "&body=" + Uri.EscapeDataString(message);
 
             var intent = new Intent(Intent.ActionSendto);
             var uri = Android.Net.Uri.Parse(data);
