@@ -64,10 +64,11 @@ namespace LetMeTalk_Android
         {
             if (keyCode == Keycode.Back && webView.CanGoBack())
             {
+                WebBackForwardList history = webView.CopyBackForwardList();
                 webView.GoBack();
 
-                // Read right after GoBack, so it may still hold the URL from before going back.
-                currentUrl = webView.Url;
+                // GoBack is asynchronous, so the URL is taken from the history entry it goes to.
+                currentUrl = history.GetItemAtIndex(history.CurrentIndex - 1).Url;
 
                 return true;
             }

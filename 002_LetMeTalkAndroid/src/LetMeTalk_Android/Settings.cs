@@ -522,6 +522,11 @@ namespace LetMeTalk_Android
 		protected override void OnDestroy ()
 		{
 			Logger.Debug (TAG, "OnDestroy");
+			// A newer settings screen may already have registered itself.
+			if (AndroidClassStorage.SettingsActivity == this)
+			{
+				AndroidClassStorage.SettingsActivity = null;
+			}
 			base.OnDestroy ();
 		}
 

@@ -187,7 +187,11 @@ namespace LetMeTalk_Android {
 			AndroidClassStorage.GridSizeDp = new GridDpSize(ReadWriteSettings.ReadValueInt("IMAGE_SIZE_MAINGRID"),
 				40);
 
-			CheckCreatePreference();
+			// When the preference store can't be created, an exit dialog is showing, and startup
+			// stops here.
+			if (!CheckCreatePreference()) {
+				return;
+			}
 			SetLanguageCode();
 			DataStorage.AllowModifications = ReadWriteSettings.ReadValueBool("ALLOW_MODIFICATION");
 
@@ -198,7 +202,7 @@ namespace LetMeTalk_Android {
 			StartCategoryImageView(1);
 		}
 
-		private void CheckCreatePreference() {
+		private bool CheckCreatePreference() {
 			try {
 				StartupHelper.CheckCreatePreference();
 			}
@@ -206,7 +210,9 @@ namespace LetMeTalk_Android {
 				string message = UiTranslations.GetTextReplace(215, e.Message);
                 PreparedDialogFragment dialog = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(216), message, UiTranslations.GetText(86), ExitAppHandler);
                 FragmentHelper.ShowDialogFragment(dialog, "CopyAssetsFailedfragment");
+                return false;
             }
+			return true;
 		}
 
 		private void ShowDestroyedDatabasePopup() {
@@ -291,8 +297,8 @@ namespace LetMeTalk_Android {
 					Logger.Debug(TAG, "AssetFileCheckCopy: destination does not exist, do copy!");
 					Android.Content.Res.AssetManager assets = Android.App.Application.Context.Assets;
 					global::System.IO.Stream assetStream = assets.Open(sourceFilePath);
-					// Copies with an 8192-byte buffer. Any failure shows the error and then ends
-					// the process with exit code 0 straight away, so the dialog may barely show.
+					// Copies with an 8192-byte buffer. Any failure shows the error and is passed on,
+					// so that CheckCreateFolder stops startup; the dialog's button ends the app.
 					FileHelper.CopyStream2File(assetStream, destinationFilePath, 8192);
 					assets.Dispose();
 				}
@@ -301,7 +307,7 @@ namespace LetMeTalk_Android {
                     PreparedDialogFragment dialog = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(102), UiTranslations.GetText(101), UiTranslations.GetText(86), ExitAppHandler);
                     FragmentHelper.ShowDialogFragment(dialog, "CopyAssetsFailedfragment");
                     ShowToast.Show(e.Message, ToastLength.Long);
-					global::System.Environment.Exit(0);
+					throw;
 				}
 			}
 		}

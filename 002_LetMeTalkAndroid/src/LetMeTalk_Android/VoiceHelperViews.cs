@@ -53,7 +53,7 @@ namespace LetMeTalk_Android
 		internal static Button GetButton(Activity activity, string text, EventHandler eventHandler)
 		{
 			Button button = new Button(activity);
-			button.SetWidth(ViewGroup.LayoutParams.WrapContent);
+			button.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
 			return GetButton(button, text, eventHandler);
 		}
 

@@ -17,6 +17,21 @@ namespace Android.Webkit
 		public virtual bool ShouldOverrideUrlLoading (WebView view, string url) { return false; }
 	}
 
+	// A copy of the history at one moment.
+	public partial class WebBackForwardList : Java.Lang.Object
+	{
+		readonly string[] urls;
+		internal WebBackForwardList (string[] urls, int current) { this.urls = urls; CurrentIndex = current; }
+		public int CurrentIndex { get; }
+		public WebHistoryItem GetItemAtIndex (int index) { return index < 0 || index >= urls.Length ? null : new WebHistoryItem (urls [index]); }
+	}
+
+	public partial class WebHistoryItem : Java.Lang.Object
+	{
+		internal WebHistoryItem (string url) { Url = url; }
+		public string Url { get; }
+	}
+
 	public partial class WebView : Android.Widget.AbsoluteLayout
 	{
 		readonly List<string> history = new List<string> ();
@@ -45,6 +60,7 @@ namespace Android.Webkit
 			current++;
 		}
 		public bool CanGoBack () { return current > 0; }
+		public WebBackForwardList CopyBackForwardList () { return new WebBackForwardList (history.ToArray (), current); }
 		public void GoBack () { if (CanGoBack ()) current--; }
 
 		protected internal override string DeviceDescription () { return "url: " + (Url ?? "-"); }
