@@ -20,7 +20,13 @@ namespace Android
 		internal static void Reset ()
 		{
 			lock (gate) { queue.Clear (); Operations = 0; }
+			// the fewest busy workers over a short while, so that a caller's work that is just ending is not
+			// taken for the baseline (the app's own work would then look idle)
 			BaselineBusy = BusyWorkers ();
+			for (int i = 0; i < 20 && BaselineBusy > 0; i++) {
+				Thread.Sleep (5);
+				BaselineBusy = Math.Min (BaselineBusy, BusyWorkers ());
+			}
 		}
 
 		internal static void Post (Action action)
