@@ -140,10 +140,19 @@ namespace Core.Droid
 
                 blubb += "blubba13 ";
                 // Writing uses FileMode.CreateNew, so this throws if the destination file already
-                // exists.
-                WriteBitmapToFile( destinationBitmap, destinationFilename, 90 );
+                // exists; the bitmaps are recycled before the failure is passed on.
+                try
+                {
+                    WriteBitmapToFile( destinationBitmap, destinationFilename, 90 );
+                }
+                catch( Exception )
+                {
+                    destinationBitmap.Recycle();
+                    sourceBitmap.Recycle();
+                    throw;
+                }
                 blubb += "blubba14 ";
-                // Both bitmaps are recycled only after the file has been written.
+                // Both bitmaps are recycled once the file has been written.
                 destinationBitmap.Recycle();
 
                 blubb += "blubba15 ";
