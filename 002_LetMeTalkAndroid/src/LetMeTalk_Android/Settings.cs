@@ -49,33 +49,33 @@ namespace LetMeTalk_Android
 
 			PreferenceCategory speechCategory = CreateCategory (UiTranslations.GetText (UiTranslationIds.sAddenduumCategorySpeech));
 			PreferenceCategory designCategory = CreateCategory (UiTranslations.GetText (UiTranslationIds.sAddenduumCategoryLayout));
-			PreferenceCategory neckCategory = CreateCategory (UiTranslations.GetText (UiTranslationIds.sAddenduumCategoryUser));
+			PreferenceCategory userCategory = CreateCategory (UiTranslations.GetText (UiTranslationIds.sAddenduumCategoryUser));
 			PreferenceCategory backupCategory = CreateCategory (UiTranslations.GetText (UiTranslationIds.sAddenduumCategoryBackup));
 
 			// Categories appear in the order they are added to root, not the order they were
 			// created: speech, backup, user, layout.
 			root.AddPreference (speechCategory);
 			root.AddPreference (backupCategory);
-			root.AddPreference (neckCategory);
+			root.AddPreference (userCategory);
 			root.AddPreference (designCategory);
 
 			designCategory.AddPreference (CreateMainGridSizePreference());
 			designCategory.AddPreference (CreateSentenceGridSizePreference());
 			designCategory.AddPreference (CreateSearchResultSizePreference());
 
-			neckCategory.AddPreference(CreateEnableModifications());
-			neckCategory.AddPreference (CreateShowTextBelowIcons ());
-			neckCategory.AddPreference (CreateShowTextSentenceBar ());
-			neckCategory.AddPreference (CreateSpeakCategoryNames());
-			neckCategory.AddPreference (CreateSpeakSelectedWord());
-			neckCategory.AddPreference (CreateEnableLargeButtons());
-			neckCategory.AddPreference (CreateAutoremoveSentence());
-			neckCategory.AddPreference (CreateEnableSentenceBar());
-			neckCategory.AddPreference (CreateAutoReturnToMain());
-			neckCategory.AddPreference (CreateShowActionbarMenu());
-			neckCategory.AddPreference (CreateEnableAgeFilter());
-			neckCategory.AddPreference(CreateChooseMessenger());
-			neckCategory.AddPreference(CreateSetPassword());
+			userCategory.AddPreference(CreateEnableModifications());
+			userCategory.AddPreference (CreateShowTextBelowIcons ());
+			userCategory.AddPreference (CreateShowTextSentenceBar ());
+			userCategory.AddPreference (CreateSpeakCategoryNames());
+			userCategory.AddPreference (CreateSpeakSelectedWord());
+			userCategory.AddPreference (CreateEnableLargeButtons());
+			userCategory.AddPreference (CreateAutoremoveSentence());
+			userCategory.AddPreference (CreateEnableSentenceBar());
+			userCategory.AddPreference (CreateAutoReturnToMain());
+			userCategory.AddPreference (CreateShowActionbarMenu());
+			userCategory.AddPreference (CreateEnableAgeFilter());
+			userCategory.AddPreference(CreateChooseMessenger());
+			userCategory.AddPreference(CreateSetPassword());
 
 			speechCategory.AddPreference (CreateImageLanguagePreference ());
 			speechCategory.AddPreference (CreateFastLanguageSwitchPreference());
@@ -161,8 +161,8 @@ namespace LetMeTalk_Android
 		void SetPasswordOnClick (object sender, Preference.PreferenceClickEventArgs args)
 		{
 			Logger.Debug (TAG, "SetPasswordOnClick");
-			Intent choseLanguageIntent = new Intent (this, typeof(SetPassword));
-			StartActivity (choseLanguageIntent);
+			Intent setPasswordIntent = new Intent (this, typeof(SetPassword));
+			StartActivity (setPasswordIntent);
 		}
 
 		Preference CreateImageLanguagePreference()
@@ -353,9 +353,9 @@ namespace LetMeTalk_Android
 		{
 			// ListPreference delivers a string and CheckBoxPreference a boolean; ToString gives
 			// "True" or "False" for the latter, which bool.Parse accepts.
-			string s = newValue.ToString ();
-			Logger.Debug (TAG, "OnPreferenceChange: preference.key = " + (string) preference.Key + ", value = " + s);
-			ReadWriteSettings.WriteValueString ((string) preference.Key, s);
+			string value = newValue.ToString ();
+			Logger.Debug (TAG, "OnPreferenceChange: preference.key = " + (string) preference.Key + ", value = " + value);
+			ReadWriteSettings.WriteValueString ((string) preference.Key, value);
 
 			// Only some keys need live updates to objects already in memory; the rest take effect
 			// when their readers next read the setting.
@@ -363,20 +363,20 @@ namespace LetMeTalk_Android
 			{
 				// int.Parse throws on text that is not a number, so the values in
 				// IMAGE_CACHE_SIZE_VALUES must all be integers.
-				AndroidClassStorage.CategoryViewHandleBitmaps.ChangeCacheSize (int.Parse(s));
+				AndroidClassStorage.CategoryViewHandleBitmaps.ChangeCacheSize (int.Parse(value));
 			} else if (preference.Key.Equals (ReadWriteSettingsKeys.GRIDSIZE_MAINGRID))
 			{
 				// One main grid size drives both the bitmap sampling and the dp size of grid
 				// cells, so both are updated together.
-				int imageSize = int.Parse (s);
+				int imageSize = int.Parse (value);
 				AndroidClassStorage.CategoryViewHandleBitmaps.UpdateInSampleSize (imageSize);
 				AndroidClassStorage.GridSizeDp.SetDpSize (imageSize);
 			} else if (preference.Key.Equals(ReadWriteSettingsKeys.GRIDSIZE_SENTENCEGRID))
 			{
-				AndroidClassStorage.SentenceBarHandleBitmaps.UpdateInSampleSize (int.Parse(s));
+				AndroidClassStorage.SentenceBarHandleBitmaps.UpdateInSampleSize (int.Parse(value));
 			} else if (preference.Key.Equals(ReadWriteSettingsKeys.ALLOW_MODIFICATION))
 			{
-				DataStorage.AllowModifications = bool.Parse (s);
+				DataStorage.AllowModifications = bool.Parse (value);
 			} else if (preference.Key.Equals(ReadWriteSettingsKeys.MESSENGER))
 			{
 				// The current messenger is reset so it is looked up again from the value just
@@ -473,15 +473,15 @@ namespace LetMeTalk_Android
 		void LoadBackupOnOnClick (object sender, Preference.PreferenceClickEventArgs args)
 		{
 			Logger.Debug (TAG, "LoadBackupOnOnClick");
-			Intent choseLanguageIntent = new Intent (this, typeof(LoadBackup));
-			StartActivity (choseLanguageIntent);
+			Intent loadBackupIntent = new Intent (this, typeof(LoadBackup));
+			StartActivity (loadBackupIntent);
 		}
 
 		void StoreBackupOnOnClick (object sender, Preference.PreferenceClickEventArgs args)
 		{
 			Logger.Debug (TAG, "StoreBackupOnOnClick");
-			Intent choseLanguageIntent = new Intent (this, typeof(StoreBackup));
-			StartActivity (choseLanguageIntent);
+			Intent storeBackupIntent = new Intent (this, typeof(StoreBackup));
+			StartActivity (storeBackupIntent);
 		}
 
 		protected override void OnRestart ()
