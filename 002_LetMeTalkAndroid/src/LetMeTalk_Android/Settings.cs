@@ -186,26 +186,23 @@ namespace LetMeTalk_Android
 
 		CheckBoxPreference CreateShowTextBelowIcons()
 		{
-			CheckBoxPreference checkboxPreference = PrepareCheckbox (ReadWriteSettingsKeys.SHOW_TEXT__BELOW_IMAGE
+			return PrepareCheckbox (ReadWriteSettingsKeys.SHOW_TEXT__BELOW_IMAGE
 				, UiTranslationIds.sAddenduumShowTextBelowIconsTitle
 				, UiTranslationIds.sAddenduumShowTextBelowIconsSummary);
-			return checkboxPreference;
 		}
 
 		CheckBoxPreference CreateShowTextSentenceBar()
 		{
-			CheckBoxPreference checkboxPreference = PrepareCheckbox (ReadWriteSettingsKeys.SENTENCEBAR_SHOW_WORDS
+			return PrepareCheckbox (ReadWriteSettingsKeys.SENTENCEBAR_SHOW_WORDS
 				, UiTranslationIds.sAddenduumShowWordsSentenceBarTitle
 				, UiTranslationIds.sAddenduumShowWordsSentenceBarSummary);
-			return checkboxPreference;
 		}
 
 		CheckBoxPreference CreateSpeakCategoryNames()
 		{
-			CheckBoxPreference checkboxPreference = PrepareCheckbox (ReadWriteSettingsKeys.SPEAK_CATEGORY_NAMES
+			return PrepareCheckbox (ReadWriteSettingsKeys.SPEAK_CATEGORY_NAMES
 				, UiTranslationIds.sAddenduumSpeakCategoryTitle
 				, UiTranslationIds.sAddenduumSpeakCategorySummary);
-			return checkboxPreference;
 		}
 
 		CheckBoxPreference CreateVoiceEnabled()
@@ -213,65 +210,57 @@ namespace LetMeTalk_Android
 			// Appends the default text-to-speech engine name to the summary, giving e.g.
 			// "<summary>\nEngine: <engine>".
 			string details = "\nEngine: " + CategoryImageMainActivity.TextToSpeechEngine.GetDefaultEngine();
-			CheckBoxPreference checkboxPreference = PrepareCheckbox (ReadWriteSettingsKeys.VOICE_ENABLED
+			return PrepareCheckbox (ReadWriteSettingsKeys.VOICE_ENABLED
 				, UiTranslationIds.sAddenduumVoiceEnabledTitle
 				, UiTranslationIds.sAddenduumVoiceEnabledSummary, details);
-			return checkboxPreference;
 		}
 
 		CheckBoxPreference CreateEnableSentenceBar()
 		{
-			CheckBoxPreference checkboxPreference = PrepareCheckbox (ReadWriteSettingsKeys.ENABLE_SENTENCEBAR
+			return PrepareCheckbox (ReadWriteSettingsKeys.ENABLE_SENTENCEBAR
 				, UiTranslationIds.sAddenduumSentenceBarTitle
 				, UiTranslationIds.sAddenduumSentenceBarSummary);
-			return checkboxPreference;
 		}
 
 		CheckBoxPreference CreateSpeakSelectedWord()
 		{
-			CheckBoxPreference checkboxPreference = PrepareCheckbox (ReadWriteSettingsKeys.SPEAK_SELECTED_WORD
+			return PrepareCheckbox (ReadWriteSettingsKeys.SPEAK_SELECTED_WORD
 				, UiTranslationIds.sAddenduumSpeakSelectedWordTitle
 				, UiTranslationIds.sAddenduumSpeakSelectedWordSummary);
-			return checkboxPreference;
 		}
 
 		CheckBoxPreference CreateEnableLargeButtons()
 		{
-			CheckBoxPreference checkboxPreference = PrepareCheckbox (ReadWriteSettingsKeys.SHOW_LARGE_BUTTONS
+			return PrepareCheckbox (ReadWriteSettingsKeys.SHOW_LARGE_BUTTONS
 				, UiTranslationIds.sAddenduumShowLargeButtonsTitle, UiTranslationIds.sAddenduumShowLargeButtonsSummary);
-			return checkboxPreference;
 		}
 
 		CheckBoxPreference CreateAutoremoveSentence()
 		{
-			CheckBoxPreference autoremoveSentence = PrepareCheckbox (ReadWriteSettingsKeys.AUTOREMOVE_SENTENCE_KEY
+			return PrepareCheckbox (ReadWriteSettingsKeys.AUTOREMOVE_SENTENCE_KEY
 				, UiTranslationIds.sAddenduumRemoveSentenceTitle
 				, UiTranslationIds.sAddenduumRemoveSentenceSummary);
-			return autoremoveSentence;
 		}
 
 		CheckBoxPreference CreateAutoReturnToMain()
 		{
-			CheckBoxPreference checkboxPreference = PrepareCheckbox (ReadWriteSettingsKeys.AUTORETURN_TO_MAIN
+			return PrepareCheckbox (ReadWriteSettingsKeys.AUTORETURN_TO_MAIN
 				, UiTranslationIds.sAddenduumAutomaticlyReturnToMainTitle
 				, UiTranslationIds.sAddenduumAutomaticlyReturnToMainSummary);
-			return checkboxPreference;
 		}
 
 		CheckBoxPreference CreateShowActionbarMenu()
 		{
-			CheckBoxPreference checkboxPreference = PrepareCheckbox (ReadWriteSettingsKeys.SHOW_ACTIONBAR_MENU
+			return PrepareCheckbox (ReadWriteSettingsKeys.SHOW_ACTIONBAR_MENU
 				, UiTranslationIds.sAddenduumShowActionbarMenuTitle
 				, UiTranslationIds.sAddenduumShowActionbarMenuSummary);
-			return checkboxPreference;
 		}
 
 		CheckBoxPreference CreateEnableAgeFilter()
 		{
-			CheckBoxPreference checkboxPreference = PrepareCheckbox (ReadWriteSettingsKeys.ENABLE_AGE_FILTER
+			return PrepareCheckbox (ReadWriteSettingsKeys.ENABLE_AGE_FILTER
 				, UiTranslationIds.sAddenduumEnableAgeFilterTitle
 				, UiTranslationIds.sAddenduumEnableAgeFilterSummary);
-			return checkboxPreference;
 		}
 
 		Preference CreateFastLanguageSwitchPreference()
@@ -310,10 +299,9 @@ namespace LetMeTalk_Android
 
 		CheckBoxPreference CreateEnableModifications()
 		{
-			CheckBoxPreference enableModifications = PrepareCheckbox (ReadWriteSettingsKeys.ALLOW_MODIFICATION
+			return PrepareCheckbox (ReadWriteSettingsKeys.ALLOW_MODIFICATION
 				, UiTranslationIds.sAddenduumAllowModificationsTitle
 				, UiTranslationIds.sAddenduumAllowModificationsSummary);
-			return enableModifications;
 		}
 
 		Preference CreateDownloadVoiceFilesPreference()
@@ -354,8 +342,8 @@ namespace LetMeTalk_Android
 			// ListPreference delivers a string and CheckBoxPreference a boolean; ToString gives
 			// "True" or "False" for the latter, which bool.Parse accepts.
 			string value = newValue.ToString ();
-			Logger.Debug (TAG, "OnPreferenceChange: preference.key = " + (string) preference.Key + ", value = " + value);
-			ReadWriteSettings.WriteValueString ((string) preference.Key, value);
+			Logger.Debug (TAG, "OnPreferenceChange: preference.key = " + preference.Key + ", value = " + value);
+			ReadWriteSettings.WriteValueString (preference.Key, value);
 
 			// Only some keys need live updates to objects already in memory; the rest take effect
 			// when their readers next read the setting.
