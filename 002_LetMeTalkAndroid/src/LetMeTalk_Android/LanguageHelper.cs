@@ -58,10 +58,10 @@ namespace LetMeTalk_Android
 
             // The previous image language is remembered as FAST_LANGUAGE_SWITCH unless the same
             // language was picked again.
-            var fastSwitchLanguage = ReadWriteSettings.ReadValueInt("IMAGE_LANGUAGE");
-            if (fastSwitchLanguage != languageId) ReadWriteSettings.WriteValueInt("FAST_LANGUAGE_SWITCH", fastSwitchLanguage);
+            var fastSwitchLanguage = ReadWriteSettings.ReadValueInt(ReadWriteSettingsKeys.IMAGE_LANGUAGE);
+            if (fastSwitchLanguage != languageId) ReadWriteSettings.WriteValueInt(ReadWriteSettingsKeys.FAST_LANGUAGE_SWITCH, fastSwitchLanguage);
 
-            ReadWriteSettings.WriteValueInt("IMAGE_LANGUAGE", languageId);
+            ReadWriteSettings.WriteValueInt(ReadWriteSettingsKeys.IMAGE_LANGUAGE, languageId);
 
             LanguageIdObject languageIdObject = new LanguageIdObject(languageId, activity);
             // Applying the image language and speech language runs on a pool thread. The write to
@@ -114,7 +114,7 @@ namespace LetMeTalk_Android
         {
             // Compares against the stored IMAGE_LANGUAGE, which SetLanguage writes before the
             // background switch.
-            var currentFastLanguage = ReadWriteSettings.ReadValueInt("IMAGE_LANGUAGE");
+            var currentFastLanguage = ReadWriteSettings.ReadValueInt(ReadWriteSettingsKeys.IMAGE_LANGUAGE);
             Logger.Debug(TAG, "SetCurrentLanguageColor: languageId = " + languageId + ", current language = " + currentFastLanguage );
             if (languageId == currentFastLanguage)
             {

@@ -76,7 +76,7 @@ namespace LetMeTalk_Android
 		{
 			Logger.Debug(TAG, "HandleEnableVoice");
 
-			ReadWriteSettings.WriteValueBool("VOICE_ENABLED", true);
+			ReadWriteSettings.WriteValueBool(ReadWriteSettingsKeys.VOICE_ENABLED, true);
 
 			VoiceHelperActivity.RestartVoiceHelper();
 		}
