@@ -24,7 +24,7 @@ namespace LetMeTalk_Android
 		/// Key for Button.SetTag(int, Object). Android accepts only a resource id as the key, so
 		/// this number has to match a generated id of the app.
 		/// </summary>
-		private const int SpeechEngineTag = 2131230951;
+		private const int SpeechEngineTag = Resource.Id.SpeechEngine;
 
 		/// <summary>
 		/// Set by ShowAllEnginesOnOffButton and read by the show-all-engines click handler. The
