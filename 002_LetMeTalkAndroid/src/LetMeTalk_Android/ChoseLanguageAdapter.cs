@@ -155,13 +155,13 @@ namespace LetMeTalk_Android
                 }
 
                 debug += "DEBUG12 ";
-                LanguageList tempLanguage = GetItemOnPosition(position);
+                LanguageList language = GetItemOnPosition(position);
 
                 debug += "DEBUG13 ";
-                holder.OriginalLanguageName.Text = tempLanguage.originalName;
+                holder.OriginalLanguageName.Text = language.originalName;
 
                 debug += "DEBUG14 ";
-                holder.EnglishLanguageName.Text = tempLanguage.langFullName;
+                holder.EnglishLanguageName.Text = language.langFullName;
 
                 debug += "DEBUG15 ";
                 holder.Position = position;
@@ -184,7 +184,7 @@ namespace LetMeTalk_Android
 
                 debug += "DEBUG19 ";
 
-                LanguageHelper.SetCurrentLanguageColor(view, tempLanguage.id);
+                LanguageHelper.SetCurrentLanguageColor(view, language.id);
 
 
                 debug += "DEBUG20 ";
@@ -206,8 +206,8 @@ namespace LetMeTalk_Android
             View currentView = (View)sender;
             // The click arrives on the inner text layout, and the holder is tagged on its parent
             // row view.
-            View mView = (View)currentView.Parent;
-            var holder = (ChoseLanguageHolder)mView.GetTag(Resource.Layout.choselanguage_item_row);
+            View rowView = (View)currentView.Parent;
+            var holder = (ChoseLanguageHolder)rowView.GetTag(Resource.Layout.choselanguage_item_row);
 
             var itemPosition = holder.Position;
 

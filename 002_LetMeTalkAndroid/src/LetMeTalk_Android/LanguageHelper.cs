@@ -114,9 +114,9 @@ namespace LetMeTalk_Android
         {
             // Compares against the stored IMAGE_LANGUAGE, which SetLanguage writes before the
             // background switch.
-            var currentFastLanguage = ReadWriteSettings.ReadValueInt(ReadWriteSettingsKeys.IMAGE_LANGUAGE);
-            Logger.Debug(TAG, "SetCurrentLanguageColor: languageId = " + languageId + ", current language = " + currentFastLanguage );
-            if (languageId == currentFastLanguage)
+            var currentLanguageId = ReadWriteSettings.ReadValueInt(ReadWriteSettingsKeys.IMAGE_LANGUAGE);
+            Logger.Debug(TAG, "SetCurrentLanguageColor: languageId = " + languageId + ", current language = " + currentLanguageId );
+            if (languageId == currentLanguageId)
             {
                 view.SetBackgroundColor( AndroidConstants.CURRENT_LANGUAGE_BACKGROUND);
             }

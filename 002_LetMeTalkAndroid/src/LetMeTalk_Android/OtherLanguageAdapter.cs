@@ -96,9 +96,9 @@ namespace LetMeTalk_Android
         {
             Logger.Debug(TAG, "SetLanguageClick");
             View currentView = (View)sender;
-            View mView = (View)currentView.Parent;
+            View rowView = (View)currentView.Parent;
 
-            var holder = (OtherLanguageHolder)ViewTags.GetTag( mView);
+            var holder = (OtherLanguageHolder)ViewTags.GetTag( rowView);
             var item = GetItemAtPosition(holder.Position);
 
             Logger.Debug(TAG, "id = " + item.Id + ", fullname = " + item.FullName + ", iso3code = " + item.Iso3Code);

@@ -181,13 +181,13 @@ namespace LetMeTalk_Android
 		/// </summary>
 		private static LinearLayout PrepareAllSpeechEngines(Activity activity, VoiceInformations informations)
 		{
-			LinearLayout solutions = activity.FindViewById<LinearLayout>(Resource.Id.eninelayout);
+			LinearLayout engineLayout = activity.FindViewById<LinearLayout>(Resource.Id.eninelayout);
 
-			ShowEnginesList(activity, solutions, EngineInformations.EngineList, informations.CurrentLmtLanguageIso2);
-			solutions.Visibility = Android.Views.ViewStates.Gone;
+			ShowEnginesList(activity, engineLayout, EngineInformations.EngineList, informations.CurrentLmtLanguageIso2);
+			engineLayout.Visibility = Android.Views.ViewStates.Gone;
 
 
-			return solutions;
+			return engineLayout;
 		}
 
 		/// <summary>
@@ -270,8 +270,8 @@ namespace LetMeTalk_Android
 			if(countries.Count > 0)
 			{
 				// For example, countries "AU", "IN", "UK" and "US" are joined as "AU, IN, UK, US".
-				string count = string.Join(", ", countries);
-				VoiceHelperViews.ShowTextView(activity, solutions, UiTranslations.GetTextReplace(261, count));
+				string countryList = string.Join(", ", countries);
+				VoiceHelperViews.ShowTextView(activity, solutions, UiTranslations.GetTextReplace(261, countryList));
 			}
 		}
 
