@@ -121,18 +121,16 @@ namespace LetMeTalk_Android
 			{
 				Logger.Debug(TAG, "StartAppStore start via appStore: link = " + appMarketLink);
 				
-				string link1 = appMarketLink;
 				DalviraActivity.CurrentActivity.StartActivity(
 					new Intent(Intent.ActionView,
-							   Android.Net.Uri.Parse(link1)));
+							   Android.Net.Uri.Parse(appMarketLink)));
 			}
 			catch (System.Exception )
 			{
 				Logger.Debug(TAG, "StartAppStore start via web browser: link = " + appWebLink);
 				
-				string link2 = appWebLink;
 				DalviraActivity.CurrentActivity.StartActivity(new Intent(Intent.ActionView,
-							   Android.Net.Uri.Parse(link2)));									
+							   Android.Net.Uri.Parse(appWebLink)));									
 			}
 		}
 	}
