@@ -21,8 +21,6 @@ namespace LetMeTalk_Android
         {
             Logger.Debug(TAG, "ChoseLanguageAdapter: enter Constructor");
             this.activity = activity;
-
-            var ArasaacLanguageIds = new ArasaacLanguageIds();
         }
 
 
@@ -40,7 +38,7 @@ namespace LetMeTalk_Android
         {
             // A fixed row count; GetItemAtPosition reads indexes 18 to 184, so the OtherLanguages
             // arrays need at least 185 elements.
-            get { return 167; }
+            get { return OtherLanguages.NUMBER_OTHER_LANGUAGES; }
         }
 
         class OtherLanguageHolder : Java.Lang.Object
