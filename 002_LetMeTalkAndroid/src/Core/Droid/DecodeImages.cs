@@ -71,43 +71,43 @@ namespace Core.Droid
         public bool ShrinkJpgImage( int largestSideSize, string sourceFilename, string destinationFilename )
         {
             // Records each step reached so the rethrown exception shows how far the shrink got.
-            string blubb = "blubba1 ";
+            string stepsReached = "blubba1 ";
 
             try
             {
-                blubb += "blubba2 ";
+                stepsReached += "blubba2 ";
                 Bitmap sourceBitmap, destinationBitmap;
 
                 BitmapFactory.Options checkOptions = GetJustBoundOptions();
-                blubb += "blubba3 ";
+                stepsReached += "blubba3 ";
 
                 // A bounds-only decode reads the width and height without allocating pixels.
                 BitmapFactory.DecodeFile( sourceFilename, checkOptions );
-                blubb += "blubba4 ";
+                stepsReached += "blubba4 ";
 
                 Logger.Debug( TAG, "shrinkJpgImage: got checkOptions, sourceFile = " + sourceFilename );
                 Logger.Debug( TAG, "ShrinkJpgImage: sourceWidth = " + checkOptions.OutWidth + ", height = " + checkOptions.OutHeight );
-                blubb += "blubba5 ";
+                stepsReached += "blubba5 ";
 
                 // Zero width or height means the bounds decode could not read the file, so the
                 // shrink reports failure.
                 if( checkOptions.OutHeight == 0 || checkOptions.OutWidth == 0 )
                 {
-                    blubb += "blubba6 ";
+                    stepsReached += "blubba6 ";
                     Logger.Debug( TAG, "FAIL: X or Y is zero. X = " + checkOptions.OutWidth + ", Y = " + checkOptions.OutHeight );
-                    blubb += "blubba7 ";
+                    stepsReached += "blubba7 ";
                     return false;
                 }
 
-                blubb += "blubba8 ";
+                stepsReached += "blubba8 ";
                 BitmapFactory.Options outputOptions = GetShrinkJpegOptions();
-                blubb += "blubba9 ";
+                stepsReached += "blubba9 ";
 
                 // Sampling during the decode keeps the first bitmap near the target size, so less
                 // memory is needed before the exact scale.
                 outputOptions.InSampleSize = GetShrinkInSampleSize( checkOptions, largestSideSize );
                 
-                blubb += "blubba10 ";
+                stepsReached += "blubba10 ";
 
                 try
                 {
@@ -120,12 +120,12 @@ namespace Core.Droid
                 }
 
                 Logger.Debug( TAG, "ShrinkJpgImage: outputOptions.Width = " + outputOptions.OutWidth + ", height = " + outputOptions.OutHeight );
-                blubb += "blubba11 ";
+                stepsReached += "blubba11 ";
                 // The final size is computed from the original dimensions, not from the sampled
                 // ones.
                 outputOptions = SetNewHeightWidth( largestSideSize, checkOptions, outputOptions );
 
-                blubb += "blubba12 ";
+                stepsReached += "blubba12 ";
 
                 try
                 {
@@ -138,7 +138,7 @@ namespace Core.Droid
                     return false;
                 }
 
-                blubb += "blubba13 ";
+                stepsReached += "blubba13 ";
                 // Writing uses FileMode.CreateNew, so this throws if the destination file already
                 // exists; the bitmaps are recycled before the failure is passed on.
                 try
@@ -151,20 +151,20 @@ namespace Core.Droid
                     sourceBitmap.Recycle();
                     throw;
                 }
-                blubb += "blubba14 ";
+                stepsReached += "blubba14 ";
                 // Both bitmaps are recycled once the file has been written.
                 destinationBitmap.Recycle();
 
-                blubb += "blubba15 ";
+                stepsReached += "blubba15 ";
                 sourceBitmap.Recycle();
-                blubb += "blubba16 ";
+                stepsReached += "blubba16 ";
 
                 return true;
             }
             catch( Exception e )
             {
-                blubb += "blubba17 ";
-                throw new Exception( "ShrinkJpgImage: " + blubb + ", message = " + e.Message );
+                stepsReached += "blubba17 ";
+                throw new Exception( "ShrinkJpgImage: " + stepsReached + ", message = " + e.Message );
             }
         }
 

@@ -105,13 +105,13 @@ namespace Core.Droid
 
         protected override void OnPostExecute( Java.Lang.Object result )
         {
-            string blubb = "blubba1 ";
+            string stepsReached = "blubba1 ";
 
             try
             {
                 if( IsCancelled )
                 {
-                    blubb += "blubba2 ";
+                    stepsReached += "blubba2 ";
                     return;
                 }
 
@@ -119,45 +119,45 @@ namespace Core.Droid
                 // queue.
                 if( imageView == null || string.IsNullOrEmpty( imageCacheKey ) || result == null )
                 {
-                    blubb += "blubba3 ";
+                    stepsReached += "blubba3 ";
                     Logger.Debug( TAG, "OnPostExecute: imageView / imageCacheKey == null, just exit!" );
                     return;
                 }
 
-                blubb += "blubba4 ";
+                stepsReached += "blubba4 ";
 
                 // Recycled views may now expect another image, so the result is applied only when
                 // the key still matches.
                 if( IsCorrectCacheKey( imageView, imageCacheKey ) )
                 {
-                    blubb += "blubba5 ";
+                    stepsReached += "blubba5 ";
 
                     ManagedBitmapDrawable drawable = (ManagedBitmapDrawable) result;
-                    blubb += "blubba6 ";
+                    stepsReached += "blubba6 ";
 
                     // Recycled bitmaps cannot be drawn.
                     if( drawable != null && drawable.Bitmap != null && !drawable.Bitmap.IsRecycled && imageView != null )
                     {
-                        blubb += "blubba7 ";
+                        stepsReached += "blubba7 ";
                         imageView.SetImageDrawable( drawable );
                     }
 
-                    blubb += "blubba8 ";
+                    stepsReached += "blubba8 ";
                     imageView.Alpha = 1.0f;
-                    blubb += "blubba9 ";
+                    stepsReached += "blubba9 ";
 
                     Logger.Debug( TAG, "LoadImageAsync: OnPostExecute(): bitmap is set for image with cachekey = " + imageCacheKey + ", view = " + imageView.GetHashCode() );
 
 
-                    blubb += "blubba10 ";
+                    stepsReached += "blubba10 ";
                     // The entry is removed only on this successful path.
                     AndroidClassStorage.ImageQueueManager.TaskFinished( this );
-                    blubb += "blubba11 ";
+                    stepsReached += "blubba11 ";
                 }
             }
             catch( Exception e )
             {
-                throw new System.NullReferenceException( "OnPostException: " + blubb + ", message = " + e.Message );
+                throw new System.NullReferenceException( "OnPostException: " + stepsReached + ", message = " + e.Message );
             }
         }
 
