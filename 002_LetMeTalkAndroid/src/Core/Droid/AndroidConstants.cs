@@ -90,7 +90,7 @@ namespace Core.Droid
 				if (string.IsNullOrEmpty(_largeImageFilepath))
 				{
 					Initialize();
-					_largeImageFilepath = _appBaseFolder + "arasaac/images.lmt";
+					_largeImageFilepath = _appBaseFolder + LmtConstants.ANDROID_LARGE_IMAGE_FILE;
 				}
 
 				return _largeImageFilepath;
@@ -146,8 +146,8 @@ namespace Core.Droid
 			PUBLIC_LETMETALK_FOLDER = Environment.ExternalStorageDirectory.AbsolutePath + "/LetMeTalk/";
 			PUBLIC_TEMP_IMAGE_FOLDER = PUBLIC_LETMETALK_FOLDER + "tmpImage/";
 
-			PACKAGE_XML_LOCAL_URI = APP_BASE_FOLDER + "androidPackage.xml";
-			VERSION_FILE_PATH = APP_BASE_FOLDER + "Version.txt";
+			PACKAGE_XML_LOCAL_URI = APP_BASE_FOLDER + LmtConstants.PACKAGE_XMLFILE;
+			VERSION_FILE_PATH = APP_BASE_FOLDER + LmtConstants.VERSION_FILE;
 
 			LmtConstants.APP_BASE_FOLDER = APP_BASE_FOLDER;
 
@@ -206,7 +206,7 @@ namespace Core.Droid
 
 		public const string PASSWORD_FRAGMENT_TAG = "PasswordFragment";
 
-		public const int BUTTON_NO_BACKGROUND_COLOR = 2131230813;
+		public const int BUTTON_NO_BACKGROUND_COLOR = LetMeTalk_Android.Resource.Id.btnNoBackgroundColor;
 
 		public const bool MONKEY_TEST = false;
 

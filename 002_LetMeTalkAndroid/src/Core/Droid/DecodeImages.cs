@@ -47,7 +47,7 @@ namespace Core.Droid
         {
             // The sample size comes from an assumed 250 px source edge against the drawn size in
             // pixels. Example: 100 dp at density 2 gives 200 px, and 250 / 200 rounds to 1.
-            inSampleSize = CalculateInSampleSizeDp( 250, drawSizeDp );
+            inSampleSize = CalculateInSampleSizeDp( LmtConstants.ARASAAC_IMAGE_SIZE, drawSizeDp );
             // The sample size doubles as the cache size id, so images cached at one sample size
             // are kept apart from those at another.
             CacheImageSizeId = inSampleSize.ToString();
@@ -143,7 +143,7 @@ namespace Core.Droid
                 // exists; the bitmaps are recycled before the failure is passed on.
                 try
                 {
-                    WriteBitmapToFile( destinationBitmap, destinationFilename, 90 );
+                    WriteBitmapToFile( destinationBitmap, destinationFilename, LmtConstants.SHRINKED_JPG_IMAGE_QUALITY );
                 }
                 catch( Exception )
                 {
@@ -441,9 +441,9 @@ namespace Core.Droid
         {
             Dictionary<int,int> dict = new Dictionary<int,int>();
 
-            dict.Add( 1, 2130837575 );
-            dict.Add( 2, 2130837562 );
-            dict.Add( 3, 2130837563 );
+            dict.Add( LmtConstants.NEW_CATEGORY_IMAGE, LetMeTalk_Android.Resource.Drawable.newCategory );
+            dict.Add( LmtConstants.DONATION_UNSOLD, LetMeTalk_Android.Resource.Drawable.donate_please );
+            dict.Add( LmtConstants.DONATION_SOLD, LetMeTalk_Android.Resource.Drawable.donate_thx );
 
             return dict;
         }

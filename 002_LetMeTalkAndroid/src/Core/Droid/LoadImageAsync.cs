@@ -61,7 +61,7 @@ namespace Core.Droid
                 if( !IsCancelled )
                 {
                     // Ids 1 to 3 are bundled resources. They come back without being cached.
-                    if( image.imageId > 0 && image.imageId <= 3 )
+                    if( image.imageId > 0 && image.imageId <= LmtConstants.MAX_SPECIAL_IMAGE_ID )
                     {
                         return( ManagedBitmapDrawable ) handleBitmaps.GetSpecialImageIdBitmap( image.imageId );
                     }

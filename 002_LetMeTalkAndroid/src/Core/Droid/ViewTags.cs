@@ -13,7 +13,7 @@ namespace Core.Droid
         /// Shared key for SetTag and GetTag; both must use this same value, and Android accepts
         /// only application resource ids as tag keys.
         /// </summary>
-        private const int TAG_RESOURCE_ID = 2131230780;
+        private const int TAG_RESOURCE_ID = LetMeTalk_Android.Resource.Id.CategoryImageMainGrid;
 
         public static void SetTag(View view, Java.Lang.Object holder)
         {
