@@ -192,8 +192,7 @@ namespace Core.Droid
             var encodedString = System.Text.Encoding.Default.GetString(messageEvent.GetData());
             Logger.Debug(TAG, "OnMessageReceived: path = " + messageEvent.Path + ", message = " + encodedString);
 
-            Keycode keyCodeToSend = WearPath2KeyCode(messageEvent.Path);
-            SendKeyCode(keyCodeToSend);
+            SendKeyCode(WearPath2KeyCode(messageEvent.Path));
         }
 
         private Keycode WearPath2KeyCode(string wearablePath)

@@ -41,10 +41,9 @@ namespace Core.Droid
                                                              MeasureSpecMode.AtMost);
                 base.OnMeasure(widthMeasureSpec, expandSpec);
 
-                ViewGroup.LayoutParams layoutParameters = LayoutParameters;
                 // Writes the full height into the layout params. LayoutParameters must be
                 // non-null, which requires the view to be inside a parent layout.
-                layoutParameters.Height = MeasuredHeight;
+                LayoutParameters.Height = MeasuredHeight;
             }
             else
             {

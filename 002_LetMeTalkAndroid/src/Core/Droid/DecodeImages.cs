@@ -226,8 +226,7 @@ namespace Core.Droid
         private async Task<Bitmap> DecodeByteArrayAsync( byte[] imageBuffer, BitmapFactory.Options options )
         {
             // This path is used only when the caller asks for async.
-            Bitmap bitmap = await BitmapFactory.DecodeByteArrayAsync( imageBuffer, 0, imageBuffer.Length, options );
-            return bitmap;
+            return await BitmapFactory.DecodeByteArrayAsync( imageBuffer, 0, imageBuffer.Length, options );
         }
 
         //---------------------------------------------------------------------
@@ -248,8 +247,7 @@ namespace Core.Droid
             }
 
             // A null bitmap is still wrapped, so callers always get a drawable object.
-            ManagedBitmapDrawable drawable = new ManagedBitmapDrawable( bitmap );
-            return drawable;
+            return new ManagedBitmapDrawable( bitmap );
         }
 
         //---------------------------------------------------------------------

@@ -17,9 +17,7 @@ namespace Core.Droid
             // Density is pixels per dp, for example 1.5 or 3.0.
             float density = Application.Context.Resources.DisplayMetrics.Density;
             // The cast truncates, so 33 dp at density 1.5 gives 49 px, not 50.
-            int pixelSize = (int)( dpSize * density );
-
-            return pixelSize;
+            return (int)( dpSize * density );
         }
     }
 }

@@ -56,8 +56,7 @@ namespace Core.Droid
 
             LoadImageAsync task = (LoadImageAsync) new LoadImageAsync( view, image, handleBitmaps ).Execute();
             
-            QueueEntry entry = new QueueEntry( view, task, image );
-            queue.Add( entry );
+            queue.Add( new QueueEntry( view, task, image ) );
         }
         
         //-----------------------------------------------------------------------------------
@@ -97,8 +96,7 @@ namespace Core.Droid
 
         private void StoreViewCacheKey( ImageView view, UserImages image, HandleBitmaps handleBitmaps )
         {
-            string cacheKey = handleBitmaps.CreateImageCacheKey( image );
-            view.Tag = new CacheKeyHolder( cacheKey );
+            view.Tag = new CacheKeyHolder( handleBitmaps.CreateImageCacheKey( image ) );
         }
 
         //---------------------------------------------------------------------

@@ -28,9 +28,7 @@ namespace Core.Droid
 			intent.SetData( Uri.Parse( "market://search?q=foo" ) );
 			// Flags 0 means any activity that can handle the market search URI counts; an empty
 			// list leaves IsAvailable false.
-			IList<ResolveInfo> list = manager.QueryIntentActivities( intent, 0 );
-
-			IsAvailable = list.Count > 0;
+			IsAvailable = manager.QueryIntentActivities( intent, 0 ).Count > 0;
 
 			Logger.Debug( TAG, "MarketplaceAvailable: IsAvailable = " + IsAvailable );
 		}

@@ -82,10 +82,7 @@ namespace Core.Droid
         public override Dialog OnCreateDialog( Bundle savedInstanceState )
         {
             Logger.Debug( TAG, "OnCreateDialog" );
-            Activity activity = this.Activity;
-             
-             
-            AlertDialog.Builder builder = new AlertDialog.Builder( activity );
+            AlertDialog.Builder builder = new AlertDialog.Builder( Activity );
 
             builder.SetTitle( dialogTitle );
             builder.SetMessage( dialogMessage );

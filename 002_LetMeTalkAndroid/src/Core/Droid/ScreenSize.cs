@@ -31,8 +31,7 @@ namespace Core.Droid
 
         private static ScreenLayout GetScreenLayout()
         {
-            Configuration configuration = Android.App.Application.Context.Resources.Configuration;
-            return configuration.ScreenLayout;
+            return Android.App.Application.Context.Resources.Configuration.ScreenLayout;
         }
 
         public static Sizes GetScreenSize()

@@ -22,8 +22,7 @@ namespace Core.Droid
         {
             DalviraActivity.CurrentActivity.RunOnUiThread(delegate
             {
-                Toast toast = Toast.MakeText(Android.App.Application.Context, message, length);
-                toast.Show();
+                Toast.MakeText(Android.App.Application.Context, message, length).Show();
             });
         }
 

@@ -102,8 +102,7 @@ namespace Core.Droid
                 Logger.Debug(TAG, "Speak: " + word);
                 if (res == OperationResult.Error)
                 {
-                    var helperString = UiTranslations.GetText(214);
-                    new ShowToast().Show(helperString);
+                    new ShowToast().Show(UiTranslations.GetText(214));
                     this.tts = this.StartSpeechEngine(context);
                     this.tts.SetOnUtteranceProgressListener(new EndSpeechListener(speechUpdates));
                 }
@@ -315,8 +314,7 @@ namespace Core.Droid
 
             for (int i = 0; i < entries.Count; i++)
             {
-                string isoCode3 = ArasaacLanguageIds.GetLanguageIso3Code(entries[i].id);
-                langsAvailable[i] = IsLanguageAvailable(isoCode3);
+                langsAvailable[i] = IsLanguageAvailable(ArasaacLanguageIds.GetLanguageIso3Code(entries[i].id));
             }
 
             return langsAvailable;
@@ -385,8 +383,7 @@ namespace Core.Droid
                 if (!string.IsNullOrEmpty(item))
                 {
                     Logger.Debug(TAG, "LanguageListContainsEntry: language = " + item);
-                    string item3 = item.Substring(0, 3).ToLower();
-                    if (entry.Equals(item3))
+                    if (entry.Equals(item.Substring(0, 3).ToLower()))
                     {
                         return true;
                     }
@@ -459,8 +456,7 @@ namespace Core.Droid
             }
             else
             {
-                string helperString = UiTranslations.GetText(221);
-                new ShowToast().Show(helperString);
+                new ShowToast().Show(UiTranslations.GetText(221));
             }
         }
 
@@ -573,8 +569,7 @@ namespace Core.Droid
                     {
                         // Each entry looks like "German(deu-DEU)". The display name follows the
                         // device's default locale.
-                        string entry = loc.DisplayLanguage + "(" + loc.ISO3Language + "-" + loc.ISO3Country + ")";
-                        list.Add(entry);
+                        list.Add(loc.DisplayLanguage + "(" + loc.ISO3Language + "-" + loc.ISO3Country + ")");
                     }
                     ret = string.Join(", ", list);
                     Logger.Debug(TAG, "GetAllSupportedVoices");
