@@ -353,7 +353,7 @@ namespace Core.Droid
             if( drawSizePx < originalSize )
             {
                 // Example: 1000 / 300 rounds to 3.
-                inSampleSize = (int) Math.Round( (float) originalSize / (float) drawSizePx );
+                inSampleSize = (int) Math.Round( (float) originalSize / drawSizePx );
             }
 
             Logger.Debug( TAG, "CalculateInSampleSize: inSampleSize = " + inSampleSize );
