@@ -72,7 +72,7 @@ namespace Core.Droid
                         if( buffer != null )
                         {
                             bitmapDrawable =
-                                (ManagedBitmapDrawable) handleBitmaps.DecodeByteArray( buffer, false );
+                                (ManagedBitmapDrawable) handleBitmaps.DecodeByteArray( buffer, DECODE_USE_ASYNC );
                             buffer = null;
 
                             if( bitmapDrawable != null )
@@ -93,7 +93,7 @@ namespace Core.Droid
         {
             try
             {
-                return handleBitmaps.LoadImageByteStream( AndroidConstants.LARGE_IMAGE_FILEPATH, image, false ) ;
+                return handleBitmaps.LoadImageByteStream( AndroidConstants.LARGE_IMAGE_FILEPATH, image, LOAD_FILE_USE_ASYNC ) ;
             }
             catch( Exception )
             {
