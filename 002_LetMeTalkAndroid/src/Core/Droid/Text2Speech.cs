@@ -28,8 +28,8 @@ namespace Core.Droid
         private int currentLanguageId = -1;
         private Context context;
 
-        private const string SPEEK_WORD_ID = "WORD";
-        private const string SPEEK_SENTENCE_ID = "SENTENCE";
+        private const string SPEAK_WORD_ID = "WORD";
+        private const string SPEAK_SENTENCE_ID = "SENTENCE";
 
         private bool languageIsSet = false;
         private bool engineIsActive = false;
@@ -58,22 +58,22 @@ namespace Core.Droid
             speakParamsWord = new Dictionary<string, string>();
             // Every word except the last of a sentence uses the word id. Only the sentence id
             // makes EndSpeechListener clear the sentence bar.
-            speakParamsWord.Add("utteranceId", SPEEK_WORD_ID);
+            speakParamsWord.Add("utteranceId", SPEAK_WORD_ID);
 
             speakParamsSentence = new Dictionary<string, string>();
-            speakParamsSentence.Add("utteranceId", SPEEK_SENTENCE_ID);
+            speakParamsSentence.Add("utteranceId", SPEAK_SENTENCE_ID);
         }
 
-        private Dictionary<string, string> _illegaleLanguageCodes = null;
+        private Dictionary<string, string> _illegalLanguageCodes = null;
         private Dictionary<string, string> IllegalLanguageCodes
         {
             get
             {
-                if (_illegaleLanguageCodes == null)
+                if (_illegalLanguageCodes == null)
                 {
-                    _illegaleLanguageCodes = PrepareIllegaleLanguageCodes();
+                    _illegalLanguageCodes = PrepareIllegalLanguageCodes();
                 }
-                return _illegaleLanguageCodes;
+                return _illegalLanguageCodes;
             }
         }
 
@@ -327,7 +327,7 @@ namespace Core.Droid
         public VoiceAvailable IsLanguageAvailable(string locale)
         {
             VoiceAvailable ret = VoiceAvailable.VoiceNotAvailable;
-            locale = RewriteIllegaleLanguageCode(locale);
+            locale = RewriteIllegalLanguageCode(locale);
             LanguageAvailableResult result = AndroidIsAvailable(locale);
 
             if (result == LanguageAvailableResult.Available
@@ -464,7 +464,7 @@ namespace Core.Droid
         /// Built on first use through IllegalLanguageCodes. Codes not listed here pass through
         /// unchanged.
         /// </summary>
-        private Dictionary<string, string> PrepareIllegaleLanguageCodes()
+        private Dictionary<string, string> PrepareIllegalLanguageCodes()
         {
             Dictionary<string, string> ret = new Dictionary<string, string>();
             ret.Add("en_US_POSIX", "en_US");
@@ -472,7 +472,7 @@ namespace Core.Droid
             return ret;
         }
 
-        private string RewriteIllegaleLanguageCode(string languageCode)
+        private string RewriteIllegalLanguageCode(string languageCode)
         {
             string retLang = languageCode;
             // Null or empty codes are returned as they are.
@@ -499,7 +499,7 @@ namespace Core.Droid
 
                 // The sentence id belongs only to the last word, so the bar is cleared after the
                 // whole sentence.
-                if (utteranceId.Equals(SPEEK_SENTENCE_ID))
+                if (utteranceId.Equals(SPEAK_SENTENCE_ID))
                 {
                     //After sentence was spoken clean the textsentece-field
                     speechUpdates.CleanSentenceBar();
