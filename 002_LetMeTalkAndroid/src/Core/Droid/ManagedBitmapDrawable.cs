@@ -125,12 +125,12 @@ namespace Core.Droid
         /// <summary>
         /// Sets the tell if the bitmap is cached
         /// </summary>
-        /// <param name="displayed">Set to '<c>true</c>' when Bitmap is cached.</param>
-        public void SetIsCached(bool displayed)
+        /// <param name="cached">Set to '<c>true</c>' when Bitmap is cached.</param>
+        public void SetIsCached(bool cached)
         {
             lock (monitor) // Thread-Sicher verhindert Mehrfachzugriffe
             {
-                if (displayed)
+                if (cached)
                 {
                     cachedCount += 1;
                     MarkAsCached();
