@@ -189,8 +189,8 @@ namespace Core.Droid
         void IMessageApiMessageListener.OnMessageReceived(IMessageEvent messageEvent)
         {
             // The payload is only logged. The key is chosen from the path alone.
-            var encodedString = System.Text.Encoding.Default.GetString(messageEvent.GetData());
-            Logger.Debug(TAG, "OnMessageReceived: path = " + messageEvent.Path + ", message = " + encodedString);
+            var payload = System.Text.Encoding.Default.GetString(messageEvent.GetData());
+            Logger.Debug(TAG, "OnMessageReceived: path = " + messageEvent.Path + ", message = " + payload);
 
             SendKeyCode(WearPath2KeyCode(messageEvent.Path));
         }
