@@ -2,7 +2,6 @@ using System;
 using Core.Shared;
 
 using Android.App;
-using WaitIndictorTypes = Core.Droid.ProgressDialogType;
 
 namespace Core.Droid
 {
@@ -148,11 +147,11 @@ namespace Core.Droid
 
             // Re-shows the last indicator written by StoreIndicatorInformations, e.g. after the
             // activity was re-created. Any other stored type shows nothing.
-            if (DataStorage.WaitIndicatorType == (int)WaitIndictorTypes.Message) 
+            if (DataStorage.WaitIndicatorType == (int)ProgressDialogType.Message) 
             {
                 ShowProgressDialog(DataStorage.WaitIndicatorTitle, DataStorage.WaitIndicatorMessage, ShowMessageDialogFlag);
             }
-            else if (DataStorage.WaitIndicatorType == (int)WaitIndictorTypes.Progress)
+            else if (DataStorage.WaitIndicatorType == (int)ProgressDialogType.Progress)
             {
                 ShowProgressDialog(DataStorage.WaitIndicatorTitle, DataStorage.WaitIndicatorMessage, ShowProgressDialogFlag);
             }
@@ -188,11 +187,11 @@ namespace Core.Droid
             // progress bar as Progress.
             if (showProgressBar == ShowMessageDialogFlag)
             {
-                StoreIndicatorInformations(WaitIndictorTypes.Message, title, message);
+                StoreIndicatorInformations(ProgressDialogType.Message, title, message);
             }
             else
             {
-                StoreIndicatorInformations(WaitIndictorTypes.Progress, title, message);
+                StoreIndicatorInformations(ProgressDialogType.Progress, title, message);
             }
 
             Logger.Debug(TAG, "ShowProgressDialog: finished");
@@ -276,7 +275,7 @@ namespace Core.Droid
         /// <param name="type">Type.</param>
         /// <param name="title">Title.</param>
         /// <param name="message">Message.</param>
-        void StoreIndicatorInformations(WaitIndictorTypes type, string title, string message)
+        void StoreIndicatorInformations(ProgressDialogType type, string title, string message)
         {
             // Kept in DataStorage rather than in this instance, so the restore event can rebuild
             // the dialog from another instance.
