@@ -47,7 +47,7 @@ namespace Core.Droid
         {
             // The sample size comes from an assumed 250 px source edge against the drawn size in
             // pixels. Example: 100 dp at density 2 gives 200 px, and 250 / 200 rounds to 1.
-            inSampleSize = CalculateInSampleSizeDp( 250, drawSizeDp );
+            inSampleSize = CalculateInSampleSizeDp( LmtConstants.ARASAAC_IMAGE_SIZE, drawSizeDp );
             // The sample size doubles as the cache size id, so images cached at one sample size
             // are kept apart from those at another.
             CacheImageSizeId = inSampleSize.ToString();
@@ -71,43 +71,43 @@ namespace Core.Droid
         public bool ShrinkJpgImage( int largestSideSize, string sourceFilename, string destinationFilename )
         {
             // Records each step reached so the rethrown exception shows how far the shrink got.
-            string blubb = "blubba1 ";
+            string stepsReached = "blubba1 ";
 
             try
             {
-                blubb += "blubba2 ";
+                stepsReached += "blubba2 ";
                 Bitmap sourceBitmap, destinationBitmap;
 
                 BitmapFactory.Options checkOptions = GetJustBoundOptions();
-                blubb += "blubba3 ";
+                stepsReached += "blubba3 ";
 
                 // A bounds-only decode reads the width and height without allocating pixels.
                 BitmapFactory.DecodeFile( sourceFilename, checkOptions );
-                blubb += "blubba4 ";
+                stepsReached += "blubba4 ";
 
                 Logger.Debug( TAG, "shrinkJpgImage: got checkOptions, sourceFile = " + sourceFilename );
                 Logger.Debug( TAG, "ShrinkJpgImage: sourceWidth = " + checkOptions.OutWidth + ", height = " + checkOptions.OutHeight );
-                blubb += "blubba5 ";
+                stepsReached += "blubba5 ";
 
                 // Zero width or height means the bounds decode could not read the file, so the
                 // shrink reports failure.
                 if( checkOptions.OutHeight == 0 || checkOptions.OutWidth == 0 )
                 {
-                    blubb += "blubba6 ";
+                    stepsReached += "blubba6 ";
                     Logger.Debug( TAG, "FAIL: X or Y is zero. X = " + checkOptions.OutWidth + ", Y = " + checkOptions.OutHeight );
-                    blubb += "blubba7 ";
+                    stepsReached += "blubba7 ";
                     return false;
                 }
 
-                blubb += "blubba8 ";
+                stepsReached += "blubba8 ";
                 BitmapFactory.Options outputOptions = GetShrinkJpegOptions();
-                blubb += "blubba9 ";
+                stepsReached += "blubba9 ";
 
                 // Sampling during the decode keeps the first bitmap near the target size, so less
                 // memory is needed before the exact scale.
                 outputOptions.InSampleSize = GetShrinkInSampleSize( checkOptions, largestSideSize );
                 
-                blubb += "blubba10 ";
+                stepsReached += "blubba10 ";
 
                 try
                 {
@@ -120,12 +120,12 @@ namespace Core.Droid
                 }
 
                 Logger.Debug( TAG, "ShrinkJpgImage: outputOptions.Width = " + outputOptions.OutWidth + ", height = " + outputOptions.OutHeight );
-                blubb += "blubba11 ";
+                stepsReached += "blubba11 ";
                 // The final size is computed from the original dimensions, not from the sampled
                 // ones.
                 outputOptions = SetNewHeightWidth( largestSideSize, checkOptions, outputOptions );
 
-                blubb += "blubba12 ";
+                stepsReached += "blubba12 ";
 
                 try
                 {
@@ -138,12 +138,12 @@ namespace Core.Droid
                     return false;
                 }
 
-                blubb += "blubba13 ";
+                stepsReached += "blubba13 ";
                 // Writing uses FileMode.CreateNew, so this throws if the destination file already
                 // exists; the bitmaps are recycled before the failure is passed on.
                 try
                 {
-                    WriteBitmapToFile( destinationBitmap, destinationFilename, 90 );
+                    WriteBitmapToFile( destinationBitmap, destinationFilename, LmtConstants.SHRINKED_JPG_IMAGE_QUALITY );
                 }
                 catch( Exception )
                 {
@@ -151,20 +151,20 @@ namespace Core.Droid
                     sourceBitmap.Recycle();
                     throw;
                 }
-                blubb += "blubba14 ";
+                stepsReached += "blubba14 ";
                 // Both bitmaps are recycled once the file has been written.
                 destinationBitmap.Recycle();
 
-                blubb += "blubba15 ";
+                stepsReached += "blubba15 ";
                 sourceBitmap.Recycle();
-                blubb += "blubba16 ";
+                stepsReached += "blubba16 ";
 
                 return true;
             }
             catch( Exception e )
             {
-                blubb += "blubba17 ";
-                throw new Exception( "ShrinkJpgImage: " + blubb + ", message = " + e.Message );
+                stepsReached += "blubba17 ";
+                throw new Exception( "ShrinkJpgImage: " + stepsReached + ", message = " + e.Message );
             }
         }
 
@@ -226,8 +226,7 @@ namespace Core.Droid
         private async Task<Bitmap> DecodeByteArrayAsync( byte[] imageBuffer, BitmapFactory.Options options )
         {
             // This path is used only when the caller asks for async.
-            Bitmap bitmap = await BitmapFactory.DecodeByteArrayAsync( imageBuffer, 0, imageBuffer.Length, options );
-            return bitmap;
+            return await BitmapFactory.DecodeByteArrayAsync( imageBuffer, 0, imageBuffer.Length, options );
         }
 
         //---------------------------------------------------------------------
@@ -248,8 +247,7 @@ namespace Core.Droid
             }
 
             // A null bitmap is still wrapped, so callers always get a drawable object.
-            ManagedBitmapDrawable drawable = new ManagedBitmapDrawable( bitmap );
-            return drawable;
+            return new ManagedBitmapDrawable( bitmap );
         }
 
         //---------------------------------------------------------------------
@@ -355,7 +353,7 @@ namespace Core.Droid
             if( drawSizePx < originalSize )
             {
                 // Example: 1000 / 300 rounds to 3.
-                inSampleSize = (int) Math.Round( (float) originalSize / (float) drawSizePx );
+                inSampleSize = (int) Math.Round( (float) originalSize / drawSizePx );
             }
 
             Logger.Debug( TAG, "CalculateInSampleSize: inSampleSize = " + inSampleSize );
@@ -441,9 +439,9 @@ namespace Core.Droid
         {
             Dictionary<int,int> dict = new Dictionary<int,int>();
 
-            dict.Add( 1, 2130837575 );
-            dict.Add( 2, 2130837562 );
-            dict.Add( 3, 2130837563 );
+            dict.Add( LmtConstants.NEW_CATEGORY_IMAGE, LetMeTalk_Android.Resource.Drawable.newCategory );
+            dict.Add( LmtConstants.DONATION_UNSOLD, LetMeTalk_Android.Resource.Drawable.donate_please );
+            dict.Add( LmtConstants.DONATION_SOLD, LetMeTalk_Android.Resource.Drawable.donate_thx );
 
             return dict;
         }
