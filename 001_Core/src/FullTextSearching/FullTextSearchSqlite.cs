@@ -72,7 +72,7 @@ namespace FullTextSearching
         {
             // Opened read-only, with pooling capped at PoolSize (10) connections.
             string poolSize = string.Format("Version=3;Read Only=True;Pooling=True;Max Pool Size={0};", PoolSize);
-            string filename = "URI=file:" + databaseFolder + "/SearchIndex.db3;" + poolSize;
+            string filename = "URI=file:" + databaseFolder + "/" + LmtConstants.SQLITE_SEARCHINDEX_DEST_FILENAME + ";" + poolSize;
             SqliteConnection temp = new SqliteConnection(filename);
             Logger.Debug(TAG, "CreateSqlConnection: connection = " + filename + ", state = " + temp.State);
             return temp;
@@ -115,7 +115,7 @@ namespace FullTextSearching
 
             Logger.Debug(TAG, "SearchItems: searchString = " + searchString + ", maxResult = " + maxResults);
             // Empty or null input returns an empty result without touching the database.
-            if (string.IsNullOrEmpty(searchString) || searchString.Length < 1)
+            if (string.IsNullOrEmpty(searchString) || searchString.Length < LmtConstants.MIN_SEARCH_STRING_LENGTH)
             {
                 Logger.Debug(TAG, "string too short to start search");
                 return result;
@@ -265,7 +265,7 @@ namespace FullTextSearching
         {
             Logger.Debug(TAG, "UseAdultFilter: start");
 
-            if (ReadWriteSettings.ReadValueBool("ENABLE_AGE_FILTER"))
+            if (ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.ENABLE_AGE_FILTER))
             {
                 var toRemove = new List<int>();
 

@@ -84,8 +84,8 @@ namespace Core.Shared {
 			// Both fields must be set before CheckMigrateTables and GetUserCategorieTranslations
 			// run, because those read them through the properties and a null field would re-enter
 			// Initialize.
-			MainDatabase = DatabaseCore.GetDatabaseCore ("Main.db3");
-			UserDatabase = DatabaseCore.GetDatabaseCore ("User.db3");
+			MainDatabase = DatabaseCore.GetDatabaseCore (LmtConstants.SQLITE_MAIN_DEST_FILENAME);
+			UserDatabase = DatabaseCore.GetDatabaseCore (LmtConstants.SQLITE_USER_DEST_FILENAME);
 			CheckMigrateTables ();
 			Logger.Debug (TAG, "Initialize: after CheckMigrateTables");
 			CategoryTranslations = GetUserCategorieTranslations ();
@@ -335,7 +335,7 @@ namespace Core.Shared {
 
 		private void SetImageTranslationLanguageFromPreferences ()
 		{
-			DataStorage.CurrentImageLanguageId = ReadWriteSettings.ReadValueInt ("IMAGE_LANGUAGE");
+			DataStorage.CurrentImageLanguageId = ReadWriteSettings.ReadValueInt (ReadWriteSettingsKeys.IMAGE_LANGUAGE);
 			currentArasaacImageTranslations = new Dictionary<int, string> ();
 		}
 

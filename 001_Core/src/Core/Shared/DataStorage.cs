@@ -58,7 +58,7 @@ namespace Core.Shared
                 {
                     // Created with a capacity argument of 100 on first use; a value set through
                     // the setter replaces it.
-                    _lruCacheCache = new LRUCache<string, Object>(100);
+                    _lruCacheCache = new LRUCache<string, Object>(LmtConstants.IMAGE_CACHE_SIZE);
                 }
                 return _lruCacheCache; 
             }

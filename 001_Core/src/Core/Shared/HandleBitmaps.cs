@@ -116,7 +116,7 @@ namespace Core.Shared
 					helper += "store2 ";
 					// Creates the cache lazily on first store with a capacity of 100 when it is
 					// still null, e.g. after DisableImageCache.
-					InitializeLruCache(100);
+					InitializeLruCache(LmtConstants.IMAGE_CACHE_SIZE);
 				}
 
 				helper += "store3 ";

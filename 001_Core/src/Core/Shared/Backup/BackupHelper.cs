@@ -90,7 +90,7 @@ namespace Core.Shared.Backup
             DataStorage.DataAccess = new DataAccess();
             DataStorage.DataAccess.Initialize();
 
-            int value = ReadWriteSettings.ReadValueInt("IMAGE_LANGUAGE");
+            int value = ReadWriteSettings.ReadValueInt(ReadWriteSettingsKeys.IMAGE_LANGUAGE);
             DataStorage.DataAccess.SetImageTranslationLanguage(value);
         }
     }
