@@ -68,7 +68,7 @@ namespace Core.Shared.Backup
 
             String extension = arr[arr.Length - 1];
             Logger.Debug(TAG, "IsBackupFile: extension = " + extension);
-            if (extension.Equals("lmtbackup"))
+            if (extension.Equals(BackupConstants.BACKUP_FILE_EXTENSION))
             {
                 return true;
             }

@@ -110,7 +110,7 @@ namespace Core.Shared.Backup
 				string fileSystemPath = configuration.ImageFolder + filename;
                 // Pictures go under "images/" with their bare name; UnzipImages relies on this
                 // prefix to map them back into ImageFolder.
-                string zipFilePath = "images/" + filename;
+                string zipFilePath = BackupConstants.ARCHIVE_PATH_IMAGE + filename;
 
                 Logger.Debug(TAG, "ZipAddImages: image = " + zipFilePath);
                 
@@ -122,8 +122,8 @@ namespace Core.Shared.Backup
 		{
             Logger.Debug(TAG,  "ZipFileAddDatabases:");
 
-            this.ZipAddDatabase<UserImages>("UserImages", zip, configuration);
-            this.ZipAddDatabase<UserCategories>("UserCategories", zip, configuration);
+            this.ZipAddDatabase<UserImages>(BackupConstants.FILENAME_USER_IMAGES, zip, configuration);
+            this.ZipAddDatabase<UserCategories>(BackupConstants.FILENAME_USER_CATEGORIES, zip, configuration);
 		}
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace Core.Shared.Backup
         private void ZipAddDatabase<T>(String fileName, ZipStorer zip, BackupConfiguration configuration) where T : DbDataClass, new()
         {
             string fileSystemPath = configuration.TemporaryFolder + fileName + ".json";
-            string zipFilePath = "database/" + fileName + ".json";
+            string zipFilePath = BackupConstants.ARCHIVE_PATH_DATABASE + fileName + ".json";
 
             DatabaseCore db = DataStorage.DataAccess.UserDatabase;
 
@@ -152,7 +152,7 @@ namespace Core.Shared.Backup
             manifest.LmtCopyRight = "(c) 2013-2014, DalviRa UG, Berlin/Germany";
             // Restore accepts files whose version is at or below its own, so raise this only when
             // the archive layout changes.
-            manifest.FileVersion = 1;
+            manifest.FileVersion = BackupConstants.BACKUP_VERSION;
             AddJsonFile (zip, fileSystemPath, zipFilePath, manifest);
 		}
 

@@ -40,7 +40,7 @@ namespace Core.Shared.Backup
 
                     // Version 1 is the newest layout this code understands; archives with a higher
                     // FileVersion are left untouched.
-                    bool manifestOk =  this.CheckManifestVersion(1, zip, configuration); 
+                    bool manifestOk =  this.CheckManifestVersion(BackupConstants.BACKUP_VERSION, zip, configuration); 
                     if (manifestOk)
                     {
                         // The current profile is erased only after the manifest passes and every
@@ -123,11 +123,11 @@ namespace Core.Shared.Backup
             List<ZipStorer.ZipFileEntry> list = zip.ReadCentralDir();
             foreach (ZipStorer.ZipFileEntry entry in list)
             {
-                if (entry.FilenameInZip.StartsWith("images/"))
+                if (entry.FilenameInZip.StartsWith(BackupConstants.ARCHIVE_PATH_IMAGE))
                 {
                     // Replace swaps every "images/" in the name for ImageFolder, not just the
                     // leading one.
-                    string imageFileSystemPath = entry.FilenameInZip.Replace("images/", configuration.ImageFolder);
+                    string imageFileSystemPath = entry.FilenameInZip.Replace(BackupConstants.ARCHIVE_PATH_IMAGE, configuration.ImageFolder);
                     Logger.Debug(TAG, "UnzipImages: found file " + entry.FilenameInZip +", fileSystemPath = " + imageFileSystemPath);
 
                     // Entry names come from the archive, so a name with ".." could point outside
@@ -159,8 +159,8 @@ namespace Core.Shared.Backup
         private void StoreDatabases(ZipStorer zip, BackupConfiguration configuration, DatabaseCore database)
         {
             Logger.Debug(TAG, "StoreDatabases");
-            this.StoreDatabase<UserImages>(zip, configuration, database, "UserImages");
-            this.StoreDatabase<UserCategories>(zip, configuration, database,  "UserCategories");
+            this.StoreDatabase<UserImages>(zip, configuration, database, BackupConstants.FILENAME_USER_IMAGES);
+            this.StoreDatabase<UserCategories>(zip, configuration, database,  BackupConstants.FILENAME_USER_CATEGORIES);
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace Core.Shared.Backup
         /// </summary>
         private void StoreDatabase<T>(ZipStorer zip, BackupConfiguration configuration, DatabaseCore database, String filename) where T : DbDataClass, new()
         {
-            string entryFilename = "database/" + filename + ".json";
+            string entryFilename = BackupConstants.ARCHIVE_PATH_DATABASE + filename + ".json";
             string dbFilename = Path.Combine(configuration.TemporaryFolder, filename + ".json");
             
             Logger.Debug(TAG, "StoreDatabase: " +  entryFilename);
