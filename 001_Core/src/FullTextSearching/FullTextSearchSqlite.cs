@@ -71,11 +71,11 @@ namespace FullTextSearching
         SqliteConnection CreateSqlConnection(string databaseFolder)
         {
             // Opened read-only, with pooling capped at PoolSize (10) connections.
-            string poolSize = string.Format("Version=3;Read Only=True;Pooling=True;Max Pool Size={0};", PoolSize);
-            string filename = "URI=file:" + databaseFolder + "/" + LmtConstants.SQLITE_SEARCHINDEX_DEST_FILENAME + ";" + poolSize;
-            SqliteConnection temp = new SqliteConnection(filename);
-            Logger.Debug(TAG, "CreateSqlConnection: connection = " + filename + ", state = " + temp.State);
-            return temp;
+            string connectionOptions = string.Format("Version=3;Read Only=True;Pooling=True;Max Pool Size={0};", PoolSize);
+            string connectionString = "URI=file:" + databaseFolder + "/" + LmtConstants.SQLITE_SEARCHINDEX_DEST_FILENAME + ";" + connectionOptions;
+            SqliteConnection connection = new SqliteConnection(connectionString);
+            Logger.Debug(TAG, "CreateSqlConnection: connection = " + connectionString + ", state = " + connection.State);
+            return connection;
         }
 
         public void SetLanguage(int languageId)

@@ -14,9 +14,9 @@ namespace FullTextSearching
 		void SetLanguage (int languageId);
 
 		/// <summary>
-		/// Overload that selects the language by its ISO 639-3 code.
+		/// Overload that selects the language by its iso2 code.
 		/// </summary>
-		void SetLanguage (string iso3code);
+		void SetLanguage (string iso2code);
 
 		SearchResult SearchItems(string searchString, int maxResults);
 	}
