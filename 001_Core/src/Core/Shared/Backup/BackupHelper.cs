@@ -60,13 +60,13 @@ namespace Core.Shared.Backup
         {
             // Split always returns at least one element, so the last piece is the text after the
             // final dot, or the whole name when there is no dot. The comparison is case-sensitive.
-            string[] arr = filename.Split(new char[] { '.' });
-            if (arr.Length == 0)
+            string[] parts = filename.Split(new char[] { '.' });
+            if (parts.Length == 0)
             {
                 return false;
             }
 
-            String extension = arr[arr.Length - 1];
+            String extension = parts[parts.Length - 1];
             Logger.Debug(TAG, "IsBackupFile: extension = " + extension);
             if (extension.Equals(BackupConstants.BACKUP_FILE_EXTENSION))
             {

@@ -66,9 +66,9 @@ namespace Core.Shared.Backup
         private List<string> GetCustomUserImages(DatabaseCore database)
         {
             Logger.Debug(TAG, "GetCustomUserImages");
-            List<UserImages> list = database.GetAllItems<UserImages>();
+            List<UserImages> userImages = database.GetAllItems<UserImages>();
             // Blank or whitespace-only names are rows without their own picture and are skipped.
-            List<string> list1 = (new List<string>(from item in list
+            List<string> list1 = (new List<string>(from item in userImages
                 where !string.IsNullOrWhiteSpace(item.userFilename)
                 select item.userFilename)).ToList<string>();
             return list1;
@@ -77,8 +77,8 @@ namespace Core.Shared.Backup
         private List<string> GetImagesUserCategories(DatabaseCore database)
         {
             Logger.Debug(TAG, "GetImagesUserCategories");
-            List<UserCategories> list = database.GetAllItems<UserCategories>();
-            List<string> list1 = (new List<string>(from item in list
+            List<UserCategories> userCategories = database.GetAllItems<UserCategories>();
+            List<string> list1 = (new List<string>(from item in userCategories
                 where !string.IsNullOrWhiteSpace(item.imageName)
                 select item.imageName)).ToList<string>();
             return list1;

@@ -31,9 +31,9 @@ namespace Core.Shared.Backup
                 using (ZipStorer zip = ZipStorer.Open(zipFilename, FileAccess.Read))
                 {
                     // Only logs the entries; each step below reads the central directory again.
-                    List<ZipStorer.ZipFileEntry> list = zip.ReadCentralDir();
+                    List<ZipStorer.ZipFileEntry> entries = zip.ReadCentralDir();
 
-                    foreach (ZipStorer.ZipFileEntry entry in list)
+                    foreach (ZipStorer.ZipFileEntry entry in entries)
                     {
                         Logger.Debug(TAG, "entry = " + entry.FilenameInZip);
                     }
@@ -71,8 +71,8 @@ namespace Core.Shared.Backup
             {
                 File.Delete(manifestFilename);
             }
-            List<ZipStorer.ZipFileEntry> list = zip.ReadCentralDir();
-            foreach (ZipStorer.ZipFileEntry entry in list)
+            List<ZipStorer.ZipFileEntry> entries = zip.ReadCentralDir();
+            foreach (ZipStorer.ZipFileEntry entry in entries)
             {
                 if (entry.FilenameInZip.Equals(entryFilename))
                 {
@@ -120,8 +120,8 @@ namespace Core.Shared.Backup
 
         private void UnzipImages(ZipStorer zip, BackupConfiguration configuration)
         {
-            List<ZipStorer.ZipFileEntry> list = zip.ReadCentralDir();
-            foreach (ZipStorer.ZipFileEntry entry in list)
+            List<ZipStorer.ZipFileEntry> entries = zip.ReadCentralDir();
+            foreach (ZipStorer.ZipFileEntry entry in entries)
             {
                 if (entry.FilenameInZip.StartsWith(BackupConstants.ARCHIVE_PATH_IMAGE))
                 {
@@ -174,15 +174,15 @@ namespace Core.Shared.Backup
             
             Logger.Debug(TAG, "StoreDatabase: " +  entryFilename);
 
-            List<ZipStorer.ZipFileEntry> list = zip.ReadCentralDir();
-            foreach (ZipStorer.ZipFileEntry entry in list)
+            List<ZipStorer.ZipFileEntry> entries = zip.ReadCentralDir();
+            foreach (ZipStorer.ZipFileEntry entry in entries)
             {
                 if (entry.FilenameInZip.Equals(entryFilename))
                 {
                     zip.ExtractFile(entry, dbFilename);
                     string json = File.ReadAllText(dbFilename);
-                    List<T> list2 = JsonConvert.DeserializeObject<List<T>>(json);
-                    database.StoreList<T>(list2, filename);
+                    List<T> items = JsonConvert.DeserializeObject<List<T>>(json);
+                    database.StoreList<T>(items, filename);
                     database.Commit();
                 }
             }
