@@ -533,9 +533,9 @@ namespace Core.Shared {
 			foreach (UserImages image in userImages) {
 				idList.Add (image.imageId);
 			}
-			string outpup = string.Join (",", idList.ToArray ());
-			Logger.Debug (TAG, "UserImagesToIds: output = " + outpup);
-			return outpup;
+			string output = string.Join (",", idList.ToArray ());
+			Logger.Debug (TAG, "UserImagesToIds: output = " + output);
+			return output;
 		}
 		
 		public bool CheckIfAllTablesExist ()

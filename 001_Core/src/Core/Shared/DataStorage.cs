@@ -8,7 +8,7 @@ namespace Core.Shared
         const string TAG = "DataStorage";
         private static IShowToast _showToast = null;
         private static DataAccess _dataAccess = null;
-        private static LRUCache<string, Object> _lruCacheCache = null;
+        private static LRUCache<string, Object> _lruImageCache = null;
 
 
         /// <summary>
@@ -54,15 +54,15 @@ namespace Core.Shared
         public static LRUCache<string, Object> LruImageCache
         {
             get{ 
-                if (_lruCacheCache == null)
+                if (_lruImageCache == null)
                 {
                     // Created with a capacity argument of 100 on first use; a value set through
                     // the setter replaces it.
-                    _lruCacheCache = new LRUCache<string, Object>(LmtConstants.IMAGE_CACHE_SIZE);
+                    _lruImageCache = new LRUCache<string, Object>(LmtConstants.IMAGE_CACHE_SIZE);
                 }
-                return _lruCacheCache; 
+                return _lruImageCache; 
             }
-            set { _lruCacheCache = value; }
+            set { _lruImageCache = value; }
         }
 
 

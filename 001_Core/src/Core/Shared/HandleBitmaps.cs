@@ -34,13 +34,13 @@ namespace Core.Shared
 			Logger.Debug(TAG, "getBitmapByImageId: lade imageId = " + image.imageId + 
 					", filename = " + image.userFilename + ", cacheKey = " + cacheKey);
 			
-				object bitmapFromCache =  LoadImageFromCache(cacheKey);
+				object bitmap =  LoadImageFromCache(cacheKey);
 				
 				// im Cache vorhanden
-				if (bitmapFromCache != null) {
+				if (bitmap != null) {
 					Logger.Debug(TAG, "image was found in Cache! imageId = " + image.imageId);
 					
-					return bitmapFromCache;
+					return bitmap;
 				}
 				
 				// nicht im (LRU-)Cache vorhanden -> anderweitig laden
@@ -50,8 +50,8 @@ namespace Core.Shared
 				if (IsSpecialImage(image)) {
 					Logger.Debug(TAG, "GetBitmapByUserImage: special imageid = " + image.imageId);
 					
-					bitmapFromCache = GetSpecialImageIdBitmap(image.imageId);
-					return bitmapFromCache;
+					bitmap = GetSpecialImageIdBitmap(image.imageId);
+					return bitmap;
 				}
 
 				byte[] imageBuffer = LoadImageFromDiscAsync(largeImageFilename, image, useAsync);
@@ -64,12 +64,12 @@ namespace Core.Shared
 					return null;
 				}
 				
-				bitmapFromCache = DecodeByteArray(imageBuffer, useAsync);
+				bitmap = DecodeByteArray(imageBuffer, useAsync);
 				Logger.Debug(TAG, "GetBitmapByUserImage: image was decoded, imageId = " + image.imageId);
 				
-				StoreImageInCache(cacheKey, bitmapFromCache);
+				StoreImageInCache(cacheKey, bitmap);
 				
-				return bitmapFromCache;
+				return bitmap;
 		}
 		
 		private bool IsSpecialImage(UserImages image)
@@ -110,16 +110,16 @@ namespace Core.Shared
 		{
 			// Each "storeN" marker is appended as a step completes; the final text names the last
 			// step reached before any failure.
-			string helper = "store1 ";
+			string steps = "store1 ";
 			try {
 				if (DataStorage.LruImageCache == null) {
-					helper += "store2 ";
+					steps += "store2 ";
 					// Creates the cache lazily on first store with a capacity of 100 when it is
 					// still null, e.g. after DisableImageCache.
 					InitializeLruCache(LmtConstants.IMAGE_CACHE_SIZE);
 				}
 
-				helper += "store3 ";
+				steps += "store3 ";
 
 				var containsKey = DataStorage.LruImageCache.ContainsKey(imageCacheKey);
 
@@ -132,25 +132,25 @@ namespace Core.Shared
 					string oldestImageCacheKey = string.Empty;
 					object oldestItem = null;
 
-					helper += "store4 ";
+					steps += "store4 ";
 
 					if (imageDecoder == null) {
-						helper += "store5 ";
+						steps += "store5 ";
 						throw new NullReferenceException("StoreImageInCache: imageDecoder must NOT be null");
 					}
 
-					helper += "store6 ";
+					steps += "store6 ";
 					// speicher oldestItem zum spaeteren Freigeben
 					if (DataStorage.LruImageCache.Count > 0)
 					{
-						helper += "store7 ";
+						steps += "store7 ";
 						oldestImageCacheKey = DataStorage.LruImageCache.GetOldestKey();
-						helper += "store8 ";
+						steps += "store8 ";
 
 						DataStorage.LruImageCache.TryGetValue(oldestImageCacheKey, out oldestItem);
 					}
 
-					helper += "store9 ";
+					steps += "store9 ";
 
 					if (!DataStorage.LruImageCache.ContainsKey(imageCacheKey)) {
 						DataStorage.LruImageCache.Add(imageCacheKey, bitmap);
@@ -159,32 +159,32 @@ namespace Core.Shared
 					// The oldest item is read before the add because the add may evict it; after
 					// the add, a missing oldest key means it was evicted and its bitmap can be
 					// disposed.
-					helper += "store10 ";
+					steps += "store10 ";
 					if (imageDecoder != null)
 					{
 						imageDecoder.MarkImageAsCached(bitmap);
 
-						helper += "store11 ";
+						steps += "store11 ";
 						// If the oldest key is still present, nothing was evicted (cache not full)
 						// and the bitmap stays in use, so it must not be disposed.
 						if (!String.IsNullOrEmpty(oldestImageCacheKey) && !DataStorage.LruImageCache.ContainsKey(oldestImageCacheKey))
 						{
-							helper += "store12 ";
+							steps += "store12 ";
 							Logger.Debug(TAG, "StoreImageInCache: remove oldest cached image from memory");
 							imageDecoder.DisposeImage(oldestItem);
 						}
 					}
-					helper += "store13 ";
+					steps += "store13 ";
 					Logger.Debug(TAG, "StoreImageInCache: items in cache = " + 
 							DataStorage.LruImageCache.Count);
 				}
-				helper += "store14 ";
+				steps += "store14 ";
 			} catch (Exception exc) {
-				helper += "store15 ";
-				// The helper trail records which step was reached, so the rethrown message shows
+				steps += "store15 ";
+				// The steps trail records which step was reached, so the rethrown message shows
 				// where storing failed; the original exception type is replaced by a plain
 				// Exception.
-				throw new Exception("StoreImageInCache: " + helper + ", message = " + exc.Message);
+				throw new Exception("StoreImageInCache: " + steps + ", message = " + exc.Message);
 			}
 		}
 

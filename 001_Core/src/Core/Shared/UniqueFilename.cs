@@ -8,11 +8,11 @@ namespace Core.Shared
 
 		static public string CreateUniqueFilename(string extension)
 		{
-			int rand = UniqueNumber.GetUniqueNumber();
+			int uniqueNumber = UniqueNumber.GetUniqueNumber();
 			long now = DateTime.Now.Ticks;
 			// Ticks alone can repeat for calls in the same tick, so the unique number is appended,
 			// giving "ticks-number.extension".
-			string filename = now + "-" + rand + "." + extension;
+			string filename = now + "-" + uniqueNumber + "." + extension;
 
             Logger.Debug(TAG, "CreateUniqueFilename(): filename = " + filename); 
 			return filename;
