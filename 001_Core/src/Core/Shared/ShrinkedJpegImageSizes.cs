@@ -21,7 +21,7 @@ namespace Core.Shared
 			{
 				Logger.Debug("ShrinkedJpegImageSizes", "sourceX = " + sourceX + ", sourceY = " + sourceY);
 				DestinationSizeX = sizeLargestSide;
-				DestinationSizeY = (int)Math.Round(((float)sizeLargestSide / (float)sourceX) * sourceY);
+				DestinationSizeY = (int)Math.Round(((float)sizeLargestSide / sourceX) * sourceY);
 			}
 			else if(sourceX == sourceY) 
 			{
@@ -31,7 +31,7 @@ namespace Core.Shared
 			else 
 			{
 				DestinationSizeY = sizeLargestSide;
-				DestinationSizeX = (int)Math.Round(((float)sizeLargestSide / (float)sourceY) * sourceX);
+				DestinationSizeX = (int)Math.Round(((float)sizeLargestSide / sourceY) * sourceX);
 			}
 		}
 		
