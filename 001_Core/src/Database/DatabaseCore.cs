@@ -234,8 +234,7 @@ namespace Database
         {
             lock(locker)
             {
-                var allItems = Table<T>().Select(i => i);
-                return allItems.ToList();
+                return Table<T>().Select(i => i).ToList();
             }
         }
 
@@ -283,8 +282,7 @@ namespace Database
             {
                 // The query string runs unchanged, with no parameters, and its columns are mapped
                 // onto T.
-                var resultList = Query<T>(query);
-                return resultList;
+                return Query<T>(query);
             }
         }
 
@@ -292,8 +290,7 @@ namespace Database
         {
             lock(locker)
             {
-                var preference = Table<Preference>().Where(i => i.key == key).FirstOrDefault();
-                return preference;
+                return Table<Preference>().Where(i => i.key == key).FirstOrDefault();
             }
         }
         

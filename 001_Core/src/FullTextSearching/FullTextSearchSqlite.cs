@@ -175,8 +175,7 @@ namespace FullTextSearching
                 {
                     while (!reader.IsClosed && reader.Read())
                     {
-                        int value = (int)reader.GetInt64(0);
-                        results.Add(value);
+                        results.Add((int)reader.GetInt64(0));
                     }
                 }
                 catch (Exception e)
@@ -272,9 +271,7 @@ namespace FullTextSearching
                 foreach (var result in results)
                 {
                     // Removal depends only on whether the id is a key; the bool value is not read.
-                    bool containsPictogram = AgeFilterValues.ContainsKey(result);
-
-                    if (containsPictogram)
+                    if (AgeFilterValues.ContainsKey(result))
                     {
                         toRemove.Add(result);
                     }

@@ -167,8 +167,7 @@ namespace Core.Shared {
 		/// <param name="catId">Cat identifier.</param>
 		public string GetCategoryTranslation (int catId)
 		{
-			var category = GetItemByCatId<UserCategories> (catId, UserDatabase);
-			return GetCategoryTranslation (category);
+			return GetCategoryTranslation (GetItemByCatId<UserCategories> (catId, UserDatabase));
 		}
 		/// <summary>
 		/// On a cache miss the image row is loaded and its position and length cached. An unknown

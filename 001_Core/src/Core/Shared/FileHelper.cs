@@ -191,8 +191,7 @@ namespace Core.Shared
         /// <param name="path">Path.</param>
         public static bool DoesFileExists(string path)
         {
-            bool retVal = File.Exists(path);
-            return retVal;
+            return File.Exists(path);
         }
 
         /// <summary>

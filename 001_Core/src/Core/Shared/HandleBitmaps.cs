@@ -50,8 +50,7 @@ namespace Core.Shared
 				if (IsSpecialImage(image)) {
 					Logger.Debug(TAG, "GetBitmapByUserImage: special imageid = " + image.imageId);
 					
-					bitmap = GetSpecialImageIdBitmap(image.imageId);
-					return bitmap;
+					return GetSpecialImageIdBitmap(image.imageId);
 				}
 
 				byte[] imageBuffer = LoadImageFromDiscAsync(largeImageFilename, image, useAsync);
@@ -80,8 +79,7 @@ namespace Core.Shared
 
 		public object GetBitmapFromCacheByUserImage(string imageCacheKey)
 		{
-			object bmp = LoadImageFromCache(imageCacheKey);
-			return bmp;
+			return LoadImageFromCache(imageCacheKey);
 		}
 
 		public object DecodeByteArray(byte[] imageBuffer, bool useAsync)
@@ -245,8 +243,7 @@ namespace Core.Shared
 
 		public byte[] LoadImageByteStream(string largeImageFilename, UserImages userImage, bool useAsync)
 		{
-			byte[] imageBuffer = LoadImageFromDiscAsync(largeImageFilename, userImage, useAsync);
-			return imageBuffer;
+			return LoadImageFromDiscAsync(largeImageFilename, userImage, useAsync);
 		}
 
         public bool ShrinkJpgImage(int largestSideSize, string sourceFilename, string destinationFilename)

@@ -52,8 +52,7 @@ namespace Core.Shared.Backup
 
         public static string Short2LongBackupFilename(string shortFilename, BackupConfiguration config)
         {
-            string longFilename = config.BackupFolder + shortFilename + ".lmtbackup";
-            return longFilename;
+            return config.BackupFolder + shortFilename + ".lmtbackup";
         }
 
         public static bool IsBackupFile(string filename)
@@ -90,8 +89,7 @@ namespace Core.Shared.Backup
             DataStorage.DataAccess = new DataAccess();
             DataStorage.DataAccess.Initialize();
 
-            int value = ReadWriteSettings.ReadValueInt(ReadWriteSettingsKeys.IMAGE_LANGUAGE);
-            DataStorage.DataAccess.SetImageTranslationLanguage(value);
+            DataStorage.DataAccess.SetImageTranslationLanguage(ReadWriteSettings.ReadValueInt(ReadWriteSettingsKeys.IMAGE_LANGUAGE));
         }
     }
 }

@@ -68,20 +68,18 @@ namespace Core.Shared.Backup
             Logger.Debug(TAG, "GetCustomUserImages");
             List<UserImages> userImages = database.GetAllItems<UserImages>();
             // Blank or whitespace-only names are rows without their own picture and are skipped.
-            List<string> list1 = (new List<string>(from item in userImages
+            return (new List<string>(from item in userImages
                 where !string.IsNullOrWhiteSpace(item.userFilename)
                 select item.userFilename)).ToList<string>();
-            return list1;
         }
 
         private List<string> GetImagesUserCategories(DatabaseCore database)
         {
             Logger.Debug(TAG, "GetImagesUserCategories");
             List<UserCategories> userCategories = database.GetAllItems<UserCategories>();
-            List<string> list1 = (new List<string>(from item in userCategories
+            return (new List<string>(from item in userCategories
                 where !string.IsNullOrWhiteSpace(item.imageName)
                 select item.imageName)).ToList<string>();
-            return list1;
         }
 
         private void AddCustomImages(List<string> newImages, List<string> resultList, Dictionary<string, bool> duplicates, BackupConfiguration configuration)
@@ -139,8 +137,7 @@ namespace Core.Shared.Backup
 
             Logger.Debug(TAG, "ZipAddDatabase: fileName = " + fileSystemPath);
 
-            List<T> list = db.GetAllItems<T>();
-            AddJsonFile(zip, fileSystemPath, zipFilePath, list);
+            AddJsonFile(zip, fileSystemPath, zipFilePath, db.GetAllItems<T>());
         }
 
 		private void ZipAddManifest(ZipStorer zip, BackupConfiguration configuration)

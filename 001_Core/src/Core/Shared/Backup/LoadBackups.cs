@@ -40,8 +40,7 @@ namespace Core.Shared.Backup
 
                     // Version 1 is the newest layout this code understands; archives with a higher
                     // FileVersion are left untouched.
-                    bool manifestOk =  this.CheckManifestVersion(BackupConstants.BACKUP_VERSION, zip, configuration); 
-                    if (manifestOk)
+                    if (this.CheckManifestVersion(BackupConstants.BACKUP_VERSION, zip, configuration))
                     {
                         // The current profile is erased only after the manifest passes and every
                         // entry has been unpacked and read once, so a corrupt archive leaves it as
