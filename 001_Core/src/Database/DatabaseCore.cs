@@ -157,11 +157,11 @@ namespace Database
             }
         }
 
-        public T GetItemByCatId<T>(int id) where T : DbDataCatIdClass, new()
+        public T GetItemByCatId<T>(int catId) where T : DbDataCatIdClass, new()
         {
             lock(locker)
             {
-                return Table<T>().Where(i => i.catId == id).FirstOrDefault();
+                return Table<T>().Where(i => i.catId == catId).FirstOrDefault();
             }
         }
 
