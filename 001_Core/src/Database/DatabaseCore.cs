@@ -157,11 +157,11 @@ namespace Database
             }
         }
 
-        public T GetItemByCatId<T>(int id) where T : DbDataCatIdClass, new()
+        public T GetItemByCatId<T>(int catId) where T : DbDataCatIdClass, new()
         {
             lock(locker)
             {
-                return Table<T>().Where(i => i.catId == id).FirstOrDefault();
+                return Table<T>().Where(i => i.catId == catId).FirstOrDefault();
             }
         }
 
@@ -234,8 +234,7 @@ namespace Database
         {
             lock(locker)
             {
-                var allItems = Table<T>().Select(i => i);
-                return allItems.ToList();
+                return Table<T>().Select(i => i).ToList();
             }
         }
 
@@ -283,8 +282,7 @@ namespace Database
             {
                 // The query string runs unchanged, with no parameters, and its columns are mapped
                 // onto T.
-                var resultList = Query<T>(query);
-                return resultList;
+                return Query<T>(query);
             }
         }
 
@@ -292,8 +290,7 @@ namespace Database
         {
             lock(locker)
             {
-                var preference = Table<Preference>().Where(i => i.key == key).FirstOrDefault();
-                return preference;
+                return Table<Preference>().Where(i => i.key == key).FirstOrDefault();
             }
         }
         

@@ -71,11 +71,11 @@ namespace FullTextSearching
         SqliteConnection CreateSqlConnection(string databaseFolder)
         {
             // Opened read-only, with pooling capped at PoolSize (10) connections.
-            string poolSize = string.Format("Version=3;Read Only=True;Pooling=True;Max Pool Size={0};", PoolSize);
-            string filename = "URI=file:" + databaseFolder + "/SearchIndex.db3;" + poolSize;
-            SqliteConnection temp = new SqliteConnection(filename);
-            Logger.Debug(TAG, "CreateSqlConnection: connection = " + filename + ", state = " + temp.State);
-            return temp;
+            string connectionOptions = string.Format("Version=3;Read Only=True;Pooling=True;Max Pool Size={0};", PoolSize);
+            string connectionString = "URI=file:" + databaseFolder + "/" + LmtConstants.SQLITE_SEARCHINDEX_DEST_FILENAME + ";" + connectionOptions;
+            SqliteConnection connection = new SqliteConnection(connectionString);
+            Logger.Debug(TAG, "CreateSqlConnection: connection = " + connectionString + ", state = " + connection.State);
+            return connection;
         }
 
         public void SetLanguage(int languageId)
@@ -115,7 +115,7 @@ namespace FullTextSearching
 
             Logger.Debug(TAG, "SearchItems: searchString = " + searchString + ", maxResult = " + maxResults);
             // Empty or null input returns an empty result without touching the database.
-            if (string.IsNullOrEmpty(searchString) || searchString.Length < 1)
+            if (string.IsNullOrEmpty(searchString) || searchString.Length < LmtConstants.MIN_SEARCH_STRING_LENGTH)
             {
                 Logger.Debug(TAG, "string too short to start search");
                 return result;
@@ -175,8 +175,7 @@ namespace FullTextSearching
                 {
                     while (!reader.IsClosed && reader.Read())
                     {
-                        int value = (int)reader.GetInt64(0);
-                        results.Add(value);
+                        results.Add((int)reader.GetInt64(0));
                     }
                 }
                 catch (Exception e)
@@ -265,16 +264,14 @@ namespace FullTextSearching
         {
             Logger.Debug(TAG, "UseAdultFilter: start");
 
-            if (ReadWriteSettings.ReadValueBool("ENABLE_AGE_FILTER"))
+            if (ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.ENABLE_AGE_FILTER))
             {
                 var toRemove = new List<int>();
 
                 foreach (var result in results)
                 {
                     // Removal depends only on whether the id is a key; the bool value is not read.
-                    bool containsPictogram = AgeFilterValues.ContainsKey(result);
-
-                    if (containsPictogram)
+                    if (AgeFilterValues.ContainsKey(result))
                     {
                         toRemove.Add(result);
                     }

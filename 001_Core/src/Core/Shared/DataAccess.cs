@@ -84,8 +84,8 @@ namespace Core.Shared {
 			// Both fields must be set before CheckMigrateTables and GetUserCategorieTranslations
 			// run, because those read them through the properties and a null field would re-enter
 			// Initialize.
-			MainDatabase = DatabaseCore.GetDatabaseCore ("Main.db3");
-			UserDatabase = DatabaseCore.GetDatabaseCore ("User.db3");
+			MainDatabase = DatabaseCore.GetDatabaseCore (LmtConstants.SQLITE_MAIN_DEST_FILENAME);
+			UserDatabase = DatabaseCore.GetDatabaseCore (LmtConstants.SQLITE_USER_DEST_FILENAME);
 			CheckMigrateTables ();
 			Logger.Debug (TAG, "Initialize: after CheckMigrateTables");
 			CategoryTranslations = GetUserCategorieTranslations ();
@@ -167,8 +167,7 @@ namespace Core.Shared {
 		/// <param name="catId">Cat identifier.</param>
 		public string GetCategoryTranslation (int catId)
 		{
-			var category = GetItemByCatId<UserCategories> (catId, UserDatabase);
-			return GetCategoryTranslation (category);
+			return GetCategoryTranslation (GetItemByCatId<UserCategories> (catId, UserDatabase));
 		}
 		/// <summary>
 		/// On a cache miss the image row is loaded and its position and length cached. An unknown
@@ -335,7 +334,7 @@ namespace Core.Shared {
 
 		private void SetImageTranslationLanguageFromPreferences ()
 		{
-			DataStorage.CurrentImageLanguageId = ReadWriteSettings.ReadValueInt ("IMAGE_LANGUAGE");
+			DataStorage.CurrentImageLanguageId = ReadWriteSettings.ReadValueInt (ReadWriteSettingsKeys.IMAGE_LANGUAGE);
 			currentArasaacImageTranslations = new Dictionary<int, string> ();
 		}
 
@@ -533,9 +532,9 @@ namespace Core.Shared {
 			foreach (UserImages image in userImages) {
 				idList.Add (image.imageId);
 			}
-			string outpup = string.Join (",", idList.ToArray ());
-			Logger.Debug (TAG, "UserImagesToIds: output = " + outpup);
-			return outpup;
+			string output = string.Join (",", idList.ToArray ());
+			Logger.Debug (TAG, "UserImagesToIds: output = " + output);
+			return output;
 		}
 		
 		public bool CheckIfAllTablesExist ()

@@ -52,23 +52,22 @@ namespace Core.Shared.Backup
 
         public static string Short2LongBackupFilename(string shortFilename, BackupConfiguration config)
         {
-            string longFilename = config.BackupFolder + shortFilename + ".lmtbackup";
-            return longFilename;
+            return config.BackupFolder + shortFilename + ".lmtbackup";
         }
 
         public static bool IsBackupFile(string filename)
         {
             // Split always returns at least one element, so the last piece is the text after the
             // final dot, or the whole name when there is no dot. The comparison is case-sensitive.
-            string[] arr = filename.Split(new char[] { '.' });
-            if (arr.Length == 0)
+            string[] parts = filename.Split(new char[] { '.' });
+            if (parts.Length == 0)
             {
                 return false;
             }
 
-            String extension = arr[arr.Length - 1];
+            String extension = parts[parts.Length - 1];
             Logger.Debug(TAG, "IsBackupFile: extension = " + extension);
-            if (extension.Equals("lmtbackup"))
+            if (extension.Equals(BackupConstants.BACKUP_FILE_EXTENSION))
             {
                 return true;
             }
@@ -90,8 +89,7 @@ namespace Core.Shared.Backup
             DataStorage.DataAccess = new DataAccess();
             DataStorage.DataAccess.Initialize();
 
-            int value = ReadWriteSettings.ReadValueInt("IMAGE_LANGUAGE");
-            DataStorage.DataAccess.SetImageTranslationLanguage(value);
+            DataStorage.DataAccess.SetImageTranslationLanguage(ReadWriteSettings.ReadValueInt(ReadWriteSettingsKeys.IMAGE_LANGUAGE));
         }
     }
 }

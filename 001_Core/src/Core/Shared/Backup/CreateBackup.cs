@@ -66,22 +66,20 @@ namespace Core.Shared.Backup
         private List<string> GetCustomUserImages(DatabaseCore database)
         {
             Logger.Debug(TAG, "GetCustomUserImages");
-            List<UserImages> list = database.GetAllItems<UserImages>();
+            List<UserImages> userImages = database.GetAllItems<UserImages>();
             // Blank or whitespace-only names are rows without their own picture and are skipped.
-            List<string> list1 = (new List<string>(from item in list
+            return (new List<string>(from item in userImages
                 where !string.IsNullOrWhiteSpace(item.userFilename)
                 select item.userFilename)).ToList<string>();
-            return list1;
         }
 
         private List<string> GetImagesUserCategories(DatabaseCore database)
         {
             Logger.Debug(TAG, "GetImagesUserCategories");
-            List<UserCategories> list = database.GetAllItems<UserCategories>();
-            List<string> list1 = (new List<string>(from item in list
+            List<UserCategories> userCategories = database.GetAllItems<UserCategories>();
+            return (new List<string>(from item in userCategories
                 where !string.IsNullOrWhiteSpace(item.imageName)
                 select item.imageName)).ToList<string>();
-            return list1;
         }
 
         private void AddCustomImages(List<string> newImages, List<string> resultList, Dictionary<string, bool> duplicates, BackupConfiguration configuration)
@@ -110,7 +108,7 @@ namespace Core.Shared.Backup
 				string fileSystemPath = configuration.ImageFolder + filename;
                 // Pictures go under "images/" with their bare name; UnzipImages relies on this
                 // prefix to map them back into ImageFolder.
-                string zipFilePath = "images/" + filename;
+                string zipFilePath = BackupConstants.ARCHIVE_PATH_IMAGE + filename;
 
                 Logger.Debug(TAG, "ZipAddImages: image = " + zipFilePath);
                 
@@ -122,8 +120,8 @@ namespace Core.Shared.Backup
 		{
             Logger.Debug(TAG,  "ZipFileAddDatabases:");
 
-            this.ZipAddDatabase<UserImages>("UserImages", zip, configuration);
-            this.ZipAddDatabase<UserCategories>("UserCategories", zip, configuration);
+            this.ZipAddDatabase<UserImages>(BackupConstants.FILENAME_USER_IMAGES, zip, configuration);
+            this.ZipAddDatabase<UserCategories>(BackupConstants.FILENAME_USER_CATEGORIES, zip, configuration);
 		}
 
         /// <summary>
@@ -133,14 +131,13 @@ namespace Core.Shared.Backup
         private void ZipAddDatabase<T>(String fileName, ZipStorer zip, BackupConfiguration configuration) where T : DbDataClass, new()
         {
             string fileSystemPath = configuration.TemporaryFolder + fileName + ".json";
-            string zipFilePath = "database/" + fileName + ".json";
+            string zipFilePath = BackupConstants.ARCHIVE_PATH_DATABASE + fileName + ".json";
 
             DatabaseCore db = DataStorage.DataAccess.UserDatabase;
 
             Logger.Debug(TAG, "ZipAddDatabase: fileName = " + fileSystemPath);
 
-            List<T> list = db.GetAllItems<T>();
-            AddJsonFile(zip, fileSystemPath, zipFilePath, list);
+            AddJsonFile(zip, fileSystemPath, zipFilePath, db.GetAllItems<T>());
         }
 
 		private void ZipAddManifest(ZipStorer zip, BackupConfiguration configuration)
@@ -152,7 +149,7 @@ namespace Core.Shared.Backup
             manifest.LmtCopyRight = "(c) 2013-2014, DalviRa UG, Berlin/Germany";
             // Restore accepts files whose version is at or below its own, so raise this only when
             // the archive layout changes.
-            manifest.FileVersion = 1;
+            manifest.FileVersion = BackupConstants.BACKUP_VERSION;
             AddJsonFile (zip, fileSystemPath, zipFilePath, manifest);
 		}
 

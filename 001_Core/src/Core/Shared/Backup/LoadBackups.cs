@@ -31,17 +31,16 @@ namespace Core.Shared.Backup
                 using (ZipStorer zip = ZipStorer.Open(zipFilename, FileAccess.Read))
                 {
                     // Only logs the entries; each step below reads the central directory again.
-                    List<ZipStorer.ZipFileEntry> list = zip.ReadCentralDir();
+                    List<ZipStorer.ZipFileEntry> entries = zip.ReadCentralDir();
 
-                    foreach (ZipStorer.ZipFileEntry entry in list)
+                    foreach (ZipStorer.ZipFileEntry entry in entries)
                     {
                         Logger.Debug(TAG, "entry = " + entry.FilenameInZip);
                     }
 
                     // Version 1 is the newest layout this code understands; archives with a higher
                     // FileVersion are left untouched.
-                    bool manifestOk =  this.CheckManifestVersion(1, zip, configuration); 
-                    if (manifestOk)
+                    if (this.CheckManifestVersion(BackupConstants.BACKUP_VERSION, zip, configuration))
                     {
                         // The current profile is erased only after the manifest passes and every
                         // entry has been unpacked and read once, so a corrupt archive leaves it as
@@ -71,8 +70,8 @@ namespace Core.Shared.Backup
             {
                 File.Delete(manifestFilename);
             }
-            List<ZipStorer.ZipFileEntry> list = zip.ReadCentralDir();
-            foreach (ZipStorer.ZipFileEntry entry in list)
+            List<ZipStorer.ZipFileEntry> entries = zip.ReadCentralDir();
+            foreach (ZipStorer.ZipFileEntry entry in entries)
             {
                 if (entry.FilenameInZip.Equals(entryFilename))
                 {
@@ -120,14 +119,14 @@ namespace Core.Shared.Backup
 
         private void UnzipImages(ZipStorer zip, BackupConfiguration configuration)
         {
-            List<ZipStorer.ZipFileEntry> list = zip.ReadCentralDir();
-            foreach (ZipStorer.ZipFileEntry entry in list)
+            List<ZipStorer.ZipFileEntry> entries = zip.ReadCentralDir();
+            foreach (ZipStorer.ZipFileEntry entry in entries)
             {
-                if (entry.FilenameInZip.StartsWith("images/"))
+                if (entry.FilenameInZip.StartsWith(BackupConstants.ARCHIVE_PATH_IMAGE))
                 {
                     // Replace swaps every "images/" in the name for ImageFolder, not just the
                     // leading one.
-                    string imageFileSystemPath = entry.FilenameInZip.Replace("images/", configuration.ImageFolder);
+                    string imageFileSystemPath = entry.FilenameInZip.Replace(BackupConstants.ARCHIVE_PATH_IMAGE, configuration.ImageFolder);
                     Logger.Debug(TAG, "UnzipImages: found file " + entry.FilenameInZip +", fileSystemPath = " + imageFileSystemPath);
 
                     // Entry names come from the archive, so a name with ".." could point outside
@@ -159,8 +158,8 @@ namespace Core.Shared.Backup
         private void StoreDatabases(ZipStorer zip, BackupConfiguration configuration, DatabaseCore database)
         {
             Logger.Debug(TAG, "StoreDatabases");
-            this.StoreDatabase<UserImages>(zip, configuration, database, "UserImages");
-            this.StoreDatabase<UserCategories>(zip, configuration, database,  "UserCategories");
+            this.StoreDatabase<UserImages>(zip, configuration, database, BackupConstants.FILENAME_USER_IMAGES);
+            this.StoreDatabase<UserCategories>(zip, configuration, database,  BackupConstants.FILENAME_USER_CATEGORIES);
         }
 
         /// <summary>
@@ -169,20 +168,20 @@ namespace Core.Shared.Backup
         /// </summary>
         private void StoreDatabase<T>(ZipStorer zip, BackupConfiguration configuration, DatabaseCore database, String filename) where T : DbDataClass, new()
         {
-            string entryFilename = "database/" + filename + ".json";
+            string entryFilename = BackupConstants.ARCHIVE_PATH_DATABASE + filename + ".json";
             string dbFilename = Path.Combine(configuration.TemporaryFolder, filename + ".json");
             
             Logger.Debug(TAG, "StoreDatabase: " +  entryFilename);
 
-            List<ZipStorer.ZipFileEntry> list = zip.ReadCentralDir();
-            foreach (ZipStorer.ZipFileEntry entry in list)
+            List<ZipStorer.ZipFileEntry> entries = zip.ReadCentralDir();
+            foreach (ZipStorer.ZipFileEntry entry in entries)
             {
                 if (entry.FilenameInZip.Equals(entryFilename))
                 {
                     zip.ExtractFile(entry, dbFilename);
                     string json = File.ReadAllText(dbFilename);
-                    List<T> list2 = JsonConvert.DeserializeObject<List<T>>(json);
-                    database.StoreList<T>(list2, filename);
+                    List<T> items = JsonConvert.DeserializeObject<List<T>>(json);
+                    database.StoreList<T>(items, filename);
                     database.Commit();
                 }
             }
