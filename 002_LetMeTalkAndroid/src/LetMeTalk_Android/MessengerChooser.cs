@@ -30,7 +30,7 @@ namespace LetMeTalk_Android
 
         public void SendMessage(List<ContentItem> sentenceList)
         {
-            MessengerSend.SendŴithChooser(sentenceList);
+            MessengerSend.SendWithChooser(sentenceList);
         }
     }
 }

@@ -52,7 +52,7 @@ namespace LetMeTalk_Android
         /// <summary>
         /// Send Messages through Android Dialog.
         /// </summary>
-        public static void SendŴithChooser(List<ContentItem> sentenceList)
+        public static void SendWithChooser(List<ContentItem> sentenceList)
         {
             // Empty package id so BuildMessage does not pin the intent to one app; the chooser
             // picks.
@@ -71,14 +71,14 @@ namespace LetMeTalk_Android
             var message = Sentence2Message(sentenceList);
 
             //http://stackoverflow.com/questions/13931640/sending-sms-through-android-intents-multiple-recipients/14831865#14831865
-            Intent x = new Intent(Intent.ActionSendto);
-            x.AddCategory(Intent.CategoryDefault);
+            Intent smsIntent = new Intent(Intent.ActionSendto);
+            smsIntent.AddCategory(Intent.CategoryDefault);
             // SetData after SetType clears the type again, so the sms: data is what the intent is
             // resolved by.
-            x.SetType("vnd.android-dir/mms-sms");
-            x.SetData(Uri.Parse("sms:"));
-            x.PutExtra("sms_body", message);
-            DalviraActivity.CurrentActivity.StartActivity(x);
+            smsIntent.SetType("vnd.android-dir/mms-sms");
+            smsIntent.SetData(Uri.Parse("sms:"));
+            smsIntent.PutExtra("sms_body", message);
+            DalviraActivity.CurrentActivity.StartActivity(smsIntent);
         }
 
         private static Intent BuildMessage(List<ContentItem> sentenceList, string packageId)
