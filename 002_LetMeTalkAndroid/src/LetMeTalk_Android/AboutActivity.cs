@@ -192,13 +192,13 @@ namespace LetMeTalk_Android
 			var bottomMargin = Dp2PixelConversion.Dp2Pixel(ICON_MARGIN_DP);
 			var topMargin = Dp2PixelConversion.Dp2Pixel(ICON_MARGIN_TOP_DP);
 
-			var layouParams = new LinearLayout.LayoutParams(size, size);
-			layouParams.SetMargins(leftRightMargin, topMargin, leftRightMargin, bottomMargin);
+			var layoutParams = new LinearLayout.LayoutParams(size, size);
+			layoutParams.SetMargins(leftRightMargin, topMargin, leftRightMargin, bottomMargin);
 
-			SetIcon(Resource.Id.aboutletmetalkseite, OpenLetmetalkWebsite, layouParams);
-			SetIcon(Resource.Id.aboutfacebook, OpenDalviraFacebook, layouParams);
-			SetIcon(Resource.Id.aboutgoogleplus, OpenDalviraGooglePlus, layouParams);
-			SetIcon(Resource.Id.abouttwitter, OpenLetmetalkTwitter, layouParams);
+			SetIcon(Resource.Id.aboutletmetalkseite, OpenLetmetalkWebsite, layoutParams);
+			SetIcon(Resource.Id.aboutfacebook, OpenDalviraFacebook, layoutParams);
+			SetIcon(Resource.Id.aboutgoogleplus, OpenDalviraGooglePlus, layoutParams);
+			SetIcon(Resource.Id.abouttwitter, OpenLetmetalkTwitter, layoutParams);
 
 			// The legal-info text doubles as the link to rate the app in the store.
 			var tv = FindViewById<TextView>(Resource.Id.about_text10);

@@ -35,9 +35,9 @@ namespace LetMeTalk_Android
         private const string FLATTR_URL = "https://flattr.com/submit/auto?user_id=dalvira&url=http://aac-talker.example&%20title=LetMeTalk%20App&description=LetMeTalk%20is%20a%20free%20AAC%20talker%20app%20for%20Android%20which%20supports%20communication%20in%20all%20areas%20of%20life,%20providing%20a%20voice%20to%20everyone.&language=en_GB&tags=autism,autismo,austismus,aac,letmetalk,dalvira&category=people";
 
         /// <summary>
-        /// The bitcoin adress.
+        /// The bitcoin address.
         /// </summary>
-        private const string BITCOIN_ADRESS = "YOUR_BITCOIN_ADDRESS";
+        private const string BITCOIN_ADDRESS = "YOUR_BITCOIN_ADDRESS";
 
         /// <summary>
         /// The bitcoin amount (0.03)
@@ -320,9 +320,9 @@ namespace LetMeTalk_Android
                 amountString = "?amount=0.03&label=LetMeTalk%20Donation";
             }
 
-            string str = "bitcoin:" + BITCOIN_ADRESS + amountString;
-            Logger.Debug(TAG, "GetBitcoinUri = " + str);
-            return Android.Net.Uri.Parse(str);
+            string uriString = "bitcoin:" + BITCOIN_ADDRESS + amountString;
+            Logger.Debug(TAG, "GetBitcoinUri = " + uriString);
+            return Android.Net.Uri.Parse(uriString);
         }
 
         /// <summary>

@@ -95,9 +95,9 @@ namespace LetMeTalk_Android
                 }
                 else
                 {
-                    string replaceValue = UiTranslations.GetText(40);
+                    string messageTemplate = UiTranslations.GetText(40);
                     // The translated text holds %VALUE% as the place for the file name.
-                    string message = replaceValue.Replace("%VALUE%", filename);
+                    string message = messageTemplate.Replace("%VALUE%", filename);
 
                     ShowToast.Show(message, ToastLength.Long);
                     Finish();

@@ -107,11 +107,11 @@ namespace LetMeTalk_Android
 				Logger.Debug(TAG, "GetPurchaseOnPosition: item is sold! position = " + position);
 
 				var product = GetProductOnPosition(position);
-				foreach (var purchases in purchasedItems)
+				foreach (var purchase in purchasedItems)
 				{
-					if (product.ProductId.Equals(purchases.ProductId))
+					if (product.ProductId.Equals(purchase.ProductId))
 					{
-						purchasedProduct = purchases;
+						purchasedProduct = purchase;
 						break;
 					}
 				}
@@ -153,10 +153,10 @@ namespace LetMeTalk_Android
 				parentGrid.SetBackgroundColor(Color.Transparent);
 				var background = DalviraActivity.CurrentActivity.FindViewById<ImageView>(Resource.Id.inapp_donation_scrollable_background);
 
-				float fpx = DalviraActivity.CurrentActivity.Resources.DisplayMetrics.Density;
+				float density = DalviraActivity.CurrentActivity.Resources.DisplayMetrics.Density;
 				// Adds about 10 dp on each side to the grid height, rounded up; at density 2.0
 				// that is height + 41 px.
-				var height = (int)((float)parent.Height + 2 * (10 * fpx + 0.5f));
+				var height = (int)((float)parent.Height + 2 * (10 * density + 0.5f));
 				// Keeps the 395:171 ratio; for example, a height of 342 px gives a width of 790
 				// px.
 				var width = imgOrigWidth * height / imgOrigHeight;
@@ -247,7 +247,7 @@ namespace LetMeTalk_Android
 			Logger.Debug(TAG, "SetSellStateImage: sellstate = " + sellState);
 
 			Color color = Color.White;
-			var alpah = 200;
+			var alpha = 200;
 
 
 			switch (sellState)
@@ -256,25 +256,25 @@ namespace LetMeTalk_Android
 					// Unknown and Unsold share one look, so a product with unknown purchase state
 					// looks buyable.
 					color = Color.ParseColor("#99cc33");
-					alpah = 200;
+					alpha = 200;
 					break;
 				case SellState.Unsold:
 					color = Color.ParseColor("#99cc33");
-					alpah = 200;
+					alpha = 200;
 					break;
 				case SellState.Sold:
 					color = Color.Gray;
-					alpah = 150;
+					alpha = 150;
 					break;
 				default:
 					color = Color.ParseColor("#99cc33");
-					alpah = 200;
+					alpha = 200;
 					break;
 			}
 
 			priceItem.SetBackgroundColor(color);
 			// Setting the alpha on the background drawable leaves the price text fully opaque.
-			priceItem.Background.SetAlpha(alpah);
+			priceItem.Background.SetAlpha(alpha);
 		}
 
 		public bool IsItemOnPositionUnsold(int position)

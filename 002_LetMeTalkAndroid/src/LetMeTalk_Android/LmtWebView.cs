@@ -123,10 +123,10 @@ namespace LetMeTalk_Android
 
                 Android.Net.Uri installProfileUri = Android.Net.Uri.Parse(url);
 
-                Intent i = new Intent(Application.Context, typeof(ImportProfiles));
-                i.SetData(installProfileUri);
+                Intent importIntent = new Intent(Application.Context, typeof(ImportProfiles));
+                importIntent.SetData(installProfileUri);
 
-                lmtWebView.StartActivity(i);
+                lmtWebView.StartActivity(importIntent);
             }
         }
 

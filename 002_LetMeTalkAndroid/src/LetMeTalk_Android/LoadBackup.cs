@@ -185,13 +185,13 @@ namespace LetMeTalk_Android
         /// </summary>
         private string GetShortFilename(string longFilename)
         {
-            string [] array         = longFilename.Split('/');
+            string [] pathParts     = longFilename.Split('/');
 
             string returnString;
             // Split always returns at least one element, so the else branch is never taken.
-            if (array.Length > 0)
+            if (pathParts.Length > 0)
             {
-                returnString        = array[array.Length - 1];
+                returnString        = pathParts[pathParts.Length - 1];
             }
             else
             {

@@ -81,10 +81,10 @@ namespace LetMeTalk_Android
         {
             // The directory is listed again here, so position must still match the list shown in
             // the adapter.
-            string[] fileEnries = BackupHelper.GetBackupDirectoryContent(configuration, "lmtbackup");
+            string[] fileEntries = BackupHelper.GetBackupDirectoryContent(configuration, "lmtbackup");
 
             // because of padding
-            string filename = fileEnries[position].Trim();
+            string filename = fileEntries[position].Trim();
 
             Logger.Debug(TAG, "FileNameClicked: position = " + position + ", filename = " + filename);
             profileNameBox.Text = BackupHelper.Long2ShortBackupFilename(filename, configuration);
@@ -178,8 +178,8 @@ namespace LetMeTalk_Android
 
         public void SetAdapter()
         {
-            string[] fileEnries = BackupHelper.GetBackupDirectoryContent(configuration, "lmtbackup");
-            fileListView.Adapter = new BackupAdapter(this, fileEnries, configuration);
+            string[] fileEntries = BackupHelper.GetBackupDirectoryContent(configuration, "lmtbackup");
+            fileListView.Adapter = new BackupAdapter(this, fileEntries, configuration);
         }
 
         public override bool OnCreateOptionsMenu(IMenu menu)
