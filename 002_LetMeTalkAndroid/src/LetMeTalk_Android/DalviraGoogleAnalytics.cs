@@ -8,7 +8,7 @@ namespace LetMeTalk_Android
     public class DalviraGoogleAnalytics
     {
         private const string TAG = "RenlatixGoogleAnalytics";
-        private const int MinutesBetweenDispatches = 30;
+        private const int SecondsBetweenDispatches = 30;
 
 	    private Tracker _gaTracker;
         private GoogleAnalytics _gaInstance;
@@ -59,7 +59,7 @@ namespace LetMeTalk_Android
         {
             Logger.Debug(TAG, "Initialize");
 
-            GaInstance.SetLocalDispatchPeriod(MinutesBetweenDispatches);
+            GaInstance.SetLocalDispatchPeriod(SecondsBetweenDispatches);
             Tracker tracker = GaInstance.NewTracker("UA-XXXXXXXX-X");
             tracker.EnableExceptionReporting(false);
             tracker.EnableAdvertisingIdCollection(false);
