@@ -77,10 +77,9 @@ namespace LetMeTalk_Android
 
             base.OnStart();
 
-            var intent = Intent;
             // Read in OnStart, so the uri is taken again each time the activity becomes visible;
             // later steps rely on this field instead of a parameter.
-            _uri = intent.Data;
+            _uri = Intent.Data;
 
             if (_uri != null)
             {
@@ -180,10 +179,9 @@ namespace LetMeTalk_Android
                 var destinationFile = _configuration.BackupFolder + backupFileToImport;
 
                 // Stream uses a Java URI instead of a System URI.
-                var resolver = ContentResolver;
                 // A content uri has no file path to open, so the data is read through the resolver
                 // with the Android uri.
-                var stream = resolver.OpenInputStream(uri);
+                var stream = ContentResolver.OpenInputStream(uri);
                 await FileHelper.CopyStream2FileAsync(stream, destinationFile);
 
                 ShowUseNewProfile(backupFileToImport, destinationFile);

@@ -156,7 +156,7 @@ namespace LetMeTalk_Android
 				float density = DalviraActivity.CurrentActivity.Resources.DisplayMetrics.Density;
 				// Adds about 10 dp on each side to the grid height, rounded up; at density 2.0
 				// that is height + 41 px.
-				var height = (int)((float)parent.Height + 2 * (10 * density + 0.5f));
+				var height = (int)(parent.Height + 2 * (10 * density + 0.5f));
 				// Keeps the 395:171 ratio; for example, a height of 342 px gives a width of 790
 				// px.
 				var width = imgOrigWidth * height / imgOrigHeight;

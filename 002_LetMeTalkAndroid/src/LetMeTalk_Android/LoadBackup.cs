@@ -384,8 +384,7 @@ namespace LetMeTalk_Android
         private BackupFileHolder GetParentHolder(View view)
         {
             View parent                 = (View)view.Parent;
-            BackupFileHolder holder     = ViewTags.GetTag(parent) as BackupFileHolder;
-            return holder;
+            return ViewTags.GetTag(parent) as BackupFileHolder;
         }
 
         private void DeleteFile(object sender, EventArgs args)

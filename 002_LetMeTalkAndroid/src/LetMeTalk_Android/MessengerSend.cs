@@ -165,8 +165,7 @@ namespace LetMeTalk_Android
 
             var file = new Java.IO.File(destinationFilepath);
 
-            var uri = Uri.FromFile(file);
-            return uri;
+            return Uri.FromFile(file);
         }
 
         private static string GetPathFromArasaacImage(UserImages userImage)
