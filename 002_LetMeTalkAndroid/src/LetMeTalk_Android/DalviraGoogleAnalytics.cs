@@ -60,7 +60,7 @@ namespace LetMeTalk_Android
             Logger.Debug(TAG, "Initialize");
 
             GaInstance.SetLocalDispatchPeriod(SecondsBetweenDispatches);
-            Tracker tracker = GaInstance.NewTracker("UA-XXXXXXXX-X");
+            Tracker tracker = GaInstance.NewTracker(CurrentAppStore.GoogleAnalyticsAppId);
             tracker.EnableExceptionReporting(false);
             tracker.EnableAdvertisingIdCollection(false);
             tracker.EnableAutoActivityTracking(true);
@@ -77,9 +77,9 @@ namespace LetMeTalk_Android
         public void Send(Dictionary<string, string> map)
         {
             Logger.Debug(TAG, "Send (map)");
-            if (!map.ContainsKey("t"))
+            if (!map.ContainsKey(GoogleHitTypes.Parameter))
             {
-                map.Add("t", "pageview");
+                map.Add(GoogleHitTypes.Parameter, GoogleHitTypes.PageView);
             }
             GaTracker.Send(map);
         }

@@ -249,7 +249,7 @@ namespace LetMeTalk_Android
             // Keeps the aspect ratio in dp before converting: 168x64 scaled to 175 dp wide gives
             // (64*175)/168 = 66 dp, using integer division.
             int resHeight = (originalHeightPx * wantedWidthDp) / originalWidthPx;
-            int margin = Dp2PixelConversion.Dp2Pixel(10);
+            int margin = Dp2PixelConversion.Dp2Pixel(AndroidConstants.DONATION_ICON_MARGIN_DP);
             int wantedWidthPx = Dp2PixelConversion.Dp2Pixel(wantedWidthDp);
             int resHeightPx = Dp2PixelConversion.Dp2Pixel(resHeight);
 
@@ -299,7 +299,7 @@ namespace LetMeTalk_Android
                 ShowToast.Show(UiTranslations.GetText(22), ToastLength.Long);
                 // Thrown when no app handles the bitcoin URI; the user is then sent to the store
                 // page of a wallet app.
-                StartAppStore.StartStore("market://details?id=de.schildbach.wallet", "https://play.google.com/store/apps/details?id=de.schildbach.wallet");
+                StartAppStore.StartStore(CurrentAppStore.BitcoinMarketLink, CurrentAppStore.BitcoinWebLink);
             }
         }
 

@@ -21,7 +21,7 @@ namespace LetMeTalk_Android
 			// this screen.
 			base.OnCreate (TAG, bundle);
 
-			Title = "Let Me Talk";
+			Title = Core.Shared.LmtConstants.APP_TITLE;
 			SetContentView (Resource.Layout.FeedbackLayout);
 			LinearLayout mainLayout = FindViewById<LinearLayout> (Resource.Id.feedbackMainLayout);
 			mainLayout.SetBackgroundColor (Core.Droid.AndroidConstants.BACKGROUND_COLOR);

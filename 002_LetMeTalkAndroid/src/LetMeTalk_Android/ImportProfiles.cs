@@ -314,7 +314,7 @@ namespace LetMeTalk_Android
 
             PreparedDialogFragment dialog = PreparedDialogFragment.CreateDialogFragment(title, message, actionText, actionHandler, cancelText, cancelHandler);
             // Uses the same fragment tag as the load dialog in ShowUseNewProfile.
-            FragmentHelper.ShowDialogFragment(dialog, "BackupDeleteFragment");
+            FragmentHelper.ShowDialogFragment(dialog, AndroidConstants.IMPORT_PROFILE_BACKUP_FRAGMENT_TAG);
         }
 
         private void ShowUseNewProfile(string shortFilename, string profileFilepath)
@@ -329,7 +329,7 @@ namespace LetMeTalk_Android
             EventHandler<DialogClickEventArgs> cancelHandler = LeaveImporter;
 
             PreparedDialogFragment dialog = PreparedDialogFragment.CreateDialogFragment(title, message, actionText, actionHandler, cancelText, cancelHandler);
-            FragmentHelper.ShowDialogFragment(dialog, "BackupDeleteFragment");
+            FragmentHelper.ShowDialogFragment(dialog, AndroidConstants.IMPORT_PROFILE_BACKUP_FRAGMENT_TAG);
         }
 
         // The path is rebuilt from _uri, not taken from the dialog, so Uri2Filename must give the

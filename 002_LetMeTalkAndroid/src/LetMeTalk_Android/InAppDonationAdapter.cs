@@ -139,8 +139,7 @@ namespace LetMeTalk_Android
 
 				holder = new InAppDonationHolder();
 				itemView = DalviraActivity.CurrentActivity.LayoutInflater.Inflate(Resource.Layout.inappdonationitem, null);
-				// -2 is WRAP_CONTENT for both width and height.
-				var layout = new AbsListView.LayoutParams(-2, -2);
+				var layout = new AbsListView.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
 				itemView.LayoutParameters = layout;
 				Logger.Debug(TAG, "View Parameters: Width: " + itemView.LayoutParameters.Width + ", Height: " + itemView.LayoutParameters.Height);
 
@@ -323,7 +322,7 @@ namespace LetMeTalk_Android
 
 		private void PrepareLayouts()
 		{
-			var sizeInPx = Dp2PixelConversion.Dp2Pixel(125);
+			var sizeInPx = Dp2PixelConversion.Dp2Pixel(AndroidConstants.DONATION_ICON_SIZE_DP);
 			var margin = Dp2PixelConversion.Dp2Pixel(IMAGE_MARGIN);
 
 			//set column width including margins

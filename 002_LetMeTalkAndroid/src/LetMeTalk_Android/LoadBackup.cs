@@ -373,7 +373,7 @@ namespace LetMeTalk_Android
             string message              = UiTranslations.GetTextReplace(109, BackupHelper.Long2ShortBackupFilename(deleteFilename, configuration));
 
             PreparedDialogFragment dialog        = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(110), message, UiTranslations.GetText(108), DeleteFile, UiTranslations.GetText(18), DalviraDialogFragment.DoNothingStatic);
-            FragmentHelper.ShowDialogFragment(dialog, "BackupDeleteFragment");
+            FragmentHelper.ShowDialogFragment(dialog, AndroidConstants.WANT_BACKUP_FRAGMENT_TAG);
         }
 
 

@@ -30,7 +30,7 @@ namespace LetMeTalk_Android
 
         private string Plattform
         {
-            get { return "Android"; }
+            get { return AndroidConstants.PLATTFORM; }
         }
 
         public MessengerData Data

@@ -25,7 +25,7 @@ namespace LetMeTalk_Android
         /// <summary>
         /// A new MessengerData on each access, holding the current translated name.
         /// </summary>
-        public MessengerData Data { get { return new MessengerData(Name, "Android", Id); } }
+        public MessengerData Data { get { return new MessengerData(Name, AndroidConstants.PLATTFORM, Id); } }
         #endregion
 
         public void SendMessage(List<ContentItem> sentenceList)

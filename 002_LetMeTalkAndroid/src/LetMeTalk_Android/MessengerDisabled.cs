@@ -25,7 +25,7 @@ namespace LetMeTalk_Android
         protected string Name { get { return UiTranslations.GetText(168); } }
         protected string Id { get { return DalviRaConstants.DISABLED; } }
         public bool ShowIcon { get { return false; } }
-        public MessengerData Data { get { return new MessengerData(Name, "Android", Id); } }
+        public MessengerData Data { get { return new MessengerData(Name, AndroidConstants.PLATTFORM, Id); } }
         #endregion
 
         public void SendMessage(List<ContentItem> sentenceList)

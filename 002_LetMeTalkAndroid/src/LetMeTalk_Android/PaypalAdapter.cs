@@ -119,8 +119,8 @@ namespace LetMeTalk_Android
 
         private void PrepareLayouts()
         {
-            int imageSize = Dp2PixelConversion.Dp2Pixel(125);
-            int margin = Dp2PixelConversion.Dp2Pixel(10);
+            int imageSize = Dp2PixelConversion.Dp2Pixel(AndroidConstants.DONATION_ICON_SIZE_DP);
+            int margin = Dp2PixelConversion.Dp2Pixel(AndroidConstants.DONATION_ICON_MARGIN_DP);
 
             // Column width is the image plus margins on both sides: with 125 dp and 10 dp that is
             // 145 dp converted to pixels.

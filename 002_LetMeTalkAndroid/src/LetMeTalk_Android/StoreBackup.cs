@@ -131,7 +131,7 @@ namespace LetMeTalk_Android
         private void WantToOverwritePopup()
         {
             var newFragment = new OverwriteBackupDialog(WantToOverwriteHandler);
-            FragmentHelper.ShowDialogFragment(newFragment, "WantOverwriteFragment");
+            FragmentHelper.ShowDialogFragment(newFragment, AndroidConstants.WANT_OVERWRITE_FRAGMENT_TAG);
 
         }
 
