@@ -8,7 +8,7 @@ namespace LetMeTalk_Android
     public class DalviraGoogleAnalytics
     {
         private const string TAG = "RenlatixGoogleAnalytics";
-        private const int MinutesBetweenDispatches = 30;
+        private const int SecondsBetweenDispatches = 30;
 
 	    private Tracker _gaTracker;
         private GoogleAnalytics _gaInstance;
@@ -59,8 +59,8 @@ namespace LetMeTalk_Android
         {
             Logger.Debug(TAG, "Initialize");
 
-            GaInstance.SetLocalDispatchPeriod(MinutesBetweenDispatches);
-            Tracker tracker = GaInstance.NewTracker("UA-XXXXXXXX-X");
+            GaInstance.SetLocalDispatchPeriod(SecondsBetweenDispatches);
+            Tracker tracker = GaInstance.NewTracker(CurrentAppStore.GoogleAnalyticsAppId);
             tracker.EnableExceptionReporting(false);
             tracker.EnableAdvertisingIdCollection(false);
             tracker.EnableAutoActivityTracking(true);
@@ -77,9 +77,9 @@ namespace LetMeTalk_Android
         public void Send(Dictionary<string, string> map)
         {
             Logger.Debug(TAG, "Send (map)");
-            if (!map.ContainsKey("t"))
+            if (!map.ContainsKey(GoogleHitTypes.Parameter))
             {
-                map.Add("t", "pageview");
+                map.Add(GoogleHitTypes.Parameter, GoogleHitTypes.PageView);
             }
             GaTracker.Send(map);
         }

@@ -77,10 +77,9 @@ namespace LetMeTalk_Android
 
             base.OnStart();
 
-            var intent = Intent;
             // Read in OnStart, so the uri is taken again each time the activity becomes visible;
             // later steps rely on this field instead of a parameter.
-            _uri = intent.Data;
+            _uri = Intent.Data;
 
             if (_uri != null)
             {
@@ -95,9 +94,9 @@ namespace LetMeTalk_Android
                 }
                 else
                 {
-                    string replaceValue = UiTranslations.GetText(40);
+                    string messageTemplate = UiTranslations.GetText(40);
                     // The translated text holds %VALUE% as the place for the file name.
-                    string message = replaceValue.Replace("%VALUE%", filename);
+                    string message = messageTemplate.Replace("%VALUE%", filename);
 
                     ShowToast.Show(message, ToastLength.Long);
                     Finish();
@@ -180,10 +179,9 @@ namespace LetMeTalk_Android
                 var destinationFile = _configuration.BackupFolder + backupFileToImport;
 
                 // Stream uses a Java URI instead of a System URI.
-                var resolver = ContentResolver;
                 // A content uri has no file path to open, so the data is read through the resolver
                 // with the Android uri.
-                var stream = resolver.OpenInputStream(uri);
+                var stream = ContentResolver.OpenInputStream(uri);
                 await FileHelper.CopyStream2FileAsync(stream, destinationFile);
 
                 ShowUseNewProfile(backupFileToImport, destinationFile);
@@ -316,7 +314,7 @@ namespace LetMeTalk_Android
 
             PreparedDialogFragment dialog = PreparedDialogFragment.CreateDialogFragment(title, message, actionText, actionHandler, cancelText, cancelHandler);
             // Uses the same fragment tag as the load dialog in ShowUseNewProfile.
-            FragmentHelper.ShowDialogFragment(dialog, "BackupDeleteFragment");
+            FragmentHelper.ShowDialogFragment(dialog, AndroidConstants.IMPORT_PROFILE_BACKUP_FRAGMENT_TAG);
         }
 
         private void ShowUseNewProfile(string shortFilename, string profileFilepath)
@@ -331,7 +329,7 @@ namespace LetMeTalk_Android
             EventHandler<DialogClickEventArgs> cancelHandler = LeaveImporter;
 
             PreparedDialogFragment dialog = PreparedDialogFragment.CreateDialogFragment(title, message, actionText, actionHandler, cancelText, cancelHandler);
-            FragmentHelper.ShowDialogFragment(dialog, "BackupDeleteFragment");
+            FragmentHelper.ShowDialogFragment(dialog, AndroidConstants.IMPORT_PROFILE_BACKUP_FRAGMENT_TAG);
         }
 
         // The path is rebuilt from _uri, not taken from the dialog, so Uri2Filename must give the

@@ -185,13 +185,13 @@ namespace LetMeTalk_Android
         /// </summary>
         private string GetShortFilename(string longFilename)
         {
-            string [] array         = longFilename.Split('/');
+            string [] pathParts     = longFilename.Split('/');
 
             string returnString;
             // Split always returns at least one element, so the else branch is never taken.
-            if (array.Length > 0)
+            if (pathParts.Length > 0)
             {
-                returnString        = array[array.Length - 1];
+                returnString        = pathParts[pathParts.Length - 1];
             }
             else
             {
@@ -373,7 +373,7 @@ namespace LetMeTalk_Android
             string message              = UiTranslations.GetTextReplace(109, BackupHelper.Long2ShortBackupFilename(deleteFilename, configuration));
 
             PreparedDialogFragment dialog        = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(110), message, UiTranslations.GetText(108), DeleteFile, UiTranslations.GetText(18), DalviraDialogFragment.DoNothingStatic);
-            FragmentHelper.ShowDialogFragment(dialog, "BackupDeleteFragment");
+            FragmentHelper.ShowDialogFragment(dialog, AndroidConstants.WANT_BACKUP_FRAGMENT_TAG);
         }
 
 
@@ -384,8 +384,7 @@ namespace LetMeTalk_Android
         private BackupFileHolder GetParentHolder(View view)
         {
             View parent                 = (View)view.Parent;
-            BackupFileHolder holder     = ViewTags.GetTag(parent) as BackupFileHolder;
-            return holder;
+            return ViewTags.GetTag(parent) as BackupFileHolder;
         }
 
         private void DeleteFile(object sender, EventArgs args)
