@@ -80,7 +80,7 @@ namespace Core.Shared
         {
             UserCategories category = new UserCategories();
             category.parentCatId = catId;
-            category.imageId = 1;
+            category.imageId = LmtConstants.NEW_CATEGORY_IMAGE;
             category.folder = string.Empty;
             category.userCategoryName = UiTranslations.GetText(38);
             // The category is placed after the current highest position and gets the next free
@@ -274,7 +274,7 @@ namespace Core.Shared
             else
             {
                 //Doesn't come from DB, so we have to use a plain picture for the user category
-                categoryImage = new UserImages(3418, catId);
+                categoryImage = new UserImages(LmtConstants.UNKNOWN_IMAGE_ID, catId);
             }
             return categoryImage;
         }
@@ -447,7 +447,7 @@ namespace Core.Shared
         public static int ItemToIntColor(CategoryItem item)
         {
             bool hasBackgroundColor;
-            int itemBackgroundColor = 14408667;
+            int itemBackgroundColor = LmtConstants.DEFAULT_CATITEM_COLOR;
             try
             {
                 if(item.itemType == CategoryItemType.Category)
@@ -463,12 +463,12 @@ namespace Core.Shared
 
                 if(!hasBackgroundColor)
                 {
-                    itemBackgroundColor = 14408667;
+                    itemBackgroundColor = LmtConstants.DEFAULT_CATITEM_COLOR;
                 }
             }
             catch (Exception)
             {
-                itemBackgroundColor = 14408667;
+                itemBackgroundColor = LmtConstants.DEFAULT_CATITEM_COLOR;
             }
 
             return itemBackgroundColor;

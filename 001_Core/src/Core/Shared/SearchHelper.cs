@@ -50,7 +50,7 @@ namespace Core.Shared {
 			// A null or empty translation yields an empty string, never null.
 			if ( !string.IsNullOrEmpty ( originalString ) ) {
 			
-				string[] splitTranslatedText = originalString.Split( new char[] { ';' } );
+				string[] splitTranslatedText = originalString.Split( new char[] { LmtConstants.ARASAAC_WORD_SEPARATOR } );
 
 				foreach ( string singleTrans in splitTranslatedText ) {
 					// Empty pieces from ";;" or a trailing ";" are dropped so the output has no
@@ -82,7 +82,7 @@ namespace Core.Shared {
 			// Unlike the text-view variant, empty pieces are kept, so "a;;b" gives three entries
 			// and "a;" ends with an empty one; callers index into this array, so filtering here
 			// would shift those indexes.
-			string[] splitTranslatedText = translation.Split( new char[] { ';' } );
+			string[] splitTranslatedText = translation.Split( new char[] { LmtConstants.ARASAAC_WORD_SEPARATOR } );
 			
 			return splitTranslatedText;
 		}

@@ -14,12 +14,12 @@ namespace Core.Shared {
 		public static FastLanguageSwitchData GetFastSwitchLanguage() {
 
 			// A result of -1 means no fast-switch language has been stored yet.
-			int languageId = ReadWriteSettings.ReadValueInt( "FAST_LANGUAGE_SWITCH" );
+			int languageId = ReadWriteSettings.ReadValueInt( ReadWriteSettingsKeys.FAST_LANGUAGE_SWITCH );
 			string languageName = string.Empty;
 
 			// The name lookup is skipped for -1, so callers get an empty name and must check the
 			// id before offering the switch.
-			if ( languageId != -1 ) {
+			if ( languageId != LmtConstants.UNKNOWN_INT ) {
 				languageName = ArasaacLanguageIds.GetLanguageName( languageId );
 			}
 
