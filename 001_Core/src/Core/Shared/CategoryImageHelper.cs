@@ -474,13 +474,13 @@ namespace Core.Shared
             return itemBackgroundColor;
         }
 
-        public static string GetCategoryName (UserCategories categorie)
+        public static string GetCategoryName (UserCategories category)
         {
-            string categoryName = categorie.userCategoryName;
+            string categoryName = category.userCategoryName;
             //if text is empty, get category name from database by id!
             if (string.IsNullOrEmpty(categoryName))
             {
-                categoryName = DataStorage.DataAccess.GetCategoryTranslation(categorie.catId);
+                categoryName = DataStorage.DataAccess.GetCategoryTranslation(category.catId);
             }
 
             return categoryName;
