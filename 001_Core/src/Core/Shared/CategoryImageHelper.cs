@@ -72,8 +72,7 @@ namespace Core.Shared
             items.Add(new CategoryItem(image));
             // The new item is appended, so its index is the last one, e.g. Count 5 gives position
             // 4.
-            int newPosition = items.Count - 1; //list position starts at 0, thats why we need to subtract by one
-            return newPosition;
+            return items.Count - 1; //list position starts at 0, thats why we need to subtract by one
         }
 
         public NewCategoryData AddCustomCategory(int catId)

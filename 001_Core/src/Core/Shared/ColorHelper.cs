@@ -18,9 +18,7 @@ namespace Core.Shared {
 
 			// Alpha 255 makes the colour fully opaque; the same RGB is used for the iOS switch
 			// tint.
-			ARGBColor color = new ARGBColor( 255, 153, 204, 51 );
-
-			return color;
+			return new ARGBColor( 255, 153, 204, 51 );
 		}
 
 		/// <summary>
@@ -32,9 +30,7 @@ namespace Core.Shared {
 		public static ARGBColor GetBackgroundColor() {
 
 			// Same RGB as DonationHelper.GetBackgroundColor.
-			ARGBColor color = new ARGBColor( 255, 230, 230, 230 );
-
-			return color;
+			return new ARGBColor( 255, 230, 230, 230 );
 		}
 
 		/// <summary>
@@ -45,9 +41,7 @@ namespace Core.Shared {
 		/// <returns>The text color</returns>
 		public static ARGBColor GetTextColor() {
 
-			ARGBColor color = new ARGBColor( 255, 136, 136, 136 );
-
-			return color;
+			return new ARGBColor( 255, 136, 136, 136 );
 		}
 
 		/// <summary>
@@ -58,9 +52,7 @@ namespace Core.Shared {
 		/// <returns>The url color</returns>
 		public static ARGBColor GetUrlColor() {
 
-			ARGBColor color = new ARGBColor( 255, 64, 170, 245 );
-
-			return color;
+			return new ARGBColor( 255, 64, 170, 245 );
 		}
 
 
@@ -73,9 +65,7 @@ namespace Core.Shared {
 		/// <returns>The UIView header background color iPAD</returns>
 		public static ARGBColor GetUIViewHeaderBackgroundColorIPAD() {
 
-			ARGBColor color = new ARGBColor( 255, 199, 199, 204 );
-
-			return color;
+			return new ARGBColor( 255, 199, 199, 204 );
 		}
 
 
@@ -87,9 +77,7 @@ namespace Core.Shared {
 		/// <returns>The UIView header text color iPAD.</returns>
 		public static ARGBColor GetUIViewHeaderTextColorIPAD() {
 			
-			ARGBColor color = new ARGBColor( 255, 0, 0, 0 );
-			
-			return color;
+			return new ARGBColor( 255, 0, 0, 0 );
 		}
 
 
@@ -103,9 +91,7 @@ namespace Core.Shared {
 		public static ARGBColor GetUrlColorIOS() {
 			
 			// Used only on iOS; Android takes its URL colour from strings.xml.
-			ARGBColor color = new ARGBColor( 255, 0, 122, 255 );
-			
-			return color;
+			return new ARGBColor( 255, 0, 122, 255 );
 		}
 
 
@@ -117,9 +103,7 @@ namespace Core.Shared {
 		public static ARGBColor GetUISwitchOnTintColor() {
 			
 			// Same value as GetLetMeTalkGreenColor; change both together.
-			ARGBColor color = new ARGBColor( 255, 153, 204, 51 );
-			
-			return color;
+			return new ARGBColor( 255, 153, 204, 51 );
 		}
 
 

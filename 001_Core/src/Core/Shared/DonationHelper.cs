@@ -62,9 +62,7 @@ namespace Core.Shared
         {
             // Same grey as ColorHelper.GetBackgroundColor, without the alpha channel; change both
             // together to keep screens consistent.
-            DonationColor donationColor = new DonationColor(230, 230, 230);
-
-            return donationColor;
+            return new DonationColor(230, 230, 230);
         }
         
         /// <summary>
@@ -75,9 +73,7 @@ namespace Core.Shared
         public static DonationColor GetTextColor()
         {
             // Matches ColorHelper.GetTextColor in RGB.
-            DonationColor donationColor = new DonationColor(136, 136, 136);
-
-            return donationColor;
+            return new DonationColor(136, 136, 136);
         }
 
         /// <summary>
@@ -88,9 +84,7 @@ namespace Core.Shared
         public static DonationColor GetUrlColor()
         {
             // Matches ColorHelper.GetUrlColor in RGB.
-            DonationColor donationColor = new DonationColor(64, 170, 245);
-
-            return donationColor;
+            return new DonationColor(64, 170, 245);
         }
 
         /// <summary>

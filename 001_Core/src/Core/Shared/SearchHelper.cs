@@ -82,9 +82,7 @@ namespace Core.Shared {
 			// Unlike the text-view variant, empty pieces are kept, so "a;;b" gives three entries
 			// and "a;" ends with an empty one; callers index into this array, so filtering here
 			// would shift those indexes.
-			string[] splitTranslatedText = translation.Split( new char[] { LmtConstants.ARASAAC_WORD_SEPARATOR } );
-			
-			return splitTranslatedText;
+			return translation.Split( new char[] { LmtConstants.ARASAAC_WORD_SEPARATOR } );
 		}
 		
 		/// <summary>
