@@ -33,8 +33,8 @@ namespace LetMeTalk_Android
                 {
                     UiTranslations.GetText(UiTranslations.TextIds_ChangeCategoryName),
                     UiTranslations.GetText(UiTranslations.TextIds_SearchNewImageForCategory),
-                    UiTranslations.GetText(UiTranslations.TextIds_RemoveCatgory),
-                    UiTranslations.GetText(UiTranslations.TextIds_ChangePositon),
+                    UiTranslations.GetText(UiTranslations.TextIds_RemoveCategory),
+                    UiTranslations.GetText(UiTranslations.TextIds_ChangePosition),
                     UiTranslations.GetText(UiTranslations.TextIds_ChangeBackgroundColor)
                 };
             }
@@ -50,9 +50,9 @@ namespace LetMeTalk_Android
                 return new string[]
                 {
                     UiTranslations.GetText(UiTranslations.TextIds_ChangeText),
-                    UiTranslations.GetText(UiTranslations.TextIds_UseImageAsCategorie),
+                    UiTranslations.GetText(UiTranslations.TextIds_UseImageAsCategory),
                     UiTranslations.GetText(UiTranslations.TextIds_RemoveImage),
-                    UiTranslations.GetText(UiTranslations.TextIds_ChangePositon),
+                    UiTranslations.GetText(UiTranslations.TextIds_ChangePosition),
                     UiTranslations.GetText(UiTranslations.TextIds_ChangeBackgroundColor)
                 };
             }

@@ -43,15 +43,15 @@ namespace Core.Shared
 		public const int TextIds_AddImageFromSmartphone = 69;
 		public const int TextIds_ChangeBackgroundColor = 70;
 		public const int TextIds_SearchNewImageForCategory = 71;
-		public const int TextIds_ChangePositon = 72;
+		public const int TextIds_ChangePosition = 72;
 		public const int TextIds_ChangeText = 73;
 		public const int TextIds_CreateNewCategory = 89;
 		public const int TextIds_PhotoTakePhotoToImage = 90;
-		public const int TextIds_RemoveCatgory = 115;
+		public const int TextIds_RemoveCategory = 115;
 		public const int TextIds_RemoveImage = 116;
 		public const int TextIds_ChangeCategoryName = 118;
 		public const int TextIds_SearchFromArasaac = 119;
-		public const int TextIds_UseImageAsCategorie = 123;
+		public const int TextIds_UseImageAsCategory = 123;
 
 		private static LanguageTranslation _english = null;
 
