@@ -35,7 +35,7 @@ namespace Core.Shared
         /// Path relative to the app base folder, e.g. "arasaac/images.lmt".
         /// </summary>
         public const string ANDROID_LARGE_IMAGE_FILE = "arasaac/" + LARGE_IMAGE_FILE;
-        public const string ARAASAC_SOURCE_FOLDER = "arasaacImages/";
+        public const string ARASAAC_SOURCE_FOLDER = "arasaacImages/";
         public const string PACKAGE_ZIPFILE = "androidPackage.zip";
         public const string PACKAGE_XMLFILE = "androidPackage.xml";
         public const string PACKAGE_TESTXMLFILE = "androidPackageTest.xml";
