@@ -72,15 +72,14 @@ namespace Core.Shared
             items.Add(new CategoryItem(image));
             // The new item is appended, so its index is the last one, e.g. Count 5 gives position
             // 4.
-            int newPosition = items.Count - 1; //list position starts at 0, thats why we need to subtract by one
-            return newPosition;
+            return items.Count - 1; //list position starts at 0, thats why we need to subtract by one
         }
 
         public NewCategoryData AddCustomCategory(int catId)
         {
             UserCategories category = new UserCategories();
             category.parentCatId = catId;
-            category.imageId = 1;
+            category.imageId = LmtConstants.NEW_CATEGORY_IMAGE;
             category.folder = string.Empty;
             category.userCategoryName = UiTranslations.GetText(38);
             // The category is placed after the current highest position and gets the next free
@@ -274,7 +273,7 @@ namespace Core.Shared
             else
             {
                 //Doesn't come from DB, so we have to use a plain picture for the user category
-                categoryImage = new UserImages(3418, catId);
+                categoryImage = new UserImages(LmtConstants.UNKNOWN_IMAGE_ID, catId);
             }
             return categoryImage;
         }
@@ -447,7 +446,7 @@ namespace Core.Shared
         public static int ItemToIntColor(CategoryItem item)
         {
             bool hasBackgroundColor;
-            int itemBackgroundColor = 14408667;
+            int itemBackgroundColor = LmtConstants.DEFAULT_CATITEM_COLOR;
             try
             {
                 if(item.itemType == CategoryItemType.Category)
@@ -463,24 +462,24 @@ namespace Core.Shared
 
                 if(!hasBackgroundColor)
                 {
-                    itemBackgroundColor = 14408667;
+                    itemBackgroundColor = LmtConstants.DEFAULT_CATITEM_COLOR;
                 }
             }
             catch (Exception)
             {
-                itemBackgroundColor = 14408667;
+                itemBackgroundColor = LmtConstants.DEFAULT_CATITEM_COLOR;
             }
 
             return itemBackgroundColor;
         }
 
-        public static string GetCategoryName (UserCategories categorie)
+        public static string GetCategoryName (UserCategories category)
         {
-            string categoryName = categorie.userCategoryName;
+            string categoryName = category.userCategoryName;
             //if text is empty, get category name from database by id!
             if (string.IsNullOrEmpty(categoryName))
             {
-                categoryName = DataStorage.DataAccess.GetCategoryTranslation(categorie.catId);
+                categoryName = DataStorage.DataAccess.GetCategoryTranslation(category.catId);
             }
 
             return categoryName;
