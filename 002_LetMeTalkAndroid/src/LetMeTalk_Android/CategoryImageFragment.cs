@@ -1046,7 +1046,7 @@ namespace LetMeTalk_Android
 			Logger.Debug(TAG, "OnActivityResult: catId = " + CatId);
             // Only results for request codes 101 and 102 are handled. Any other code returns
             // before the intent data is touched.
-            if (requestCode != 102 && requestCode != 101)
+            if (requestCode != AndroidConstants.REQUESTCODE_GET_GALLERY_IMAGE && requestCode != AndroidConstants.REQUESTCODE_GET_NEW_PHOTO)
             {
                 Logger.Debug(TAG, "OnActivityResult: unknown requestCode! Do nothing!");
                 return;

@@ -22,7 +22,6 @@ namespace LetMeTalk_Android
 		private const string TAG = "CategoryImageMainActivity";
 		private const string CATEGORY_IMAGE_CONTROLLER_TAG = "categoryimagecontroller";
 		private string START_CATEGORY_TAG;
-		private const int MIN_SIZE_SHOW_LARGE_BACKSPACE = 100;
 		#endregion
 
 		#region private var
@@ -131,9 +130,9 @@ namespace LetMeTalk_Android
 				intent.SetAction("android.speech.tts.engine.CHECK_TTS_DATA");
 				try
 				{
-					// The request code reused here is the one OnActivityResult matches, so the two
+					// The request code here is the one OnActivityResult matches, so the two
 					// must stay the same constant.
-					StartActivityForResult(intent, MIN_SIZE_SHOW_LARGE_BACKSPACE);
+					StartActivityForResult(intent, AndroidConstants.REQUESTCODE_CHECK_TEXT2SPEECH);
 				} catch (System.Exception ex) {
 					Logger.Debug(TAG, "PrepareSpeechEngine: problem initiating the speech engine. Do nothing as it should not cause much problem: "+ex.Message);
 				}
@@ -147,7 +146,7 @@ namespace LetMeTalk_Android
 		{
 			Logger.Debug(TAG, "OnActivityResult: requestCode = "+requestCode+", resultCode = "+resultCode);
 			// Only codes other than the speech check reach the base, in the else branch.
-			if (requestCode == MIN_SIZE_SHOW_LARGE_BACKSPACE)
+			if (requestCode == AndroidConstants.REQUESTCODE_CHECK_TEXT2SPEECH)
 			{
 				Logger.Debug(TAG, "OnActivityResult: TextToSpeech engine was started: resultcode = "+resultCode);
 				// The engine is built whatever the result code is, and data may carry no install

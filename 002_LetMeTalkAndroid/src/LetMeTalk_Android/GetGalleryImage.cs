@@ -30,7 +30,7 @@ namespace LetMeTalk_Android
 
             try
             {
-                fragment.StartActivityForResult(intent, 102);
+                fragment.StartActivityForResult(intent, Core.Droid.AndroidConstants.REQUESTCODE_GET_GALLERY_IMAGE);
             }
             catch (Exception ex)
             {

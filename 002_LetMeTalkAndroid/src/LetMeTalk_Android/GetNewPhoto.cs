@@ -49,7 +49,7 @@ namespace LetMeTalk_Android
             intent.AddFlags(ActivityFlags.GrantReadUriPermission);
             try
             {
-                fragment.StartActivityForResult(intent, 101);
+                fragment.StartActivityForResult(intent, AndroidConstants.REQUESTCODE_GET_NEW_PHOTO);
             }
             catch (Exception ex)
             {
