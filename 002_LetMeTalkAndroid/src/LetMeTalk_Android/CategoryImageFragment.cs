@@ -655,7 +655,7 @@ namespace LetMeTalk_Android
                             new EventHandler<DialogClickEventArgs>(DalviraDialogFragment.DoNothingStatic)
                         );
                         DataStorage.WaitIndicator.ShowIndicator(false);
-                        FragmentHelper.ShowDialogFragment(alertDialog, "ShrinkingFailedfragment");
+                        FragmentHelper.ShowDialogFragment(alertDialog, AndroidConstants.SHRINKING_FAILED_TAG);
                         return;
                     }
 

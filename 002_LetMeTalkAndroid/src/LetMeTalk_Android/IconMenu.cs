@@ -265,7 +265,7 @@ namespace LetMeTalk_Android
 			{
 				//show message dialogue
 				PreparedDialogFragment fragment = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(230), UiTranslations.GetText(233), UiTranslations.GetText(103), (EventHandler<DialogClickEventArgs>)null);
-				FragmentHelper.ShowDialogFragment(fragment, "PasswordFragment");
+				FragmentHelper.ShowDialogFragment(fragment, AndroidConstants.PASSWORD_FRAGMENT_TAG);
             }
 
         }

@@ -146,12 +146,12 @@ namespace LetMeTalk_Android {
 			catch (System.IO.IOException) {
 				Logger.Debug(TAG, "CheckCreateFolder: AssetFileCheckCopy1 () failed!");
                 PreparedDialogFragment dialog = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(102), UiTranslations.GetText(101), UiTranslations.GetText(86), ExitAppHandler);
-                FragmentHelper.ShowDialogFragment(dialog, "CopyAssetsFailedfragment");
+                FragmentHelper.ShowDialogFragment(dialog, AndroidConstants.COPY_ASSETS_FAILED_TAG);
             }
 			catch (UnauthorizedAccessException e) {
 				Logger.Debug(TAG, "CheckCreateFolder: AssetFileCheckCopy2 () failed!");
                 PreparedDialogFragment dialog = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(98), UiTranslations.GetText(97) + "\n" + e.Message, UiTranslations.GetText(86), ExitAppHandler);
-                FragmentHelper.ShowDialogFragment(dialog, "CopyAssetsFailedfragment");
+                FragmentHelper.ShowDialogFragment(dialog, AndroidConstants.COPY_ASSETS_FAILED_TAG);
             }
             return doContinue;
 		}
@@ -218,7 +218,7 @@ namespace LetMeTalk_Android {
 		private void ShowDestroyedDatabasePopup() {
 			PreparedDialogFragment dialog = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(77),
                 UiTranslations.GetText(76), UiTranslations.GetText(103), DestroyedDatabaseCallBack);
-			FragmentHelper.ShowDialogFragment(dialog, "DestroyDatabaseFragment");
+			FragmentHelper.ShowDialogFragment(dialog, AndroidConstants.DESTROYED_DB_FRAGMENT_TAG);
 		}
 
 		/// <summary>
@@ -305,7 +305,7 @@ namespace LetMeTalk_Android {
 				catch (global::System.Exception e) {
 					Logger.Debug(TAG, "CheckCreateFolder: AssetFileCheckCopy1 () failed!");
                     PreparedDialogFragment dialog = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(102), UiTranslations.GetText(101), UiTranslations.GetText(86), ExitAppHandler);
-                    FragmentHelper.ShowDialogFragment(dialog, "CopyAssetsFailedfragment");
+                    FragmentHelper.ShowDialogFragment(dialog, AndroidConstants.COPY_ASSETS_FAILED_TAG);
                     ShowToast.Show(e.Message, ToastLength.Long);
 					throw;
 				}
