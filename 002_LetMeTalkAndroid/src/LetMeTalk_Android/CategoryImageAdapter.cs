@@ -157,21 +157,21 @@ namespace LetMeTalk_Android
 		{
 			GridViewHolder holder = new GridViewHolder();
 
-            CategoryImageViewRessourceIds ressources;
+            CategoryImageViewRessourceIds resourceIds;
 			if (item.itemType == CategoryItemType.Category)
             {
-                ressources = CatResources;
+                resourceIds = CatResources;
             }
 			else
             {
-                ressources = ImageResources;
+                resourceIds = ImageResources;
             }
 
             LayoutInflater inflater = DalviraActivity.CurrentActivity.LayoutInflater;
-			View retval = inflater.Inflate(ressources.Layout, null);
+			View retval = inflater.Inflate(resourceIds.Layout, null);
 
-			holder.Text = retval.FindViewById<TextView>(ressources.TextId); 
-			holder.ImageView = retval.FindViewById<ManagedImageView>(ressources.ImageId);
+			holder.Text = retval.FindViewById<TextView>(resourceIds.TextId); 
+			holder.ImageView = retval.FindViewById<ManagedImageView>(resourceIds.ImageId);
             holder.ShadowImage = retval.FindViewById<ImageView>(Resource.Id.imageView_shadow);
 
 			holder.ItemType = item.itemType;
@@ -179,7 +179,7 @@ namespace LetMeTalk_Android
 
 			// The tag key is the layout id, which is what GetView reads back to tell tile types
 			// apart.
-			retval.SetTag(ressources.Layout, holder);
+			retval.SetTag(resourceIds.Layout, holder);
 
             setViewHolderValues(holder, item);
 

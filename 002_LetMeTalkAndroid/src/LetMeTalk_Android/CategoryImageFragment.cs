@@ -31,7 +31,7 @@ namespace LetMeTalk_Android
 		private static DataClasses.CategoryItem enterWordItem = null;
 		private EditText enterImageWordTextView;
 		private ActionBar actionBar;
-		private DataClasses.UserCategories currentCategorie;
+		private DataClasses.UserCategories currentCategory;
 		private AlertDialog alertDialog;
 		/// <summary>
 		/// Mask for the lower 24 bits (RGB) of an ARGB colour int.
@@ -100,7 +100,7 @@ namespace LetMeTalk_Android
 			iconMenu = new IconMenu();
 			this.SetHasOptionsMenu(true);
 
-			currentCategorie = DataStorage.DataAccess.GetUserCategoryById(CatId);
+			currentCategory = DataStorage.DataAccess.GetUserCategoryById(CatId);
 
 			//Retain this fragment across configuration changes.
 			this.RetainInstance = true;
@@ -124,7 +124,7 @@ namespace LetMeTalk_Android
 			}
 
 			// Looked up again after a possible reset so that it matches CatId.
-			currentCategorie = DataStorage.DataAccess.GetUserCategoryById(CatId);
+			currentCategory = DataStorage.DataAccess.GetUserCategoryById(CatId);
 
 			View view = inflater.Inflate(Resource.Layout.CategoryImageView, container, false);
 
@@ -145,8 +145,8 @@ namespace LetMeTalk_Android
 			categoryGrid.SetOnCreateContextMenuListener(this);
 
 			actionBar = this.Activity.ActionBar;
-			actionBar.Title = CategoryImageHelper.GetCategoryName(currentCategorie);
-			actionBar.SetIcon(GetCurrentCategoryIcon(currentCategorie));
+			actionBar.Title = CategoryImageHelper.GetCategoryName(currentCategory);
+			actionBar.SetIcon(GetCurrentCategoryIcon(currentCategory));
 			// Up navigation is offered only below the main category 1.
 			if (CatId != 1)
 			{
@@ -263,7 +263,7 @@ namespace LetMeTalk_Android
 
 			bool returnToMain = ReadWriteSettings.ReadValueBool("AUTORETURN_TO_MAIN");
 			// Auto-return is skipped on the main category because there is nothing to pop.
-			if (returnToMain && currentCategorie.catId != 1)
+			if (returnToMain && currentCategory.catId != 1)
 			{
 				var fragmentManager = DalviraActivity.CurrentActivity.FragmentManager;
 				// Pops the back stack entry with id 1 together with everything above it, in one
@@ -408,8 +408,8 @@ namespace LetMeTalk_Android
             // Only picture cards can become the category image. Other item types are ignored.
             if (enterWordItem.itemType == DataClasses.CategoryItemType.Image)
 			{
-                CategoryImageHelper.SetImageAsCategoryImage(this.currentCategorie, enterWordItem.image);
-                this.actionBar.SetIcon(GetCurrentCategoryIcon(this.currentCategorie));
+                CategoryImageHelper.SetImageAsCategoryImage(this.currentCategory, enterWordItem.image);
+                this.actionBar.SetIcon(GetCurrentCategoryIcon(this.currentCategory));
             }
 		}
 
@@ -989,7 +989,7 @@ namespace LetMeTalk_Android
 			DalviraActivity.CurrentActivity.InvalidateOptionsMenu();
 
 			categoryGrid.Adapter = categoryAdapter;
-			actionBar.Title = CategoryImageHelper.GetCategoryName(currentCategorie);
+			actionBar.Title = CategoryImageHelper.GetCategoryName(currentCategory);
 
 			SetClickListener ();
 		}

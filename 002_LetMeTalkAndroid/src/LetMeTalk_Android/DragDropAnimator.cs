@@ -228,14 +228,14 @@ namespace LetMeTalk_Android
             View dragView = (View)dragEvent.LocalState;
             // Cell pitch is taken from the dragged view's size plus spacing, assuming equal tile
             // sizes.
-            int x = dragView.Width + targetGrid.HorizontalSpacing;
-            int y = dragView.Height + targetGrid.VerticalSpacing;
+            int cellWidth = dragView.Width + targetGrid.HorizontalSpacing;
+            int cellHeight = dragView.Height + targetGrid.VerticalSpacing;
 
-            int column = (int)(dragEvent.GetX() / x);
+            int column = (int)(dragEvent.GetX() / cellWidth);
             // Subtracts the first child's offset, so a scrolled grid (first child above the top)
             // and top padding (first child below it) are both corrected. Example: 3 columns,
             // pitch 100, point (250, 120), first child at y -40 gives row 1, column 2, position 5.
-            int row = (int)((dragEvent.GetY() - targetGrid.GetChildAt(0).GetY()) / y);
+            int row = (int)((dragEvent.GetY() - targetGrid.GetChildAt(0).GetY()) / cellHeight);
             int finalPosition = row * targetGrid.NumColumns + column;
 
             // Only the upper bound is clamped here; GetCurrentView clamps below zero.

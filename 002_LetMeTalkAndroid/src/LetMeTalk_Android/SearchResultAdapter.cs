@@ -93,7 +93,7 @@ namespace LetMeTalk_Android
 		public override View GetView (int position, View view, ViewGroup parent)
 		{
 			Logger.Debug (TAG, "GetView(): Position = " + position);
-			SearchResultHolder result;
+			SearchResultHolder holder;
 			int imageId = items [position];
 
 			if (view == null) 
@@ -102,28 +102,28 @@ namespace LetMeTalk_Android
 				// applied.
 				view = DalviraActivity.CurrentActivity.LayoutInflater.Inflate (Resource.Layout.layout_image_text_row, null);
 
-				result = new SearchResultHolder ();
-				result.ImageId= imageId;
-				result.Image = view.FindViewById<ManagedImageView> (Resource.Id.imageView_search_result);
-				result.Text = view.FindViewById<TextView> (Resource.Id.textView_search_result);
+				holder = new SearchResultHolder ();
+				holder.ImageId= imageId;
+				holder.Image = view.FindViewById<ManagedImageView> (Resource.Id.imageView_search_result);
+				holder.Text = view.FindViewById<TextView> (Resource.Id.textView_search_result);
 				// All rows share one LayoutParams instance, so changing it resizes every image.
-				result.Image.LayoutParameters = imageLayout;
+				holder.Image.LayoutParameters = imageLayout;
 				// The text view does not take focus, so a tap still reaches the list row.
-				result.Text.Focusable = false;
+				holder.Text.Focusable = false;
 				// The holder is keyed by the layout resource id, which GetView reads back for
 				// recycled rows.
-				view.SetTag (Resource.Layout.layout_image_text_row, result);
+				view.SetTag (Resource.Layout.layout_image_text_row, holder);
 
 			} else 
 			{
-				result = (SearchResultHolder)view.GetTag (Resource.Layout.layout_image_text_row);
+				holder = (SearchResultHolder)view.GetTag (Resource.Layout.layout_image_text_row);
 			}
 				
 			// Image and text are set on every call, including recycled views, so a reused row
 			// never shows the previous item. ImageId in the holder is only set when the row is
 			// first created.
-			AndroidClassStorage.ImageQueueManager.LoadImageByIdAsync (result.Image, imageId, handleBitmaps);
-			result.Text.Text = SearchHelper.GetTextForTextView (imageId);
+			AndroidClassStorage.ImageQueueManager.LoadImageByIdAsync (holder.Image, imageId, handleBitmaps);
+			holder.Text.Text = SearchHelper.GetTextForTextView (imageId);
 		
 			return view;
 		}

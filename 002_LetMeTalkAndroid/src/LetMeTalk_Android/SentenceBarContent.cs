@@ -99,15 +99,15 @@ namespace LetMeTalk_Android
         {
             var view = DalviraActivity.CurrentActivity.LayoutInflater.Inflate(Resource.Layout.sentencebar_image, null);
 
-            var immageView = view.FindViewById<ManagedImageView>(Resource.Id.sentencebar_image);
+            var imageView = view.FindViewById<ManagedImageView>(Resource.Id.sentencebar_image);
             var textView = view.FindViewById<TextView>(Resource.Id.sentencebar_text);
 
             // Every image shares the one LayoutParams object. SetImageDpSize swaps this object for
             // a new one and sets it again on each item.
-            immageView.LayoutParameters = itemViewLayoutParams;
+            imageView.LayoutParameters = itemViewLayoutParams;
             
-            SetImageToImageView(immageView, image);
-            immageView.SetBackgroundColor(CategoryImageFunctions.GetItemBackgroundColor(new DataClasses.CategoryItem(image)));
+            SetImageToImageView(imageView, image);
+            imageView.SetBackgroundColor(CategoryImageFunctions.GetItemBackgroundColor(new DataClasses.CategoryItem(image)));
 
             view.Click += OnImageClick;
             view.LongClick += OnImageLongClick;
@@ -187,14 +187,14 @@ namespace LetMeTalk_Android
             viewPixelSize = size;
 
             int marginLeft = Dp2PixelConversion.Dp2Pixel(VIEW_MARGIN_LEFT);
-            int margingRgith = Dp2PixelConversion.Dp2Pixel(VIEW_MARGIN_RIGHT);
+            int marginRight = Dp2PixelConversion.Dp2Pixel(VIEW_MARGIN_RIGHT);
             int marginTop = Dp2PixelConversion.Dp2Pixel(VIEW_MARGIN_TOP);
             int marginBottom = Dp2PixelConversion.Dp2Pixel(VIEW_MARGIN_BOTTOM);
 
             Logger.Debug(TAG, "PrepareLayoutParameters: PixelSize = " + size);
 
             itemViewLayoutParams = new LinearLayout.LayoutParams(size, size);
-            itemViewLayoutParams.SetMargins(marginLeft, marginTop, margingRgith, marginBottom);
+            itemViewLayoutParams.SetMargins(marginLeft, marginTop, marginRight, marginBottom);
 
             int textSize = 0;
             if (ReadWriteSettings.ReadValueBool("SENTENCEBAR_SHOW_WORDS"))

@@ -118,12 +118,12 @@ namespace LetMeTalk_Android {
 		private bool CheckCreateFolder() {
 			Logger.Debug(TAG, "CheckCreateFolder");
 			bool doContinue = false;
-			string publicAppFolderPath = AndroidConstants.APP_BASE_FOLDER;
+			string appBaseFolderPath = AndroidConstants.APP_BASE_FOLDER;
 			try {
 				// Determined before copying, because WriteVersion at the end records the current
 				// version and later checks would no longer see it as new.
 				bool isNewVersion = CheckNewVersion.IsNew(AndroidConstants.VERSION_FILE_PATH);
-				StartupHelper.CheckCreateFolder(publicAppFolderPath);
+				StartupHelper.CheckCreateFolder(appBaseFolderPath);
 				FileHelper.CheckCreateFolder(AndroidConstants.PUBLIC_LETMETALK_FOLDER);
 				FileHelper.CheckCreateFolder(AndroidConstants.PUBLIC_TEMP_IMAGE_FOLDER);
 				Core.Shared.Backup.BackupConfiguration backupConfiguration = AndroidBackupHelper.GetBackupConfiguration(string.Empty);
@@ -131,10 +131,10 @@ namespace LetMeTalk_Android {
 				// database is only created when missing, so user data survives updates.
 				AssetFileCheckCopy("LetMeTalkPreConfiguration.lmtbackup", backupConfiguration.BackupFolder + "LetMeTalkPreConfiguration.lmtbackup", AllowOverwrite, isNewVersion);
                 AssetFileCheckCopy("TalriLia.lmtbackup", backupConfiguration.BackupFolder + "TalriLia.lmtbackup", AllowOverwrite, isNewVersion);
-                AssetFileCheckCopy("SearchIndex.db3.default.db3", publicAppFolderPath + "SearchIndex.db3", AllowOverwrite, isNewVersion);
-				AssetFileCheckCopy("images.lmt", publicAppFolderPath+ "arasaac/images.lmt", AllowOverwrite, isNewVersion);
-				AssetFileCheckCopy("Main.db3.default.db3", publicAppFolderPath + "Main.db3", AllowOverwrite, isNewVersion);
-				AssetFileCheckCopy("User.db3.default.db3", publicAppFolderPath + "User.db3", NoOverwrite, isNewVersion);
+                AssetFileCheckCopy("SearchIndex.db3.default.db3", appBaseFolderPath + "SearchIndex.db3", AllowOverwrite, isNewVersion);
+				AssetFileCheckCopy("images.lmt", appBaseFolderPath+ "arasaac/images.lmt", AllowOverwrite, isNewVersion);
+				AssetFileCheckCopy("Main.db3.default.db3", appBaseFolderPath + "Main.db3", AllowOverwrite, isNewVersion);
+				AssetFileCheckCopy("User.db3.default.db3", appBaseFolderPath + "User.db3", NoOverwrite, isNewVersion);
 				// Keeps the media scanner from indexing the customer images folder.
 				FileHelper.CheckCreateEmptyFile(AndroidConstants.CUSTOMER_IMAGE_FILEPATH + ".nomedia");
 				// Written only after every copy succeeds, so a failed copy is retried on the next
