@@ -285,7 +285,7 @@ namespace LetMeTalk_Android
 		public int AddCustomImage(UserImages image)
 		{
 			Logger.Debug(TAG, "AddCustomImage: filename = " + image.userFilename + ", id = " + image.id); 
-			return categoryImageHelper.AddCustomImage(image);;
+			return categoryImageHelper.AddCustomImage(image);
 		}
 
 		public void AddArasaacImage(UserImages imageItem)

@@ -29,8 +29,7 @@ namespace LetMeTalk_Android
 
 		public static Color GetItemBackgroundColor(CategoryItem item)
 		{
-			var color = IntToColor(CategoryImageHelper.ItemToIntColor(item));
-			return (color);
+			return (IntToColor(CategoryImageHelper.ItemToIntColor(item)));
 		}
 
 		public static Color IntToColor(int colorInt)

@@ -264,7 +264,7 @@ namespace LetMeTalk_Android
             else 
 			{
 				//show message dialogue
-				PreparedDialogFragment fragment = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(230), UiTranslations.GetText(233), UiTranslations.GetText(103), (EventHandler<DialogClickEventArgs>)null);
+				PreparedDialogFragment fragment = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(230), UiTranslations.GetText(233), UiTranslations.GetText(103), null);
 				FragmentHelper.ShowDialogFragment(fragment, AndroidConstants.PASSWORD_FRAGMENT_TAG);
             }
 
@@ -344,8 +344,7 @@ namespace LetMeTalk_Android
         {
             Logger.Debug(TAG, "SendMessageWithMessenger");
             Logger.Debug(TAG, "SendMessageWithMessenger: current messenger = " + MessengerList.CurrentMessenger.Data.MessengerName);
-            List<ContentItem> list = SentenceBarHelper.GetItems();
-            MessengerList.CurrentMessenger.SendMessage(list);
+            MessengerList.CurrentMessenger.SendMessage(SentenceBarHelper.GetItems());
         }
 
         private void StartShareApp(Activity activity)

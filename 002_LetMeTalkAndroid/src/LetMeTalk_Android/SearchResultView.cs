@@ -309,8 +309,7 @@ namespace LetMeTalk_Android
                     break;
                 case Android.Resource.Id.Home:
                     // Use the Up button to navigate up the task list.
-                    bool tmpBool = new IconMenu().DoUpNavigation(item, this);
-                    return tmpBool;
+                    return new IconMenu().DoUpNavigation(item, this);
                 default:
                     break;
             }
@@ -346,8 +345,7 @@ namespace LetMeTalk_Android
         {
             UserImages userImage = new UserImages(SEARCH_ICON_IMAGE_ID, 0);
             Android.Graphics.Bitmap bmp = (Android.Graphics.Bitmap)AndroidClassStorage.CategoryViewHandleBitmaps.GetBitmapByUserImage(AndroidConstants.LARGE_IMAGE_FILEPATH, userImage, false);
-            Android.Graphics.Drawables.BitmapDrawable drawableBmp = new Android.Graphics.Drawables.BitmapDrawable(Resources, bmp);
-            return drawableBmp;
+            return new Android.Graphics.Drawables.BitmapDrawable(Resources, bmp);
         }
 
 

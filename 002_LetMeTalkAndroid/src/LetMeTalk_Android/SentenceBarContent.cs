@@ -229,9 +229,7 @@ namespace LetMeTalk_Android
         private float GetTextSize()
         {
             DefaultPreferences preferences = new DefaultPreferences();
-            float textSize = preferences.GetFittingFontSizeDp(GetDpSize());
-
-            return textSize;
+            return preferences.GetFittingFontSizeDp(GetDpSize());
         }
 
         public void AddItemRefresh(DataClasses.UserImages image)

@@ -61,8 +61,7 @@ namespace LetMeTalk_Android
 
         public static TransitionAnimations GetFragmentAnimations()
         {
-            TransitionAnimations animations = new TransitionAnimations(Resource.Animation.fade_in, Resource.Animation.fade_out, Resource.Animation.fade_in_reverse, Resource.Animation.fade_out_reverse);
-            return animations;
+            return new TransitionAnimations(Resource.Animation.fade_in, Resource.Animation.fade_out, Resource.Animation.fade_in_reverse, Resource.Animation.fade_out_reverse);
         }
 
         #endregion

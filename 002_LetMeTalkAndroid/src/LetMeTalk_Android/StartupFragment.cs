@@ -63,8 +63,7 @@ namespace LetMeTalk_Android {
 				Logger.Debug(TAG, "OnCreateView: container == null, no need to create a view");
 				return new View(Android.App.Application.Context);
 			}
-			View v = inflater.Inflate(Resource.Layout.StartUpFragment, container, false);
-			return v;
+			return inflater.Inflate(Resource.Layout.StartUpFragment, container, false);
 		}
 
 		public override void OnResume() {
