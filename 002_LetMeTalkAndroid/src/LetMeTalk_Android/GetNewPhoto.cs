@@ -34,7 +34,7 @@ namespace LetMeTalk_Android
             }
 
             // Relative folder for the media picker; the photo is stored as fileName inside it.
-            var imagesDirectory = "TmpImages/";
+            var imagesDirectory = LmtConstants.TEMP_IMAGE_PATH;
 
 #pragma warning disable 0618
             // Warning 0618 is silenced only around this initializer.

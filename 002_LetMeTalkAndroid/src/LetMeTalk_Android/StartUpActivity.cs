@@ -37,7 +37,7 @@ namespace LetMeTalk_Android
         {
             Logger.Debug(TAG, "OnCreate(): starting LetMeTalk");
             OnCreate(TAG, bundle);
-            Title = "Let Me Talk";
+            Title = LmtConstants.APP_TITLE;
 
             // Initialize content
             Logger.Debug(TAG, "ShowStartupScreen");

@@ -128,14 +128,14 @@ namespace LetMeTalk_Android {
 				Core.Shared.Backup.BackupConfiguration backupConfiguration = AndroidBackupHelper.GetBackupConfiguration(string.Empty);
 				// Shipped databases and backups are replaced on a version change. The user
 				// database is only created when missing, so user data survives updates.
-				AssetFileCheckCopy("LetMeTalkPreConfiguration.lmtbackup", backupConfiguration.BackupFolder + "LetMeTalkPreConfiguration.lmtbackup", AllowOverwrite, isNewVersion);
+				AssetFileCheckCopy(LmtConstants.PRELOADED_PROFILE, backupConfiguration.BackupFolder + LmtConstants.PRELOADED_PROFILE, AllowOverwrite, isNewVersion);
                 AssetFileCheckCopy("TalriLia.lmtbackup", backupConfiguration.BackupFolder + "TalriLia.lmtbackup", AllowOverwrite, isNewVersion);
-                AssetFileCheckCopy("SearchIndex.db3.default.db3", appBaseFolderPath + "SearchIndex.db3", AllowOverwrite, isNewVersion);
-				AssetFileCheckCopy("images.lmt", appBaseFolderPath+ "arasaac/images.lmt", AllowOverwrite, isNewVersion);
-				AssetFileCheckCopy("Main.db3.default.db3", appBaseFolderPath + "Main.db3", AllowOverwrite, isNewVersion);
-				AssetFileCheckCopy("User.db3.default.db3", appBaseFolderPath + "User.db3", NoOverwrite, isNewVersion);
+                AssetFileCheckCopy(LmtConstants.SQLITE_SEARCHINDEX_DEFAULT_FILENAME, appBaseFolderPath + LmtConstants.SQLITE_SEARCHINDEX_DEST_FILENAME, AllowOverwrite, isNewVersion);
+				AssetFileCheckCopy(LmtConstants.LARGE_IMAGE_FILE, appBaseFolderPath+ LmtConstants.ANDROID_LARGE_IMAGE_FILE, AllowOverwrite, isNewVersion);
+				AssetFileCheckCopy(LmtConstants.SQLITE_MAIN_DEFAULT_FILENAME, appBaseFolderPath + LmtConstants.SQLITE_MAIN_DEST_FILENAME, AllowOverwrite, isNewVersion);
+				AssetFileCheckCopy(LmtConstants.SQLITE_USER_DEFAULT_FILENAME, appBaseFolderPath + LmtConstants.SQLITE_USER_DEST_FILENAME, NoOverwrite, isNewVersion);
 				// Keeps the media scanner from indexing the customer images folder.
-				FileHelper.CheckCreateEmptyFile(AndroidConstants.CUSTOMER_IMAGE_FILEPATH + ".nomedia");
+				FileHelper.CheckCreateEmptyFile(AndroidConstants.CUSTOMER_IMAGE_FILEPATH + AndroidConstants.NO_MEDIA);
 				// Written only after every copy succeeds, so a failed copy is retried on the next
 				// start.
 				CheckNewVersion.WriteVersion(AndroidConstants.VERSION_FILE_PATH);    // successful copied the assets, assume the file is copied sucessfully!
@@ -225,7 +225,7 @@ namespace LetMeTalk_Android {
 		/// the normal startup.
 		/// </summary>
 		void DestroyedDatabaseCallBack(object sender, DialogClickEventArgs args) {
-			Core.Shared.Backup.BackupConfiguration backupConfiguration = AndroidBackupHelper.GetBackupConfiguration("LetMeTalkPreConfiguration");
+			Core.Shared.Backup.BackupConfiguration backupConfiguration = AndroidBackupHelper.GetBackupConfiguration(LmtConstants.PURE_PRELOADED_PROFILE);
 			new Core.Shared.Backup.LoadBackups().Run(backupConfiguration);
 			Core.Shared.Backup.BackupHelper.RestartDataAccess();
 			PrepareAppAsync2();
@@ -298,7 +298,7 @@ namespace LetMeTalk_Android {
 					global::System.IO.Stream assetStream = assets.Open(sourceFilePath);
 					// Copies with an 8192-byte buffer. Any failure shows the error and is passed on,
 					// so that CheckCreateFolder stops startup; the dialog's button ends the app.
-					FileHelper.CopyStream2File(assetStream, destinationFilePath, 8192);
+					FileHelper.CopyStream2File(assetStream, destinationFilePath, AndroidConstants.COPY_BUFFER_SIZE);
 					assets.Dispose();
 				}
 				catch (global::System.Exception e) {
