@@ -82,7 +82,7 @@ namespace LetMeTalk_Android
             // Stored so SearchResultView can restore the query and decide whether to show the
             // "nothing found" text.
             DataStorage.LastSearch = searchString;
-            FullTextSearching.SearchResult searchResult = SearchResultView.FullTextSearch.SearchItems(searchString, 50);
+            FullTextSearching.SearchResult searchResult = SearchResultView.FullTextSearch.SearchItems(searchString, LmtConstants.SEARCH_MAX_SUGGEST_RESULTS);
 
             SearchResultView searchResultView = AndroidClassStorage.SearchResultView;
             if (searchResultView != null)

@@ -61,8 +61,8 @@ namespace LetMeTalk_Android
 			Logger.Debug(TAG, "start categoryImageFragment");
 			// Category 1 is the start category; the activity computes the same tag for back
 			// handling.
-			string startCatFragmentTag = CategoryImageFragment.CatId2FragmentTag (1);
-			CategoryImageFragment startCategoryImageFragment = new CategoryImageFragment(1);
+			string startCatFragmentTag = CategoryImageFragment.CatId2FragmentTag (LmtConstants.START_CATEGORY);
+			CategoryImageFragment startCategoryImageFragment = new CategoryImageFragment(LmtConstants.START_CATEGORY);
 			// Only the category fragment passes true, unlike the sentence bar.
 			AndroidClassStorage.FragmentHelper.AddFragment(startCatFragmentTag, startCategoryImageFragment, Resource.Id.fragmentregion, true, this.Activity);
 		}

@@ -60,9 +60,9 @@ namespace LetMeTalk_Android
 		/// A parameterless constructor lets the platform recreate the fragment. It starts in
 		/// category 1, and the real CatId comes back from the saved bundle.
 		/// </summary>
-		public CategoryImageFragment() : this(1) {}
+		public CategoryImageFragment() : this(LmtConstants.START_CATEGORY) {}
 
-		private int _catId = 1;
+		private int _catId = LmtConstants.START_CATEGORY;
 		public CategoryImageFragment(int catId)
 		{
 			Logger.Debug(TAG, "Constructor: catId = " + catId);
@@ -93,7 +93,7 @@ namespace LetMeTalk_Android
 			// On recreation the saved CAT_ID replaces the constructor value.
 			if (savedInstanceState != null)
 			{
-				this.CatId = savedInstanceState.GetInt("CAT_ID");
+				this.CatId = savedInstanceState.GetInt(LmtConstants.BUNDLE_CATID);
 				Logger.Debug(TAG, "OnCreate: bundle != null, catId = " + CatId);
 			} 
 
@@ -110,7 +110,7 @@ namespace LetMeTalk_Android
 		{
 			if (savedInstanceState != null)
 			{
-				this.CatId = savedInstanceState.GetInt("CAT_ID");
+				this.CatId = savedInstanceState.GetInt(LmtConstants.BUNDLE_CATID);
 				Logger.Debug(TAG, "OnCreateView: bundle != null, catId = " + CatId);
 			}
 			Logger.Debug(TAG, "OnCreateView: catId = " + CatId);
@@ -119,7 +119,7 @@ namespace LetMeTalk_Android
 			// the back stack, falls back to main category 1.
 			if (!CategoryImageHelper.CategoryExists(CatId))
 			{
-				CatId = 1; //reset value to main category
+				CatId = LmtConstants.START_CATEGORY; //reset value to main category
 				Logger.Debug(TAG, "set CatId to StartCategory");
 			}
 
@@ -134,8 +134,8 @@ namespace LetMeTalk_Android
 			categoryGrid = view.FindViewById<GridView>(Resource.Id.gridviewCategoryDetail);
 			SetHandleBitmaps();
 
-			categoryGrid.SetHorizontalSpacing (Core.Droid.Dp2PixelConversion.Dp2Pixel(10));
-			categoryGrid.SetVerticalSpacing (Core.Droid.Dp2PixelConversion.Dp2Pixel(10));
+			categoryGrid.SetHorizontalSpacing (Core.Droid.Dp2PixelConversion.Dp2Pixel(AndroidConstants.MAINGRID_HORIZONTAL_SPACING_DP));
+			categoryGrid.SetVerticalSpacing (Core.Droid.Dp2PixelConversion.Dp2Pixel(AndroidConstants.MAINGRID_VERTICAL_SPACING_DP));
 			categoryGrid.SetBackgroundColor (AndroidConstants.BACKGROUND_COLOR);
 
 			SetClickListener ();
@@ -148,7 +148,7 @@ namespace LetMeTalk_Android
 			actionBar.Title = CategoryImageHelper.GetCategoryName(currentCategory);
 			actionBar.SetIcon(GetCurrentCategoryIcon(currentCategory));
 			// Up navigation is offered only below the main category 1.
-			if (CatId != 1)
+			if (CatId != LmtConstants.START_CATEGORY)
 			{
 				actionBar.SetDisplayHomeAsUpEnabled(true);
 			} else
@@ -182,7 +182,7 @@ namespace LetMeTalk_Android
 		{
 			if (AndroidClassStorage.GridSizeDp == null)
 			{
-				AndroidClassStorage.GridSizeDp = new GridDpSize(ReadWriteSettings.ReadValueInt("IMAGE_SIZE_MAINGRID"), 40);
+				AndroidClassStorage.GridSizeDp = new GridDpSize(ReadWriteSettings.ReadValueInt("IMAGE_SIZE_MAINGRID"), AndroidConstants.MAINGRID_TEXTSPACE);
 			}
 
 			int categoryGridSize = CategoryImageFunctions.SetGetPreferenceGridSize(categoryGrid, "IMAGE_SIZE_MAINGRID");
@@ -263,7 +263,7 @@ namespace LetMeTalk_Android
 
 			bool returnToMain = ReadWriteSettings.ReadValueBool("AUTORETURN_TO_MAIN");
 			// Auto-return is skipped on the main category because there is nothing to pop.
-			if (returnToMain && currentCategory.catId != 1)
+			if (returnToMain && currentCategory.catId != LmtConstants.START_CATEGORY)
 			{
 				var fragmentManager = DalviraActivity.CurrentActivity.FragmentManager;
 				// Pops the back stack entry with id 1 together with everything above it, in one
@@ -275,7 +275,7 @@ namespace LetMeTalk_Android
 		public override void OnCreateOptionsMenu (IMenu menu, MenuInflater inflater)
 		{
 			// A category id of -1 gets no icon menu.
-			if (CatId != -1) {
+			if (CatId != LmtConstants.UNKNOWN_CATEGORY) {
 				Logger.Debug(TAG, "OnCreateOptionsMenu: catId = " + CatId);
                 iconMenu.CreateIconMenu(menu);
 			}
@@ -299,7 +299,7 @@ namespace LetMeTalk_Android
 			Logger.Debug (TAG, "OnSaveInstanceState original");
 			// Written before base so that it is in the bundle restored by OnCreate and
 			// OnCreateView.
-			outState.PutInt ("CAT_ID", CatId);
+			outState.PutInt (LmtConstants.BUNDLE_CATID, CatId);
 			base.OnSaveInstanceState (outState);
 		}
 
@@ -367,7 +367,7 @@ namespace LetMeTalk_Android
 				Logger.Error(TAG, "RemoveItem: tried to remove unknown itemType! this must not happen!");
 				confirmationText = UiTranslations.GetText(114);
 			}
-			confirmationText = confirmationText.Replace("%VALUE%", nameToRemove);
+			confirmationText = confirmationText.Replace(LmtConstants.TRANSLATION_VALUE, nameToRemove);
 
 			ShowYesNoDialog(confirmationText, RemoveItem);
 		}
@@ -449,7 +449,7 @@ namespace LetMeTalk_Android
 			Button specialButton = layout.FindViewById<Button>(Resource.Id.buttonItemCategoryColor13);
 			// Paints the "default colour" button. Its click is told apart by resource id in
 			// OnChangeBackgroundColorClick, not by this colour.
-			specialButton.SetBackgroundColor(CategoryImageFunctions.IntToColor(14408667));
+			specialButton.SetBackgroundColor(CategoryImageFunctions.IntToColor(LmtConstants.DEFAULT_CATITEM_COLOR));
 			SetColorButtonClick(Resource.Id.buttonItemCategoryColor1, layout);
 			SetColorButtonClick(Resource.Id.buttonItemCategoryColor2, layout);
 			SetColorButtonClick(Resource.Id.buttonItemCategoryColor3, layout);
@@ -880,7 +880,7 @@ namespace LetMeTalk_Android
 			Intent myIntent = new Intent(Application.Context, typeof(SearchResultView));
 			// The search activity gets the search type and the category to add results to.
 			myIntent.PutExtra("SearchType", searchType);
-			myIntent.PutExtra("CAT_ID", CatId);
+			myIntent.PutExtra(LmtConstants.BUNDLE_CATID, CatId);
 			StartActivity (myIntent);
 		}
 
@@ -923,7 +923,7 @@ namespace LetMeTalk_Android
         {
             Android.Graphics.Drawables.BitmapDrawable icon = new Android.Graphics.Drawables.BitmapDrawable();
             // Main category 1 shows a blank icon, and other categories show their own image.
-            if (CatId == 1) {
+            if (CatId == LmtConstants.START_CATEGORY) {
                 icon = GetDefaultIcon();
             } else {
                 icon = GetCategoryIcon(category, CatId);

@@ -101,7 +101,7 @@ namespace LetMeTalk_Android
 			PrepareSpeechEngine ();
 			// Back handling compares against this tag, and it must match the tag the controller
 			// uses for category 1.
-			START_CATEGORY_TAG = CategoryImageFragment.CatId2FragmentTag (1);
+			START_CATEGORY_TAG = CategoryImageFragment.CatId2FragmentTag (LmtConstants.START_CATEGORY);
 			// now set bg color
 			ImageView colorBg = FindViewById<ImageView>(Resource.Id.CategoryImageMainActivty_BackgroundImageLayout);
 			colorBg.SetBackgroundColor (AndroidConstants.BACKGROUND_COLOR);

@@ -184,7 +184,7 @@ namespace LetMeTalk_Android
                     Logger.Debug(TAG, "UP navigation in action bar: catId = " + categoryImageFragment.CatId);
                     // Category 1 gets no back navigation here; pending fragment transactions are
                     // flushed first so the back press acts on the current fragment stack.
-                    if (categoryImageFragment.CatId != 1 && FragmentHelper.IsFragmentOk(categoryImageFragment))
+                    if (categoryImageFragment.CatId != LmtConstants.START_CATEGORY && FragmentHelper.IsFragmentOk(categoryImageFragment))
                     {
                         activity.FragmentManager.ExecutePendingTransactions();
                         activity.OnBackPressed();

@@ -75,7 +75,7 @@ namespace LetMeTalk_Android
                 AndroidClassStorage.SearchType = tmpSearchType;
             }
             // Stays -1 when the launching intent did not pass a category.
-            catId = intent.GetIntExtra("CAT_ID", -1);
+            catId = intent.GetIntExtra(LmtConstants.BUNDLE_CATID, LmtConstants.UNKNOWN_CATEGORY);
             Logger.Debug(TAG, "OnCreate(): intentAction = " + intent.Action + ", searchType = " + AndroidClassStorage.SearchType);
             Title = UiTranslations.GetText(62);
             SetContentViewHelper.SetContentView(this, Resource.Layout.search_result);
@@ -110,7 +110,7 @@ namespace LetMeTalk_Android
         {
             int imageId = resultAdapter.GetItemOnPosition(args.Position);
             Logger.Debug(TAG, "ResultViewItemClick: user clicked on imageId = " + imageId + ", searchType = " + AndroidClassStorage.SearchType);
-            if (imageId == -1)
+            if (imageId == SearchResultAdapter.OUT_OF_RANGE)
             {
                 return;
             }
@@ -180,7 +180,7 @@ namespace LetMeTalk_Android
             SearchResult searchResult = new SearchResult();
             // An empty query is not searched; the empty result below still reaches
             // ShowAutoSuggests.
-            if (searchString.Length >= 1)
+            if (searchString.Length >= LmtConstants.MIN_SEARCH_STRING_LENGTH)
             {
                 // -1 is passed where the content provider passes 50, so presumably no result limit
                 // here.

@@ -182,9 +182,9 @@ namespace LetMeTalk_Android {
 			DataStorage.DataAccess = new DataAccess();
 			DataStorage.DataAccess.Initialize();
 
-			// The image size comes from settings; 40 is the second GridDpSize argument.
+			// The image size comes from settings; MAINGRID_TEXTSPACE is the second GridDpSize argument.
 			AndroidClassStorage.GridSizeDp = new GridDpSize(ReadWriteSettings.ReadValueInt("IMAGE_SIZE_MAINGRID"),
-				40);
+				AndroidConstants.MAINGRID_TEXTSPACE);
 
 			// When the preference store can't be created, an exit dialog is showing, and startup
 			// stops here.
@@ -198,7 +198,7 @@ namespace LetMeTalk_Android {
 
 			// Cleared right before launching, so a later StartUpApp could run startup again.
 			downloadIsInProgress = false;
-			StartCategoryImageView(1);
+			StartCategoryImageView(LmtConstants.START_CATEGORY);
 		}
 
 		private bool CheckCreatePreference() {
@@ -244,7 +244,7 @@ namespace LetMeTalk_Android {
 				// the Application.SynchronizationContext needs to be set in OnCreate
 				Application.SynchronizationContext.Post((_) => {
 					Intent intent = new Intent(DalviraActivity.CurrentActivity, typeof(CategoryImageMainActivity));
-					intent.PutExtra("CAT_ID", catId);
+					intent.PutExtra(LmtConstants.BUNDLE_CATID, catId);
 					DalviraActivity.CurrentActivity.StartActivity(intent);
 					if (Activity != null) {
 						Activity.Finish();
