@@ -544,20 +544,20 @@ namespace LetMeTalk_Android
 			// Reordering that list changes which action runs.
 			switch (args.Which)
 			{
-				case 0:
+				case (int)ContextMenuFunctions.AddNewItemValues.SearchArasaacImage:
 					ShowArasaacSearchBar(1);
 					break;
-				case 1:
+				case (int)ContextMenuFunctions.AddNewItemValues.AddNewPhoto:
 					// When no camera is available the "photo" entry silently does nothing.
 					if (DataStorage.IsCameraAvailable)
 					{
 						GetNewPhoto.GetPhoto(UniqueFilename.CreateUniqueFilename("jpg"), this);
 					}
 					break;
-				case 2:
+				case (int)ContextMenuFunctions.AddNewItemValues.AddImageFromGallery:
 					GetGalleryImage.GetImage(this);
 					break;
-				case 3:
+				case (int)ContextMenuFunctions.AddNewItemValues.AddNewCategory:
 					AddNewCategory();
 					break;
 			}
@@ -573,19 +573,19 @@ namespace LetMeTalk_Android
 			// Case 1 here means a new category image.
 			switch (args.Which)
 			{
-				case 0:
+				case (int)ContextMenuFunctions.ContextMenuCategoryItemsValues.ChangeCategoryName:
 					RenameCategory();
 					break;
-				case 3:
+				case (int)ContextMenuFunctions.ContextMenuCategoryItemsValues.ChangePosition:
 					ChangePosition();
 					break;
-				case 4:
+				case (int)ContextMenuFunctions.ContextMenuCategoryItemsValues.ChangeBackgroundColor:
 					ChangeBackgroundColor();
 					break;
-				case 1:
+				case (int)ContextMenuFunctions.ContextMenuCategoryItemsValues.SearchCategoryImage:
 					SearchNewCategoryImage();
 					break;
-				case 2:
+				case (int)ContextMenuFunctions.ContextMenuCategoryItemsValues.RemoveCategory:
 					RemoveItemConfirm();
 					break;
 			}
@@ -601,19 +601,19 @@ namespace LetMeTalk_Android
 			// means use this picture as the category icon.
 			switch (args.Which)
 			{
-				case 0:
+				case (int)ContextMenuFunctions.ContextMenuImageItemsValues.ChangeWord:
 					RenameImage();
 					break;
-				case 3:
+				case (int)ContextMenuFunctions.ContextMenuImageItemsValues.ChangePosition:
 					ChangePosition();
 					break;
-				case 4:
+				case (int)ContextMenuFunctions.ContextMenuImageItemsValues.ChangeBackgroundColor:
 					ChangeBackgroundColor();
 					break;
-				case 1:
+				case (int)ContextMenuFunctions.ContextMenuImageItemsValues.UseImageForCategory:
 					UseImageForCategory();
 					break;				
-				case 2:
+				case (int)ContextMenuFunctions.ContextMenuImageItemsValues.RemoveImage:
 					RemoveItemConfirm();
 					break;
 			}
