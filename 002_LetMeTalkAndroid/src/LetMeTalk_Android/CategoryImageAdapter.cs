@@ -328,7 +328,7 @@ namespace LetMeTalk_Android
 		public void EnableDisableText()
 		{
 			Logger.Debug(TAG, "EnableDisableText");
-			showText = ReadWriteSettings.ReadValueBool("SHOW_TEXT__BELOW_IMAGE");
+			showText = ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.SHOW_TEXT__BELOW_IMAGE);
 		}
 
         public void SetLayoutParams(GridDpSize gridDpSize)

@@ -182,10 +182,10 @@ namespace LetMeTalk_Android
 		{
 			if (AndroidClassStorage.GridSizeDp == null)
 			{
-				AndroidClassStorage.GridSizeDp = new GridDpSize(ReadWriteSettings.ReadValueInt("IMAGE_SIZE_MAINGRID"), AndroidConstants.MAINGRID_TEXTSPACE);
+				AndroidClassStorage.GridSizeDp = new GridDpSize(ReadWriteSettings.ReadValueInt(ReadWriteSettingsKeys.GRIDSIZE_MAINGRID), AndroidConstants.MAINGRID_TEXTSPACE);
 			}
 
-			int categoryGridSize = CategoryImageFunctions.SetGetPreferenceGridSize(categoryGrid, "IMAGE_SIZE_MAINGRID");
+			int categoryGridSize = CategoryImageFunctions.SetGetPreferenceGridSize(categoryGrid, ReadWriteSettingsKeys.GRIDSIZE_MAINGRID);
 
 			Logger.Debug(TAG, "SetHandleBitmaps: categoryGridSize = " + categoryGridSize + ", oldGridSize = " + AndroidClassStorage.GridSizeDp.DpSize);
 			// A changed image size makes the old decoded bitmaps the wrong size, so the handler
@@ -239,7 +239,7 @@ namespace LetMeTalk_Android
 			CategoryImageFragment newFragment = new CategoryImageFragment(catIdNew);
 
 			// The name is spoken before the fragment is replaced.
-			bool speakCategory = ReadWriteSettings.ReadValueBool("SPEAK_CATEGORY_NAMES");
+			bool speakCategory = ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.SPEAK_CATEGORY_NAMES);
 			if (speakCategory)
 			{
 				string speakText = CategoryImageHelper.GetItemText(category);
@@ -251,7 +251,7 @@ namespace LetMeTalk_Android
 
 		private void HandleClickOnImage(DataClasses.UserImages image, int position)
 		{
-			bool speakSelectedWord = ReadWriteSettings.ReadValueBool("SPEAK_SELECTED_WORD");
+			bool speakSelectedWord = ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.SPEAK_SELECTED_WORD);
 			Logger.Debug(TAG, "HandleClickOnImage: clicked on image " + image.imageId + ", position = " + position);
 
 			if (speakSelectedWord)
@@ -261,7 +261,7 @@ namespace LetMeTalk_Android
 
 			sentenceBarContent.AddItemRefresh(image);
 
-			bool returnToMain = ReadWriteSettings.ReadValueBool("AUTORETURN_TO_MAIN");
+			bool returnToMain = ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.AUTORETURN_TO_MAIN);
 			// Auto-return is skipped on the main category because there is nothing to pop.
 			if (returnToMain && currentCategory.catId != LmtConstants.START_CATEGORY)
 			{

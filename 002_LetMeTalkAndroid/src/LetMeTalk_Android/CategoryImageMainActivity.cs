@@ -252,7 +252,7 @@ namespace LetMeTalk_Android
 			LinearLayout largeButtonLayout = FindViewById<LinearLayout>(Resource.Id.CategoryImageMainActivty_LargeButtonLayout);
 			// The large buttons need both an active speech engine and the setting, so they stay
 			// hidden while only the dummy answers.
-			if (ShowPlayIcon() && ReadWriteSettings.ReadValueBool("SHOW_LARGE_BUTTONS")) {
+			if (ShowPlayIcon() && ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.SHOW_LARGE_BUTTONS)) {
 				largeButtonLayout.Visibility = ViewStates.Visible;
 			} else {
 				largeButtonLayout.Visibility = ViewStates.Gone;
@@ -263,7 +263,7 @@ namespace LetMeTalk_Android
 		/// Shows/Hides the sentence bar.
 		/// </summary>
 		private void EnableDisableSentenceBar() {
-			bool show = ReadWriteSettings.ReadValueBool("ENABLE_SENTENCEBAR");
+			bool show = ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.ENABLE_SENTENCEBAR);
 			Logger.Debug(TAG, "EnableDisableSentenceBar: show = "+show);
 			LinearLayout sentenceBarLayout = FindViewById<LinearLayout>(Resource.Id.CategoryImageMainActivty_SentenceBarLayout);
 			if (show == false) {
@@ -278,7 +278,7 @@ namespace LetMeTalk_Android
 		/// </summary>
 		public void CleanSentenceBar() {
 			Logger.Debug(TAG, "CleanSentenceBar");
-			if (ReadWriteSettings.ReadValueBool("AUTOREMOVE_SENTENCE_KEY")) {
+			if (ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.AUTOREMOVE_SENTENCE_KEY)) {
 				Logger.Debug(TAG, "CleanSentenceBar: clean it!");
 				// clean up the sentence bar:
 				CategoryImageControllerFragment.SentenceBarContent.RemoveAllItems();

@@ -38,7 +38,7 @@ namespace LetMeTalk_Android
         public void CreateIconMenu(IMenu menu)
         {
             // With the menu setting off, only the feedback item is added.
-            bool showMenu = ReadWriteSettings.ReadValueBool("SHOW_ACTIONBAR_MENU");
+            bool showMenu = ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.SHOW_ACTIONBAR_MENU);
             // Every item gets the same order value, so items show in the order they are added.
             int ThisMenuItemOrderNumber = 1;
             int defaultGroupId = 0;
@@ -336,7 +336,7 @@ namespace LetMeTalk_Android
             {
                 showPlayIcon = CategoryImageMainActivity.TextToSpeechEngine.IsSpeechActive();
             }
-			if(showPlayIcon && ReadWriteSettings.ReadValueBool("SHOW_LARGE_BUTTONS") || !ReadWriteSettings.ReadValueBool("ENABLE_SENTENCEBAR"))
+			if(showPlayIcon && ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.SHOW_LARGE_BUTTONS) || !ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.ENABLE_SENTENCEBAR))
 				showPlayIcon = false;
             return showPlayIcon;
         }

@@ -384,7 +384,7 @@ namespace LetMeTalk_Android
             // language change takes effect on the next OnResume.
             IFullTextSearch fullTextSearch = new FullTextSearchSqlite();
             fullTextSearch.Initialize(AndroidConstants.APP_BASE_FOLDER,
-                ReadWriteSettings.ReadValueInt("IMAGE_LANGUAGE"));
+                ReadWriteSettings.ReadValueInt(ReadWriteSettingsKeys.IMAGE_LANGUAGE));
             return fullTextSearch;
         }
     }

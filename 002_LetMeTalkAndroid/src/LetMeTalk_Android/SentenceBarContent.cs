@@ -153,7 +153,7 @@ namespace LetMeTalk_Android
         /// </summary>
         private void ShowHideTextView(string imageText, TextView textView)
         {
-            if (ReadWriteSettings.ReadValueBool("SENTENCEBAR_SHOW_WORDS"))
+            if (ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.SENTENCEBAR_SHOW_WORDS))
             {
                 textView.Visibility = ViewStates.Visible;
 
@@ -197,7 +197,7 @@ namespace LetMeTalk_Android
             itemViewLayoutParams.SetMargins(marginLeft, marginTop, marginRight, marginBottom);
 
             int textSize = 0;
-            if (ReadWriteSettings.ReadValueBool("SENTENCEBAR_SHOW_WORDS"))
+            if (ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.SENTENCEBAR_SHOW_WORDS))
                 textSize = Dp2PixelConversion.Dp2Pixel((int)GetTextSize()) + marginTop + marginBottom;
 
             linearLayout.LayoutParameters = new FrameLayout.LayoutParams(
@@ -223,7 +223,7 @@ namespace LetMeTalk_Android
 
         public int GetDpSize()
         {
-            return ReadWriteSettings.ReadValueInt("IMAGE_SIZE_SENTENCEGRID");
+            return ReadWriteSettings.ReadValueInt(ReadWriteSettingsKeys.GRIDSIZE_SENTENCEGRID);
         }
 
         private float GetTextSize()
@@ -248,7 +248,7 @@ namespace LetMeTalk_Android
         {
             Logger.Debug(TAG, "AddItem: imageId = " + image.imageId);
 
-            bool enable = ReadWriteSettings.ReadValueBool("ENABLE_SENTENCEBAR");
+            bool enable = ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.ENABLE_SENTENCEBAR);
             if (!enable)
                 return;
             

@@ -183,7 +183,7 @@ namespace LetMeTalk_Android {
 			DataStorage.DataAccess.Initialize();
 
 			// The image size comes from settings; MAINGRID_TEXTSPACE is the second GridDpSize argument.
-			AndroidClassStorage.GridSizeDp = new GridDpSize(ReadWriteSettings.ReadValueInt("IMAGE_SIZE_MAINGRID"),
+			AndroidClassStorage.GridSizeDp = new GridDpSize(ReadWriteSettings.ReadValueInt(ReadWriteSettingsKeys.GRIDSIZE_MAINGRID),
 				AndroidConstants.MAINGRID_TEXTSPACE);
 
 			// When the preference store can't be created, an exit dialog is showing, and startup
@@ -192,7 +192,7 @@ namespace LetMeTalk_Android {
 				return;
 			}
 			SetLanguageCode();
-			DataStorage.AllowModifications = ReadWriteSettings.ReadValueBool("ALLOW_MODIFICATION");
+			DataStorage.AllowModifications = ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.ALLOW_MODIFICATION);
 
 			new CheckImageSize().CheckUpdateImageSize();
 
@@ -259,7 +259,7 @@ namespace LetMeTalk_Android {
 		}
 
         private void SetLanguageCode() {
-			int imageLanguageId = ReadWriteSettings.ReadValueInt("IMAGE_LANGUAGE");
+			int imageLanguageId = ReadWriteSettings.ReadValueInt(ReadWriteSettingsKeys.IMAGE_LANGUAGE);
 			Logger.Debug(TAG, "SetLanguageCode = " + imageLanguageId);
 			string iso3Language = Java.Util.Locale.Default.ISO3Language;
 			// -1 means no image language is stored yet. The device locale is mapped to one and
@@ -267,7 +267,7 @@ namespace LetMeTalk_Android {
 			// the same rule.
 			if (imageLanguageId == -1) {
 				imageLanguageId = DataStorage.DataAccess.Iso3ToImageLanguageId(iso3Language);
-				ReadWriteSettings.WriteValueInt("IMAGE_LANGUAGE", imageLanguageId);
+				ReadWriteSettings.WriteValueInt(ReadWriteSettingsKeys.IMAGE_LANGUAGE, imageLanguageId);
 			}
 			DataStorage.DataAccess.SetImageTranslationLanguage(imageLanguageId);
 
