@@ -31,7 +31,7 @@ namespace LetMeTalk_Android
 		private static DataClasses.CategoryItem enterWordItem = null;
 		private EditText enterImageWordTextView;
 		private ActionBar actionBar;
-		private DataClasses.UserCategories currentCategorie;
+		private DataClasses.UserCategories currentCategory;
 		private AlertDialog alertDialog;
 		/// <summary>
 		/// Mask for the lower 24 bits (RGB) of an ARGB colour int.
@@ -60,9 +60,9 @@ namespace LetMeTalk_Android
 		/// A parameterless constructor lets the platform recreate the fragment. It starts in
 		/// category 1, and the real CatId comes back from the saved bundle.
 		/// </summary>
-		public CategoryImageFragment() : this(1) {}
+		public CategoryImageFragment() : this(LmtConstants.START_CATEGORY) {}
 
-		private int _catId = 1;
+		private int _catId = LmtConstants.START_CATEGORY;
 		public CategoryImageFragment(int catId)
 		{
 			Logger.Debug(TAG, "Constructor: catId = " + catId);
@@ -93,14 +93,14 @@ namespace LetMeTalk_Android
 			// On recreation the saved CAT_ID replaces the constructor value.
 			if (savedInstanceState != null)
 			{
-				this.CatId = savedInstanceState.GetInt("CAT_ID");
+				this.CatId = savedInstanceState.GetInt(LmtConstants.BUNDLE_CATID);
 				Logger.Debug(TAG, "OnCreate: bundle != null, catId = " + CatId);
 			} 
 
 			iconMenu = new IconMenu();
 			this.SetHasOptionsMenu(true);
 
-			currentCategorie = DataStorage.DataAccess.GetUserCategoryById(CatId);
+			currentCategory = DataStorage.DataAccess.GetUserCategoryById(CatId);
 
 			//Retain this fragment across configuration changes.
 			this.RetainInstance = true;
@@ -110,7 +110,7 @@ namespace LetMeTalk_Android
 		{
 			if (savedInstanceState != null)
 			{
-				this.CatId = savedInstanceState.GetInt("CAT_ID");
+				this.CatId = savedInstanceState.GetInt(LmtConstants.BUNDLE_CATID);
 				Logger.Debug(TAG, "OnCreateView: bundle != null, catId = " + CatId);
 			}
 			Logger.Debug(TAG, "OnCreateView: catId = " + CatId);
@@ -119,12 +119,12 @@ namespace LetMeTalk_Android
 			// the back stack, falls back to main category 1.
 			if (!CategoryImageHelper.CategoryExists(CatId))
 			{
-				CatId = 1; //reset value to main category
+				CatId = LmtConstants.START_CATEGORY; //reset value to main category
 				Logger.Debug(TAG, "set CatId to StartCategory");
 			}
 
 			// Looked up again after a possible reset so that it matches CatId.
-			currentCategorie = DataStorage.DataAccess.GetUserCategoryById(CatId);
+			currentCategory = DataStorage.DataAccess.GetUserCategoryById(CatId);
 
 			View view = inflater.Inflate(Resource.Layout.CategoryImageView, container, false);
 
@@ -134,8 +134,8 @@ namespace LetMeTalk_Android
 			categoryGrid = view.FindViewById<GridView>(Resource.Id.gridviewCategoryDetail);
 			SetHandleBitmaps();
 
-			categoryGrid.SetHorizontalSpacing (Core.Droid.Dp2PixelConversion.Dp2Pixel(10));
-			categoryGrid.SetVerticalSpacing (Core.Droid.Dp2PixelConversion.Dp2Pixel(10));
+			categoryGrid.SetHorizontalSpacing (Core.Droid.Dp2PixelConversion.Dp2Pixel(AndroidConstants.MAINGRID_HORIZONTAL_SPACING_DP));
+			categoryGrid.SetVerticalSpacing (Core.Droid.Dp2PixelConversion.Dp2Pixel(AndroidConstants.MAINGRID_VERTICAL_SPACING_DP));
 			categoryGrid.SetBackgroundColor (AndroidConstants.BACKGROUND_COLOR);
 
 			SetClickListener ();
@@ -145,10 +145,10 @@ namespace LetMeTalk_Android
 			categoryGrid.SetOnCreateContextMenuListener(this);
 
 			actionBar = this.Activity.ActionBar;
-			actionBar.Title = CategoryImageHelper.GetCategoryName(currentCategorie);
-			actionBar.SetIcon(GetCurrentCategoryIcon(currentCategorie));
+			actionBar.Title = CategoryImageHelper.GetCategoryName(currentCategory);
+			actionBar.SetIcon(GetCurrentCategoryIcon(currentCategory));
 			// Up navigation is offered only below the main category 1.
-			if (CatId != 1)
+			if (CatId != LmtConstants.START_CATEGORY)
 			{
 				actionBar.SetDisplayHomeAsUpEnabled(true);
 			} else
@@ -182,10 +182,10 @@ namespace LetMeTalk_Android
 		{
 			if (AndroidClassStorage.GridSizeDp == null)
 			{
-				AndroidClassStorage.GridSizeDp = new GridDpSize(ReadWriteSettings.ReadValueInt("IMAGE_SIZE_MAINGRID"), 40);
+				AndroidClassStorage.GridSizeDp = new GridDpSize(ReadWriteSettings.ReadValueInt(ReadWriteSettingsKeys.GRIDSIZE_MAINGRID), AndroidConstants.MAINGRID_TEXTSPACE);
 			}
 
-			int categoryGridSize = CategoryImageFunctions.SetGetPreferenceGridSize(categoryGrid, "IMAGE_SIZE_MAINGRID");
+			int categoryGridSize = CategoryImageFunctions.SetGetPreferenceGridSize(categoryGrid, ReadWriteSettingsKeys.GRIDSIZE_MAINGRID);
 
 			Logger.Debug(TAG, "SetHandleBitmaps: categoryGridSize = " + categoryGridSize + ", oldGridSize = " + AndroidClassStorage.GridSizeDp.DpSize);
 			// A changed image size makes the old decoded bitmaps the wrong size, so the handler
@@ -239,7 +239,7 @@ namespace LetMeTalk_Android
 			CategoryImageFragment newFragment = new CategoryImageFragment(catIdNew);
 
 			// The name is spoken before the fragment is replaced.
-			bool speakCategory = ReadWriteSettings.ReadValueBool("SPEAK_CATEGORY_NAMES");
+			bool speakCategory = ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.SPEAK_CATEGORY_NAMES);
 			if (speakCategory)
 			{
 				string speakText = CategoryImageHelper.GetItemText(category);
@@ -251,7 +251,7 @@ namespace LetMeTalk_Android
 
 		private void HandleClickOnImage(DataClasses.UserImages image, int position)
 		{
-			bool speakSelectedWord = ReadWriteSettings.ReadValueBool("SPEAK_SELECTED_WORD");
+			bool speakSelectedWord = ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.SPEAK_SELECTED_WORD);
 			Logger.Debug(TAG, "HandleClickOnImage: clicked on image " + image.imageId + ", position = " + position);
 
 			if (speakSelectedWord)
@@ -261,9 +261,9 @@ namespace LetMeTalk_Android
 
 			sentenceBarContent.AddItemRefresh(image);
 
-			bool returnToMain = ReadWriteSettings.ReadValueBool("AUTORETURN_TO_MAIN");
+			bool returnToMain = ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.AUTORETURN_TO_MAIN);
 			// Auto-return is skipped on the main category because there is nothing to pop.
-			if (returnToMain && currentCategorie.catId != 1)
+			if (returnToMain && currentCategory.catId != LmtConstants.START_CATEGORY)
 			{
 				var fragmentManager = DalviraActivity.CurrentActivity.FragmentManager;
 				// Pops the back stack entry with id 1 together with everything above it, in one
@@ -275,7 +275,7 @@ namespace LetMeTalk_Android
 		public override void OnCreateOptionsMenu (IMenu menu, MenuInflater inflater)
 		{
 			// A category id of -1 gets no icon menu.
-			if (CatId != -1) {
+			if (CatId != LmtConstants.UNKNOWN_CATEGORY) {
 				Logger.Debug(TAG, "OnCreateOptionsMenu: catId = " + CatId);
                 iconMenu.CreateIconMenu(menu);
 			}
@@ -299,7 +299,7 @@ namespace LetMeTalk_Android
 			Logger.Debug (TAG, "OnSaveInstanceState original");
 			// Written before base so that it is in the bundle restored by OnCreate and
 			// OnCreateView.
-			outState.PutInt ("CAT_ID", CatId);
+			outState.PutInt (LmtConstants.BUNDLE_CATID, CatId);
 			base.OnSaveInstanceState (outState);
 		}
 
@@ -367,7 +367,7 @@ namespace LetMeTalk_Android
 				Logger.Error(TAG, "RemoveItem: tried to remove unknown itemType! this must not happen!");
 				confirmationText = UiTranslations.GetText(114);
 			}
-			confirmationText = confirmationText.Replace("%VALUE%", nameToRemove);
+			confirmationText = confirmationText.Replace(LmtConstants.TRANSLATION_VALUE, nameToRemove);
 
 			ShowYesNoDialog(confirmationText, RemoveItem);
 		}
@@ -408,8 +408,8 @@ namespace LetMeTalk_Android
             // Only picture cards can become the category image. Other item types are ignored.
             if (enterWordItem.itemType == DataClasses.CategoryItemType.Image)
 			{
-                CategoryImageHelper.SetImageAsCategoryImage(this.currentCategorie, enterWordItem.image);
-                this.actionBar.SetIcon(GetCurrentCategoryIcon(this.currentCategorie));
+                CategoryImageHelper.SetImageAsCategoryImage(this.currentCategory, enterWordItem.image);
+                this.actionBar.SetIcon(GetCurrentCategoryIcon(this.currentCategory));
             }
 		}
 
@@ -449,7 +449,7 @@ namespace LetMeTalk_Android
 			Button specialButton = layout.FindViewById<Button>(Resource.Id.buttonItemCategoryColor13);
 			// Paints the "default colour" button. Its click is told apart by resource id in
 			// OnChangeBackgroundColorClick, not by this colour.
-			specialButton.SetBackgroundColor(CategoryImageFunctions.IntToColor(14408667));
+			specialButton.SetBackgroundColor(CategoryImageFunctions.IntToColor(LmtConstants.DEFAULT_CATITEM_COLOR));
 			SetColorButtonClick(Resource.Id.buttonItemCategoryColor1, layout);
 			SetColorButtonClick(Resource.Id.buttonItemCategoryColor2, layout);
 			SetColorButtonClick(Resource.Id.buttonItemCategoryColor3, layout);
@@ -544,20 +544,20 @@ namespace LetMeTalk_Android
 			// Reordering that list changes which action runs.
 			switch (args.Which)
 			{
-				case 0:
+				case (int)ContextMenuFunctions.AddNewItemValues.SearchArasaacImage:
 					ShowArasaacSearchBar(1);
 					break;
-				case 1:
+				case (int)ContextMenuFunctions.AddNewItemValues.AddNewPhoto:
 					// When no camera is available the "photo" entry silently does nothing.
 					if (DataStorage.IsCameraAvailable)
 					{
 						GetNewPhoto.GetPhoto(UniqueFilename.CreateUniqueFilename("jpg"), this);
 					}
 					break;
-				case 2:
+				case (int)ContextMenuFunctions.AddNewItemValues.AddImageFromGallery:
 					GetGalleryImage.GetImage(this);
 					break;
-				case 3:
+				case (int)ContextMenuFunctions.AddNewItemValues.AddNewCategory:
 					AddNewCategory();
 					break;
 			}
@@ -573,19 +573,19 @@ namespace LetMeTalk_Android
 			// Case 1 here means a new category image.
 			switch (args.Which)
 			{
-				case 0:
+				case (int)ContextMenuFunctions.ContextMenuCategoryItemsValues.ChangeCategoryName:
 					RenameCategory();
 					break;
-				case 3:
+				case (int)ContextMenuFunctions.ContextMenuCategoryItemsValues.ChangePosition:
 					ChangePosition();
 					break;
-				case 4:
+				case (int)ContextMenuFunctions.ContextMenuCategoryItemsValues.ChangeBackgroundColor:
 					ChangeBackgroundColor();
 					break;
-				case 1:
+				case (int)ContextMenuFunctions.ContextMenuCategoryItemsValues.SearchCategoryImage:
 					SearchNewCategoryImage();
 					break;
-				case 2:
+				case (int)ContextMenuFunctions.ContextMenuCategoryItemsValues.RemoveCategory:
 					RemoveItemConfirm();
 					break;
 			}
@@ -601,19 +601,19 @@ namespace LetMeTalk_Android
 			// means use this picture as the category icon.
 			switch (args.Which)
 			{
-				case 0:
+				case (int)ContextMenuFunctions.ContextMenuImageItemsValues.ChangeWord:
 					RenameImage();
 					break;
-				case 3:
+				case (int)ContextMenuFunctions.ContextMenuImageItemsValues.ChangePosition:
 					ChangePosition();
 					break;
-				case 4:
+				case (int)ContextMenuFunctions.ContextMenuImageItemsValues.ChangeBackgroundColor:
 					ChangeBackgroundColor();
 					break;
-				case 1:
+				case (int)ContextMenuFunctions.ContextMenuImageItemsValues.UseImageForCategory:
 					UseImageForCategory();
 					break;				
-				case 2:
+				case (int)ContextMenuFunctions.ContextMenuImageItemsValues.RemoveImage:
 					RemoveItemConfirm();
 					break;
 			}
@@ -655,7 +655,7 @@ namespace LetMeTalk_Android
                             new EventHandler<DialogClickEventArgs>(DalviraDialogFragment.DoNothingStatic)
                         );
                         DataStorage.WaitIndicator.ShowIndicator(false);
-                        FragmentHelper.ShowDialogFragment(alertDialog, "ShrinkingFailedfragment");
+                        FragmentHelper.ShowDialogFragment(alertDialog, AndroidConstants.SHRINKING_FAILED_TAG);
                         return;
                     }
 
@@ -880,7 +880,7 @@ namespace LetMeTalk_Android
 			Intent myIntent = new Intent(Application.Context, typeof(SearchResultView));
 			// The search activity gets the search type and the category to add results to.
 			myIntent.PutExtra("SearchType", searchType);
-			myIntent.PutExtra("CAT_ID", CatId);
+			myIntent.PutExtra(LmtConstants.BUNDLE_CATID, CatId);
 			StartActivity (myIntent);
 		}
 
@@ -923,7 +923,7 @@ namespace LetMeTalk_Android
         {
             Android.Graphics.Drawables.BitmapDrawable icon = new Android.Graphics.Drawables.BitmapDrawable();
             // Main category 1 shows a blank icon, and other categories show their own image.
-            if (CatId == 1) {
+            if (CatId == LmtConstants.START_CATEGORY) {
                 icon = GetDefaultIcon();
             } else {
                 icon = GetCategoryIcon(category, CatId);
@@ -989,7 +989,7 @@ namespace LetMeTalk_Android
 			DalviraActivity.CurrentActivity.InvalidateOptionsMenu();
 
 			categoryGrid.Adapter = categoryAdapter;
-			actionBar.Title = CategoryImageHelper.GetCategoryName(currentCategorie);
+			actionBar.Title = CategoryImageHelper.GetCategoryName(currentCategory);
 
 			SetClickListener ();
 		}
@@ -1046,7 +1046,7 @@ namespace LetMeTalk_Android
 			Logger.Debug(TAG, "OnActivityResult: catId = " + CatId);
             // Only results for request codes 101 and 102 are handled. Any other code returns
             // before the intent data is touched.
-            if (requestCode != 102 && requestCode != 101)
+            if (requestCode != AndroidConstants.REQUESTCODE_GET_GALLERY_IMAGE && requestCode != AndroidConstants.REQUESTCODE_GET_NEW_PHOTO)
             {
                 Logger.Debug(TAG, "OnActivityResult: unknown requestCode! Do nothing!");
                 return;

@@ -22,7 +22,6 @@ namespace LetMeTalk_Android
 		private const string TAG = "CategoryImageMainActivity";
 		private const string CATEGORY_IMAGE_CONTROLLER_TAG = "categoryimagecontroller";
 		private string START_CATEGORY_TAG;
-		private const int MIN_SIZE_SHOW_LARGE_BACKSPACE = 100;
 		#endregion
 
 		#region private var
@@ -102,7 +101,7 @@ namespace LetMeTalk_Android
 			PrepareSpeechEngine ();
 			// Back handling compares against this tag, and it must match the tag the controller
 			// uses for category 1.
-			START_CATEGORY_TAG = CategoryImageFragment.CatId2FragmentTag (1);
+			START_CATEGORY_TAG = CategoryImageFragment.CatId2FragmentTag (LmtConstants.START_CATEGORY);
 			// now set bg color
 			ImageView colorBg = FindViewById<ImageView>(Resource.Id.CategoryImageMainActivty_BackgroundImageLayout);
 			colorBg.SetBackgroundColor (AndroidConstants.BACKGROUND_COLOR);
@@ -131,9 +130,9 @@ namespace LetMeTalk_Android
 				intent.SetAction("android.speech.tts.engine.CHECK_TTS_DATA");
 				try
 				{
-					// The request code reused here is the one OnActivityResult matches, so the two
+					// The request code here is the one OnActivityResult matches, so the two
 					// must stay the same constant.
-					StartActivityForResult(intent, MIN_SIZE_SHOW_LARGE_BACKSPACE);
+					StartActivityForResult(intent, AndroidConstants.REQUESTCODE_CHECK_TEXT2SPEECH);
 				} catch (System.Exception ex) {
 					Logger.Debug(TAG, "PrepareSpeechEngine: problem initiating the speech engine. Do nothing as it should not cause much problem: "+ex.Message);
 				}
@@ -147,7 +146,7 @@ namespace LetMeTalk_Android
 		{
 			Logger.Debug(TAG, "OnActivityResult: requestCode = "+requestCode+", resultCode = "+resultCode);
 			// Only codes other than the speech check reach the base, in the else branch.
-			if (requestCode == MIN_SIZE_SHOW_LARGE_BACKSPACE)
+			if (requestCode == AndroidConstants.REQUESTCODE_CHECK_TEXT2SPEECH)
 			{
 				Logger.Debug(TAG, "OnActivityResult: TextToSpeech engine was started: resultcode = "+resultCode);
 				// The engine is built whatever the result code is, and data may carry no install
@@ -253,7 +252,7 @@ namespace LetMeTalk_Android
 			LinearLayout largeButtonLayout = FindViewById<LinearLayout>(Resource.Id.CategoryImageMainActivty_LargeButtonLayout);
 			// The large buttons need both an active speech engine and the setting, so they stay
 			// hidden while only the dummy answers.
-			if (ShowPlayIcon() && ReadWriteSettings.ReadValueBool("SHOW_LARGE_BUTTONS")) {
+			if (ShowPlayIcon() && ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.SHOW_LARGE_BUTTONS)) {
 				largeButtonLayout.Visibility = ViewStates.Visible;
 			} else {
 				largeButtonLayout.Visibility = ViewStates.Gone;
@@ -264,7 +263,7 @@ namespace LetMeTalk_Android
 		/// Shows/Hides the sentence bar.
 		/// </summary>
 		private void EnableDisableSentenceBar() {
-			bool show = ReadWriteSettings.ReadValueBool("ENABLE_SENTENCEBAR");
+			bool show = ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.ENABLE_SENTENCEBAR);
 			Logger.Debug(TAG, "EnableDisableSentenceBar: show = "+show);
 			LinearLayout sentenceBarLayout = FindViewById<LinearLayout>(Resource.Id.CategoryImageMainActivty_SentenceBarLayout);
 			if (show == false) {
@@ -279,7 +278,7 @@ namespace LetMeTalk_Android
 		/// </summary>
 		public void CleanSentenceBar() {
 			Logger.Debug(TAG, "CleanSentenceBar");
-			if (ReadWriteSettings.ReadValueBool("AUTOREMOVE_SENTENCE_KEY")) {
+			if (ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.AUTOREMOVE_SENTENCE_KEY)) {
 				Logger.Debug(TAG, "CleanSentenceBar: clean it!");
 				// clean up the sentence bar:
 				CategoryImageControllerFragment.SentenceBarContent.RemoveAllItems();

@@ -34,7 +34,7 @@ namespace LetMeTalk_Android
             }
 
             // Relative folder for the media picker; the photo is stored as fileName inside it.
-            var imagesDirectory = "TmpImages/";
+            var imagesDirectory = LmtConstants.TEMP_IMAGE_PATH;
 
 #pragma warning disable 0618
             // Warning 0618 is silenced only around this initializer.
@@ -49,7 +49,7 @@ namespace LetMeTalk_Android
             intent.AddFlags(ActivityFlags.GrantReadUriPermission);
             try
             {
-                fragment.StartActivityForResult(intent, 101);
+                fragment.StartActivityForResult(intent, AndroidConstants.REQUESTCODE_GET_NEW_PHOTO);
             }
             catch (Exception ex)
             {

@@ -38,7 +38,7 @@ namespace LetMeTalk_Android
         public void CreateIconMenu(IMenu menu)
         {
             // With the menu setting off, only the feedback item is added.
-            bool showMenu = ReadWriteSettings.ReadValueBool("SHOW_ACTIONBAR_MENU");
+            bool showMenu = ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.SHOW_ACTIONBAR_MENU);
             // Every item gets the same order value, so items show in the order they are added.
             int ThisMenuItemOrderNumber = 1;
             int defaultGroupId = 0;
@@ -184,7 +184,7 @@ namespace LetMeTalk_Android
                     Logger.Debug(TAG, "UP navigation in action bar: catId = " + categoryImageFragment.CatId);
                     // Category 1 gets no back navigation here; pending fragment transactions are
                     // flushed first so the back press acts on the current fragment stack.
-                    if (categoryImageFragment.CatId != 1 && FragmentHelper.IsFragmentOk(categoryImageFragment))
+                    if (categoryImageFragment.CatId != LmtConstants.START_CATEGORY && FragmentHelper.IsFragmentOk(categoryImageFragment))
                     {
                         activity.FragmentManager.ExecutePendingTransactions();
                         activity.OnBackPressed();
@@ -264,8 +264,8 @@ namespace LetMeTalk_Android
             else 
 			{
 				//show message dialogue
-				PreparedDialogFragment fragment = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(230), UiTranslations.GetText(233), UiTranslations.GetText(103), (EventHandler<DialogClickEventArgs>)null);
-				FragmentHelper.ShowDialogFragment(fragment, "PasswordFragment");
+				PreparedDialogFragment fragment = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(230), UiTranslations.GetText(233), UiTranslations.GetText(103), null);
+				FragmentHelper.ShowDialogFragment(fragment, AndroidConstants.PASSWORD_FRAGMENT_TAG);
             }
 
         }
@@ -336,7 +336,7 @@ namespace LetMeTalk_Android
             {
                 showPlayIcon = CategoryImageMainActivity.TextToSpeechEngine.IsSpeechActive();
             }
-			if(showPlayIcon && ReadWriteSettings.ReadValueBool("SHOW_LARGE_BUTTONS") || !ReadWriteSettings.ReadValueBool("ENABLE_SENTENCEBAR"))
+			if(showPlayIcon && ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.SHOW_LARGE_BUTTONS) || !ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.ENABLE_SENTENCEBAR))
 				showPlayIcon = false;
             return showPlayIcon;
         }
@@ -344,8 +344,7 @@ namespace LetMeTalk_Android
         {
             Logger.Debug(TAG, "SendMessageWithMessenger");
             Logger.Debug(TAG, "SendMessageWithMessenger: current messenger = " + MessengerList.CurrentMessenger.Data.MessengerName);
-            List<ContentItem> list = SentenceBarHelper.GetItems();
-            MessengerList.CurrentMessenger.SendMessage(list);
+            MessengerList.CurrentMessenger.SendMessage(SentenceBarHelper.GetItems());
         }
 
         private void StartShareApp(Activity activity)

@@ -75,7 +75,7 @@ namespace LetMeTalk_Android
                 AndroidClassStorage.SearchType = tmpSearchType;
             }
             // Stays -1 when the launching intent did not pass a category.
-            catId = intent.GetIntExtra("CAT_ID", -1);
+            catId = intent.GetIntExtra(LmtConstants.BUNDLE_CATID, LmtConstants.UNKNOWN_CATEGORY);
             Logger.Debug(TAG, "OnCreate(): intentAction = " + intent.Action + ", searchType = " + AndroidClassStorage.SearchType);
             Title = UiTranslations.GetText(62);
             SetContentViewHelper.SetContentView(this, Resource.Layout.search_result);
@@ -110,7 +110,7 @@ namespace LetMeTalk_Android
         {
             int imageId = resultAdapter.GetItemOnPosition(args.Position);
             Logger.Debug(TAG, "ResultViewItemClick: user clicked on imageId = " + imageId + ", searchType = " + AndroidClassStorage.SearchType);
-            if (imageId == -1)
+            if (imageId == SearchResultAdapter.OUT_OF_RANGE)
             {
                 return;
             }
@@ -180,7 +180,7 @@ namespace LetMeTalk_Android
             SearchResult searchResult = new SearchResult();
             // An empty query is not searched; the empty result below still reaches
             // ShowAutoSuggests.
-            if (searchString.Length >= 1)
+            if (searchString.Length >= LmtConstants.MIN_SEARCH_STRING_LENGTH)
             {
                 // -1 is passed where the content provider passes 50, so presumably no result limit
                 // here.
@@ -309,8 +309,7 @@ namespace LetMeTalk_Android
                     break;
                 case Android.Resource.Id.Home:
                     // Use the Up button to navigate up the task list.
-                    bool tmpBool = new IconMenu().DoUpNavigation(item, this);
-                    return tmpBool;
+                    return new IconMenu().DoUpNavigation(item, this);
                 default:
                     break;
             }
@@ -346,8 +345,7 @@ namespace LetMeTalk_Android
         {
             UserImages userImage = new UserImages(SEARCH_ICON_IMAGE_ID, 0);
             Android.Graphics.Bitmap bmp = (Android.Graphics.Bitmap)AndroidClassStorage.CategoryViewHandleBitmaps.GetBitmapByUserImage(AndroidConstants.LARGE_IMAGE_FILEPATH, userImage, false);
-            Android.Graphics.Drawables.BitmapDrawable drawableBmp = new Android.Graphics.Drawables.BitmapDrawable(Resources, bmp);
-            return drawableBmp;
+            return new Android.Graphics.Drawables.BitmapDrawable(Resources, bmp);
         }
 
 
@@ -386,7 +384,7 @@ namespace LetMeTalk_Android
             // language change takes effect on the next OnResume.
             IFullTextSearch fullTextSearch = new FullTextSearchSqlite();
             fullTextSearch.Initialize(AndroidConstants.APP_BASE_FOLDER,
-                ReadWriteSettings.ReadValueInt("IMAGE_LANGUAGE"));
+                ReadWriteSettings.ReadValueInt(ReadWriteSettingsKeys.IMAGE_LANGUAGE));
             return fullTextSearch;
         }
     }

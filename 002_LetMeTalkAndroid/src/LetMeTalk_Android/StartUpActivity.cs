@@ -37,7 +37,7 @@ namespace LetMeTalk_Android
         {
             Logger.Debug(TAG, "OnCreate(): starting LetMeTalk");
             OnCreate(TAG, bundle);
-            Title = "Let Me Talk";
+            Title = LmtConstants.APP_TITLE;
 
             // Initialize content
             Logger.Debug(TAG, "ShowStartupScreen");
@@ -61,8 +61,7 @@ namespace LetMeTalk_Android
 
         public static TransitionAnimations GetFragmentAnimations()
         {
-            TransitionAnimations animations = new TransitionAnimations(Resource.Animation.fade_in, Resource.Animation.fade_out, Resource.Animation.fade_in_reverse, Resource.Animation.fade_out_reverse);
-            return animations;
+            return new TransitionAnimations(Resource.Animation.fade_in, Resource.Animation.fade_out, Resource.Animation.fade_in_reverse, Resource.Animation.fade_out_reverse);
         }
 
         #endregion

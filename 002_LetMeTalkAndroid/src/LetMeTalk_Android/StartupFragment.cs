@@ -63,8 +63,7 @@ namespace LetMeTalk_Android {
 				Logger.Debug(TAG, "OnCreateView: container == null, no need to create a view");
 				return new View(Android.App.Application.Context);
 			}
-			View v = inflater.Inflate(Resource.Layout.StartUpFragment, container, false);
-			return v;
+			return inflater.Inflate(Resource.Layout.StartUpFragment, container, false);
 		}
 
 		public override void OnResume() {
@@ -118,25 +117,25 @@ namespace LetMeTalk_Android {
 		private bool CheckCreateFolder() {
 			Logger.Debug(TAG, "CheckCreateFolder");
 			bool doContinue = false;
-			string publicAppFolderPath = AndroidConstants.APP_BASE_FOLDER;
+			string appBaseFolderPath = AndroidConstants.APP_BASE_FOLDER;
 			try {
 				// Determined before copying, because WriteVersion at the end records the current
 				// version and later checks would no longer see it as new.
 				bool isNewVersion = CheckNewVersion.IsNew(AndroidConstants.VERSION_FILE_PATH);
-				StartupHelper.CheckCreateFolder(publicAppFolderPath);
+				StartupHelper.CheckCreateFolder(appBaseFolderPath);
 				FileHelper.CheckCreateFolder(AndroidConstants.PUBLIC_LETMETALK_FOLDER);
 				FileHelper.CheckCreateFolder(AndroidConstants.PUBLIC_TEMP_IMAGE_FOLDER);
 				Core.Shared.Backup.BackupConfiguration backupConfiguration = AndroidBackupHelper.GetBackupConfiguration(string.Empty);
 				// Shipped databases and backups are replaced on a version change. The user
 				// database is only created when missing, so user data survives updates.
-				AssetFileCheckCopy("LetMeTalkPreConfiguration.lmtbackup", backupConfiguration.BackupFolder + "LetMeTalkPreConfiguration.lmtbackup", AllowOverwrite, isNewVersion);
+				AssetFileCheckCopy(LmtConstants.PRELOADED_PROFILE, backupConfiguration.BackupFolder + LmtConstants.PRELOADED_PROFILE, AllowOverwrite, isNewVersion);
                 AssetFileCheckCopy("TalriLia.lmtbackup", backupConfiguration.BackupFolder + "TalriLia.lmtbackup", AllowOverwrite, isNewVersion);
-                AssetFileCheckCopy("SearchIndex.db3.default.db3", publicAppFolderPath + "SearchIndex.db3", AllowOverwrite, isNewVersion);
-				AssetFileCheckCopy("images.lmt", publicAppFolderPath+ "arasaac/images.lmt", AllowOverwrite, isNewVersion);
-				AssetFileCheckCopy("Main.db3.default.db3", publicAppFolderPath + "Main.db3", AllowOverwrite, isNewVersion);
-				AssetFileCheckCopy("User.db3.default.db3", publicAppFolderPath + "User.db3", NoOverwrite, isNewVersion);
+                AssetFileCheckCopy(LmtConstants.SQLITE_SEARCHINDEX_DEFAULT_FILENAME, appBaseFolderPath + LmtConstants.SQLITE_SEARCHINDEX_DEST_FILENAME, AllowOverwrite, isNewVersion);
+				AssetFileCheckCopy(LmtConstants.LARGE_IMAGE_FILE, appBaseFolderPath+ LmtConstants.ANDROID_LARGE_IMAGE_FILE, AllowOverwrite, isNewVersion);
+				AssetFileCheckCopy(LmtConstants.SQLITE_MAIN_DEFAULT_FILENAME, appBaseFolderPath + LmtConstants.SQLITE_MAIN_DEST_FILENAME, AllowOverwrite, isNewVersion);
+				AssetFileCheckCopy(LmtConstants.SQLITE_USER_DEFAULT_FILENAME, appBaseFolderPath + LmtConstants.SQLITE_USER_DEST_FILENAME, NoOverwrite, isNewVersion);
 				// Keeps the media scanner from indexing the customer images folder.
-				FileHelper.CheckCreateEmptyFile(AndroidConstants.CUSTOMER_IMAGE_FILEPATH + ".nomedia");
+				FileHelper.CheckCreateEmptyFile(AndroidConstants.CUSTOMER_IMAGE_FILEPATH + AndroidConstants.NO_MEDIA);
 				// Written only after every copy succeeds, so a failed copy is retried on the next
 				// start.
 				CheckNewVersion.WriteVersion(AndroidConstants.VERSION_FILE_PATH);    // successful copied the assets, assume the file is copied sucessfully!
@@ -146,12 +145,12 @@ namespace LetMeTalk_Android {
 			catch (System.IO.IOException) {
 				Logger.Debug(TAG, "CheckCreateFolder: AssetFileCheckCopy1 () failed!");
                 PreparedDialogFragment dialog = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(102), UiTranslations.GetText(101), UiTranslations.GetText(86), ExitAppHandler);
-                FragmentHelper.ShowDialogFragment(dialog, "CopyAssetsFailedfragment");
+                FragmentHelper.ShowDialogFragment(dialog, AndroidConstants.COPY_ASSETS_FAILED_TAG);
             }
 			catch (UnauthorizedAccessException e) {
 				Logger.Debug(TAG, "CheckCreateFolder: AssetFileCheckCopy2 () failed!");
                 PreparedDialogFragment dialog = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(98), UiTranslations.GetText(97) + "\n" + e.Message, UiTranslations.GetText(86), ExitAppHandler);
-                FragmentHelper.ShowDialogFragment(dialog, "CopyAssetsFailedfragment");
+                FragmentHelper.ShowDialogFragment(dialog, AndroidConstants.COPY_ASSETS_FAILED_TAG);
             }
             return doContinue;
 		}
@@ -183,9 +182,9 @@ namespace LetMeTalk_Android {
 			DataStorage.DataAccess = new DataAccess();
 			DataStorage.DataAccess.Initialize();
 
-			// The image size comes from settings; 40 is the second GridDpSize argument.
-			AndroidClassStorage.GridSizeDp = new GridDpSize(ReadWriteSettings.ReadValueInt("IMAGE_SIZE_MAINGRID"),
-				40);
+			// The image size comes from settings; MAINGRID_TEXTSPACE is the second GridDpSize argument.
+			AndroidClassStorage.GridSizeDp = new GridDpSize(ReadWriteSettings.ReadValueInt(ReadWriteSettingsKeys.GRIDSIZE_MAINGRID),
+				AndroidConstants.MAINGRID_TEXTSPACE);
 
 			// When the preference store can't be created, an exit dialog is showing, and startup
 			// stops here.
@@ -193,13 +192,13 @@ namespace LetMeTalk_Android {
 				return;
 			}
 			SetLanguageCode();
-			DataStorage.AllowModifications = ReadWriteSettings.ReadValueBool("ALLOW_MODIFICATION");
+			DataStorage.AllowModifications = ReadWriteSettings.ReadValueBool(ReadWriteSettingsKeys.ALLOW_MODIFICATION);
 
 			new CheckImageSize().CheckUpdateImageSize();
 
 			// Cleared right before launching, so a later StartUpApp could run startup again.
 			downloadIsInProgress = false;
-			StartCategoryImageView(1);
+			StartCategoryImageView(LmtConstants.START_CATEGORY);
 		}
 
 		private bool CheckCreatePreference() {
@@ -218,7 +217,7 @@ namespace LetMeTalk_Android {
 		private void ShowDestroyedDatabasePopup() {
 			PreparedDialogFragment dialog = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(77),
                 UiTranslations.GetText(76), UiTranslations.GetText(103), DestroyedDatabaseCallBack);
-			FragmentHelper.ShowDialogFragment(dialog, "DestroyDatabaseFragment");
+			FragmentHelper.ShowDialogFragment(dialog, AndroidConstants.DESTROYED_DB_FRAGMENT_TAG);
 		}
 
 		/// <summary>
@@ -226,7 +225,7 @@ namespace LetMeTalk_Android {
 		/// the normal startup.
 		/// </summary>
 		void DestroyedDatabaseCallBack(object sender, DialogClickEventArgs args) {
-			Core.Shared.Backup.BackupConfiguration backupConfiguration = AndroidBackupHelper.GetBackupConfiguration("LetMeTalkPreConfiguration");
+			Core.Shared.Backup.BackupConfiguration backupConfiguration = AndroidBackupHelper.GetBackupConfiguration(LmtConstants.PURE_PRELOADED_PROFILE);
 			new Core.Shared.Backup.LoadBackups().Run(backupConfiguration);
 			Core.Shared.Backup.BackupHelper.RestartDataAccess();
 			PrepareAppAsync2();
@@ -245,7 +244,7 @@ namespace LetMeTalk_Android {
 				// the Application.SynchronizationContext needs to be set in OnCreate
 				Application.SynchronizationContext.Post((_) => {
 					Intent intent = new Intent(DalviraActivity.CurrentActivity, typeof(CategoryImageMainActivity));
-					intent.PutExtra("CAT_ID", catId);
+					intent.PutExtra(LmtConstants.BUNDLE_CATID, catId);
 					DalviraActivity.CurrentActivity.StartActivity(intent);
 					if (Activity != null) {
 						Activity.Finish();
@@ -260,7 +259,7 @@ namespace LetMeTalk_Android {
 		}
 
         private void SetLanguageCode() {
-			int imageLanguageId = ReadWriteSettings.ReadValueInt("IMAGE_LANGUAGE");
+			int imageLanguageId = ReadWriteSettings.ReadValueInt(ReadWriteSettingsKeys.IMAGE_LANGUAGE);
 			Logger.Debug(TAG, "SetLanguageCode = " + imageLanguageId);
 			string iso3Language = Java.Util.Locale.Default.ISO3Language;
 			// -1 means no image language is stored yet. The device locale is mapped to one and
@@ -268,7 +267,7 @@ namespace LetMeTalk_Android {
 			// the same rule.
 			if (imageLanguageId == -1) {
 				imageLanguageId = DataStorage.DataAccess.Iso3ToImageLanguageId(iso3Language);
-				ReadWriteSettings.WriteValueInt("IMAGE_LANGUAGE", imageLanguageId);
+				ReadWriteSettings.WriteValueInt(ReadWriteSettingsKeys.IMAGE_LANGUAGE, imageLanguageId);
 			}
 			DataStorage.DataAccess.SetImageTranslationLanguage(imageLanguageId);
 
@@ -299,13 +298,13 @@ namespace LetMeTalk_Android {
 					global::System.IO.Stream assetStream = assets.Open(sourceFilePath);
 					// Copies with an 8192-byte buffer. Any failure shows the error and is passed on,
 					// so that CheckCreateFolder stops startup; the dialog's button ends the app.
-					FileHelper.CopyStream2File(assetStream, destinationFilePath, 8192);
+					FileHelper.CopyStream2File(assetStream, destinationFilePath, AndroidConstants.COPY_BUFFER_SIZE);
 					assets.Dispose();
 				}
 				catch (global::System.Exception e) {
 					Logger.Debug(TAG, "CheckCreateFolder: AssetFileCheckCopy1 () failed!");
                     PreparedDialogFragment dialog = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(102), UiTranslations.GetText(101), UiTranslations.GetText(86), ExitAppHandler);
-                    FragmentHelper.ShowDialogFragment(dialog, "CopyAssetsFailedfragment");
+                    FragmentHelper.ShowDialogFragment(dialog, AndroidConstants.COPY_ASSETS_FAILED_TAG);
                     ShowToast.Show(e.Message, ToastLength.Long);
 					throw;
 				}
