@@ -87,7 +87,7 @@ namespace LetMeTalk_Android
 		/// </summary>
 		private static void AddProblemHeader(Activity activity, LinearLayout solutions, VoiceInformations informations)
 		{
-			switch (informations.AndroidIVoicesAvailable)
+			switch (informations.AndroidVoicesAvailable)
 			{
 				case LanguageAvailableResult.CountryVarAvailable:
 				case LanguageAvailableResult.CountryAvailable:
@@ -107,7 +107,7 @@ namespace LetMeTalk_Android
 		{
 			AddProblemHeader(activity, solutions, informations);
 
-			switch (informations.AndroidIVoicesAvailable)
+			switch (informations.AndroidVoicesAvailable)
 			{
 				case LanguageAvailableResult.NotSupported:
 					DoLanguageNotSupported(activity, solutions, informations, UiTranslations.GetText(254));
@@ -129,7 +129,7 @@ namespace LetMeTalk_Android
 					VoiceHelperViews.ShowTextView(activity, solutions, UiTranslations.GetText(257));
 					break;
 				default:
-					throw new NotImplementedException("CheckAndroidLanguageSupport: unknown result! result = " + informations.AndroidIVoicesAvailable);
+					throw new NotImplementedException("CheckAndroidLanguageSupport: unknown result! result = " + informations.AndroidVoicesAvailable);
 			}
 		}
 

@@ -21,9 +21,9 @@ namespace LetMeTalk_Android
 
         public VoiceAvailable IsCurrentVoiceAvailable = VoiceAvailable.Error;
 
-        public LanguageAvailableResult AndroidIVoicesAvailable = LanguageAvailableResult.NotSupported;
+        public LanguageAvailableResult AndroidVoicesAvailable = LanguageAvailableResult.NotSupported;
 
-        public String AllVoicesVoicesAvailable = "";
+        public String AllVoicesAvailable = "";
 
         public Boolean IsText2SpeechActivated;
         public Boolean IsSpeechActivated;
@@ -273,11 +273,11 @@ namespace LetMeTalk_Android
             AddBasicLine(activity, basicLayout, UiTranslations.GetText(UiTranslations.TTS_DEVICE_COUNTRY), informations.DeviceLocaleCountry);
             AddBasicLine(activity, basicLayout, UiTranslations.GetText(UiTranslations.LMT_LANGUAGE), LmtLanguage);
             AddBasicLine(activity, basicLayout, UiTranslations.GetText(UiTranslations.VOICE_AVAILABLE), informations.IsCurrentVoiceAvailable.ToString());
-            AddBasicLine(activity, basicLayout, UiTranslations.GetText(UiTranslations.ANDVOICES_AVAILABLE), informations.AndroidIVoicesAvailable.ToString());
+            AddBasicLine(activity, basicLayout, UiTranslations.GetText(UiTranslations.ANDVOICES_AVAILABLE), informations.AndroidVoicesAvailable.ToString());
 
-            if (!String.IsNullOrEmpty(informations.AllVoicesVoicesAvailable))
+            if (!String.IsNullOrEmpty(informations.AllVoicesAvailable))
             {
-                AddBasicLine(activity, basicLayout, UiTranslations.GetText(UiTranslations.ALLVOICES_AVAILABLE), informations.AllVoicesVoicesAvailable);
+                AddBasicLine(activity, basicLayout, UiTranslations.GetText(UiTranslations.ALLVOICES_AVAILABLE), informations.AllVoicesAvailable);
             }
         }
 

@@ -547,10 +547,10 @@ namespace Core.Droid
                 ret.CurrentLmtLanguageIso2 = localeIso2;
                 ret.CurrentLmtLanguageName = ArasaacLanguageIds.GetLanguageName(ret.CurrentLmtLanguageId);
                 ret.IsCurrentVoiceAvailable = Text2Speech.Current.IsLanguageAvailable(localeIso2);
-                ret.AndroidIVoicesAvailable = Text2Speech.Current.AndroidIsAvailable(localeIso2);
+                ret.AndroidVoicesAvailable = Text2Speech.Current.AndroidIsAvailable(localeIso2);
                 ret.IsVoiceEnabled = ReadWriteSettings.ReadValueBool(CoreSettingStrings.KeyVoiceEnabled);
                 ret.IsSpeechActivated = Text2Speech.Current.IsSpeechActive();
-                ret.AllVoicesVoicesAvailable = GetAllVoices();
+                ret.AllVoicesAvailable = GetAllVoices();
                 Logger.Debug(TAG, "GetInformations: currentLanguage = " + ret.CurrentLmtLanguageId + ", currentLocale = " + localeIso2);
             }
             return ret;
