@@ -11,6 +11,7 @@ using System;
 using Android.Net;
 using Android.Provider;
 using Core.Shared;
+using Core.Shared.Backup;
 using Core.Droid;
 using Android.Runtime;
 
@@ -107,7 +108,7 @@ namespace LetMeTalk_Android
                 var urlExtension = FileHelper.GetFileExtension(url);
                 // The comparison is case-sensitive and matches only the extension exactly as
                 // FileHelper returns it.
-                if (urlExtension.Equals("lmtbackup"))
+                if (urlExtension.Equals(BackupConstants.BACKUP_FILE_EXTENSION))
                 {
                     return true;
                 }

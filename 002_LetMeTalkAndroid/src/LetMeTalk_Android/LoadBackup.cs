@@ -117,7 +117,7 @@ namespace LetMeTalk_Android
         public void FileNameClicked (int position)
         {
 
-            string[] files      = BackupHelper.GetBackupDirectoryContent(configuration, "lmtbackup");
+            string[] files      = BackupHelper.GetBackupDirectoryContent(configuration, BackupConstants.BACKUP_FILE_EXTENSION);
             string filename     = files[position];
 
             Logger.Debug(TAG, "FileNameClicked: position = " + position + ", filename = " + filename);
@@ -141,7 +141,7 @@ namespace LetMeTalk_Android
         public void SetAdapter ()
         {
 
-            string [] files     = BackupHelper.GetBackupDirectoryContent(configuration, "lmtbackup");
+            string [] files     = BackupHelper.GetBackupDirectoryContent(configuration, BackupConstants.BACKUP_FILE_EXTENSION);
 
             BackupAdapter adapter           = new BackupAdapter(this, files, configuration);
             fileListView.Adapter            = adapter;
@@ -404,7 +404,7 @@ namespace LetMeTalk_Android
 
         private void RefreshAdapter()
         {
-            fileList            = BackupHelper.GetBackupDirectoryContent(configuration, "lmtbackup");
+            fileList            = BackupHelper.GetBackupDirectoryContent(configuration, BackupConstants.BACKUP_FILE_EXTENSION);
             // The directory is read again rather than removing a single entry, so positions stay
             // in line with what is on disk.
             NotifyDataSetChanged();

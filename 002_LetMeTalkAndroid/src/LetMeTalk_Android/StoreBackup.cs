@@ -81,7 +81,7 @@ namespace LetMeTalk_Android
         {
             // The directory is listed again here, so position must still match the list shown in
             // the adapter.
-            string[] fileEntries = BackupHelper.GetBackupDirectoryContent(configuration, "lmtbackup");
+            string[] fileEntries = BackupHelper.GetBackupDirectoryContent(configuration, BackupConstants.BACKUP_FILE_EXTENSION);
 
             // because of padding
             string filename = fileEntries[position].Trim();
@@ -178,7 +178,7 @@ namespace LetMeTalk_Android
 
         public void SetAdapter()
         {
-            string[] fileEntries = BackupHelper.GetBackupDirectoryContent(configuration, "lmtbackup");
+            string[] fileEntries = BackupHelper.GetBackupDirectoryContent(configuration, BackupConstants.BACKUP_FILE_EXTENSION);
             fileListView.Adapter = new BackupAdapter(this, fileEntries, configuration);
         }
 

@@ -258,7 +258,7 @@ namespace Core.Shared {
 				var completeTranslation = GetImageTranslation (imageId);
 				// A translation may hold several words separated by ';'. For "house;home", index 1
 				// gives "home" and index 5 falls back to "house".
-				var translationList = completeTranslation.Split (new char[]{ ';' });
+				var translationList = completeTranslation.Split (new char[]{ LmtConstants.ARASAAC_WORD_SEPARATOR });
 				if (index < translationList.Length) {
 					translation = translationList [index];
 				} else {

@@ -74,7 +74,7 @@ namespace Core.Shared
 		private bool IsSpecialImage(UserImages image)
 		{
 			// Ids 1 to 3 are special; 0 and negative ids fall through to the asset or file path.
-			return image.imageId > 0 && image.imageId <= 3;
+			return image.imageId > 0 && image.imageId <= LmtConstants.MAX_SPECIAL_IMAGE_ID;
 		}
 
 		public object GetBitmapFromCacheByUserImage(string imageCacheKey)
