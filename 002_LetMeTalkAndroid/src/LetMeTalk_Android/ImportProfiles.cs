@@ -96,7 +96,7 @@ namespace LetMeTalk_Android
                 {
                     string messageTemplate = UiTranslations.GetText(40);
                     // The translated text holds %VALUE% as the place for the file name.
-                    string message = messageTemplate.Replace("%VALUE%", filename);
+                    string message = messageTemplate.Replace(LmtConstants.TRANSLATION_VALUE, filename);
 
                     ShowToast.Show(message, ToastLength.Long);
                     Finish();

@@ -107,11 +107,11 @@ namespace LetMeTalk_Android
 				Logger.Debug(TAG, "GetPurchaseOnPosition: item is sold! position = " + position);
 
 				var product = GetProductOnPosition(position);
-				foreach (var purchase in purchasedItems)
+				foreach (var purchases in purchasedItems)
 				{
-					if (product.ProductId.Equals(purchase.ProductId))
+					if (product.ProductId.Equals(purchases.ProductId))
 					{
-						purchasedProduct = purchase;
+						purchasedProduct = purchases;
 						break;
 					}
 				}
