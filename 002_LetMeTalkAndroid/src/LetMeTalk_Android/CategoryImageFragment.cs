@@ -625,7 +625,7 @@ namespace LetMeTalk_Android
 		{
             // Breadcrumb string. Each step appends a marker so a rethrown exception shows how far
             // the import got.
-            string DEBUG = "blubba1 ";
+            string stepsReached = "blubba1 ";
             try
             {
                 // Called before shrinking because the camera or gallery round trip may have
@@ -635,14 +635,14 @@ namespace LetMeTalk_Android
                 {
                     ReplaceWaitIndicator();
                 }
-                DEBUG += "blubba1.5 ";
+                stepsReached += "blubba1.5 ";
 
                 if (!string.IsNullOrEmpty(pathToImage))
                 {
-                    DEBUG += "blubba2 ";
+                    stepsReached += "blubba2 ";
                     string filename = UniqueFilename.CreateUniqueFilename("jpg");
 
-                    DEBUG += "blubba3 ";
+                    stepsReached += "blubba3 ";
                     // Minify image if too big!
                     bool shrinkSuccess = AndroidClassStorage.CategoryViewHandleBitmaps.ShrinkJpgImage(250, pathToImage, filename);
                     if (shrinkSuccess == false)
@@ -659,16 +659,16 @@ namespace LetMeTalk_Android
                         return;
                     }
 
-                    DEBUG += "blubba4 ";
+                    stepsReached += "blubba4 ";
                     // The image is saved in the current category before it is added to the grid.
                     DataClasses.UserImages newImage = DataStorage.DataAccess.StoreUserImage(CatId, filename);
-                    DEBUG += "blubba5 ";
+                    stepsReached += "blubba5 ";
                     newImage.userImageText = CategoryImageHelper.GetNewImageName(pathToImage);
-                    DEBUG += "blubba6 ";
+                    stepsReached += "blubba6 ";
                     // The returned adapter position is passed on so that the rename can replace
                     // the right card.
                     int newPosition = categoryAdapter.AddCustomImage(newImage);
-                    DEBUG += "blubba7 ";
+                    stepsReached += "blubba7 ";
 
                     if (DalviraActivity.CurrentActivity != null)
                     {
@@ -680,16 +680,16 @@ namespace LetMeTalk_Android
                                 {
                                     Logger.Debug(TAG, "ReceiveImage: RunOnUiThread");
                                     categoryAdapter.NotifyDataSetChanged();
-                                    DEBUG += "blubba8 ";
+                                    stepsReached += "blubba8 ";
 
                                     DataStorage.WaitIndicator.ShowIndicator(false);
-                                    DEBUG += "blubba9: newImage = '" + newImage.userImageText + "', newPosition = " + newPosition + " ";
+                                    stepsReached += "blubba9: newImage = '" + newImage.userImageText + "', newPosition = " + newPosition + " ";
                                     RenameReceivedImage(newImage, newPosition);
-                                    DEBUG += "blubba10 ";
+                                    stepsReached += "blubba10 ";
                                 }
                                 catch (Exception ex)
                                 {
-                                    DEBUG += "blubba15 ";
+                                    stepsReached += "blubba15 ";
                                     string exMessage = string.Empty;
                                     if (ex.InnerException != null)
                                     {
@@ -697,7 +697,7 @@ namespace LetMeTalk_Android
                                     }
                                     // Rethrows with the breadcrumb trail and the inner message
                                     // attached.
-                                    throw new Exception("ReceiveImage1: " + DEBUG + ", message = " + ex.Message + ", innerMessage = " + exMessage);
+                                    throw new Exception("ReceiveImage1: " + stepsReached + ", message = " + ex.Message + ", innerMessage = " + exMessage);
                                 }
                             }
                         );
@@ -706,17 +706,17 @@ namespace LetMeTalk_Android
                 else
                 {
                     Logger.Debug(TAG, "ReceiveImage: pathToImage is empty -> show error message");
-                    DEBUG += "blubba11 ";
+                    stepsReached += "blubba11 ";
 					DataStorage.WaitIndicator.ShowIndicator(false);
-                    DEBUG += "blubba12 ";
+                    stepsReached += "blubba12 ";
                     ShowImageNotLoadedPopup();
-                    DEBUG += "blubba13 ";
+                    stepsReached += "blubba13 ";
                 }
             }
             catch (Exception ex)
             {
-                DEBUG += "blubba14 ";
-                throw new Exception("ReceiveImage2: " + DEBUG + ", message = " + ex.Message);
+                stepsReached += "blubba14 ";
+                throw new Exception("ReceiveImage2: " + stepsReached + ", message = " + ex.Message);
             }
 		}
 

@@ -112,88 +112,88 @@ namespace LetMeTalk_Android
 
             ChoseLanguageHolder holder;
             // Tracks how far the row setup got, so a failure reports the step it stopped at.
-            var debug = "DEBUG1 ";
+            var stepsReached = "DEBUG1 ";
 
             try
             {
 
                 if (view == null)
                 {
-                    debug += "DEBUG2 ";
+                    stepsReached += "DEBUG2 ";
                     view = activity.LayoutInflater.Inflate(Resource.Layout.choselanguage_item_row, null);
 
-                    debug += "DEBUG3 ";
+                    stepsReached += "DEBUG3 ";
                     holder = new ChoseLanguageHolder();
 
-                    debug += "DEBUG4 ";
+                    stepsReached += "DEBUG4 ";
                     holder.StatusIcon = view.FindViewById<ImageView>(Resource.Id.choseLanguageStatusIcon);
 
-                    debug += "DEBUG5 ";
+                    stepsReached += "DEBUG5 ";
                     holder.EnglishLanguageName = view.FindViewById<TextView>(Resource.Id.choseLanguageEnglishName);
 
-                    debug += "DEBUG6 ";
+                    stepsReached += "DEBUG6 ";
                     holder.OriginalLanguageName = view.FindViewById<TextView>(Resource.Id.choseLanguageOriginalName);
 
-                    debug += "DEBUG7 ";
+                    stepsReached += "DEBUG7 ";
                     holder.TextViewLayout = view.FindViewById<LinearLayout>(Resource.Id.choseLanguageTextLayout);
 
-                    debug += "DEBUG8 ";
+                    stepsReached += "DEBUG8 ";
                     holder.StatusIcon.Click += DownloadVoiceFilesOnClick;
 
-                    debug += "DEBUG9 ";
+                    stepsReached += "DEBUG9 ";
                     holder.TextViewLayout.Click += SetLanguageClick;
 
-                    debug += "DEBUG10 ";
+                    stepsReached += "DEBUG10 ";
                     // The holder is stored under the layout id as key, and the click handlers read
                     // it back with the same key.
                     view.SetTag(Resource.Layout.choselanguage_item_row, holder);
                 }
                 else
                 {
-                    debug += "DEBUG11 ";
+                    stepsReached += "DEBUG11 ";
                     holder = (ChoseLanguageHolder)view.GetTag(Resource.Layout.choselanguage_item_row);
                 }
 
-                debug += "DEBUG12 ";
+                stepsReached += "DEBUG12 ";
                 LanguageList language = GetItemOnPosition(position);
 
-                debug += "DEBUG13 ";
+                stepsReached += "DEBUG13 ";
                 holder.OriginalLanguageName.Text = language.originalName;
 
-                debug += "DEBUG14 ";
+                stepsReached += "DEBUG14 ";
                 holder.EnglishLanguageName.Text = language.langFullName;
 
-                debug += "DEBUG15 ";
+                stepsReached += "DEBUG15 ";
                 holder.Position = position;
 
-                debug += "DEBUG16 ";
+                stepsReached += "DEBUG16 ";
 
 
                 // The last row is the "Other languages" row, which has no voice status, so its
                 // icon is transparent.
                 if (position == (Count - 1))
                 {
-                    debug += "DEBUG17 ";
+                    stepsReached += "DEBUG17 ";
                     LanguageHelper.SetImageResourceTransparance(holder.StatusIcon);
                 }
                 else
                 {
-                    debug += "DEBUG18 ";
+                    stepsReached += "DEBUG18 ";
                     LanguageHelper.SetImageResource(holder.StatusIcon, LanguageIsAvailable[position]);
                 }
 
-                debug += "DEBUG19 ";
+                stepsReached += "DEBUG19 ";
 
                 LanguageHelper.SetCurrentLanguageColor(view, language.id);
 
 
-                debug += "DEBUG20 ";
+                stepsReached += "DEBUG20 ";
             }
             catch (System.Exception ex)
             {
                 // Rethrown as a plain Exception that carries the step marker in its message; the
                 // original stack trace and type are not kept.
-                throw new System.Exception("catched exception: debug = " + debug + ", message = " + ex.Message);
+                throw new System.Exception("catched exception: debug = " + stepsReached + ", message = " + ex.Message);
             }
 
             return view;

@@ -108,16 +108,16 @@ namespace Core.Shared
 		{
 			// Each "storeN" marker is appended as a step completes; the final text names the last
 			// step reached before any failure.
-			string steps = "store1 ";
+			string stepsReached = "store1 ";
 			try {
 				if (DataStorage.LruImageCache == null) {
-					steps += "store2 ";
+					stepsReached += "store2 ";
 					// Creates the cache lazily on first store with a capacity of 100 when it is
 					// still null, e.g. after DisableImageCache.
 					InitializeLruCache(LmtConstants.IMAGE_CACHE_SIZE);
 				}
 
-				steps += "store3 ";
+				stepsReached += "store3 ";
 
 				var containsKey = DataStorage.LruImageCache.ContainsKey(imageCacheKey);
 
@@ -130,25 +130,25 @@ namespace Core.Shared
 					string oldestImageCacheKey = string.Empty;
 					object oldestItem = null;
 
-					steps += "store4 ";
+					stepsReached += "store4 ";
 
 					if (imageDecoder == null) {
-						steps += "store5 ";
+						stepsReached += "store5 ";
 						throw new NullReferenceException("StoreImageInCache: imageDecoder must NOT be null");
 					}
 
-					steps += "store6 ";
+					stepsReached += "store6 ";
 					// speicher oldestItem zum spaeteren Freigeben
 					if (DataStorage.LruImageCache.Count > 0)
 					{
-						steps += "store7 ";
+						stepsReached += "store7 ";
 						oldestImageCacheKey = DataStorage.LruImageCache.GetOldestKey();
-						steps += "store8 ";
+						stepsReached += "store8 ";
 
 						DataStorage.LruImageCache.TryGetValue(oldestImageCacheKey, out oldestItem);
 					}
 
-					steps += "store9 ";
+					stepsReached += "store9 ";
 
 					if (!DataStorage.LruImageCache.ContainsKey(imageCacheKey)) {
 						DataStorage.LruImageCache.Add(imageCacheKey, bitmap);
@@ -157,32 +157,32 @@ namespace Core.Shared
 					// The oldest item is read before the add because the add may evict it; after
 					// the add, a missing oldest key means it was evicted and its bitmap can be
 					// disposed.
-					steps += "store10 ";
+					stepsReached += "store10 ";
 					if (imageDecoder != null)
 					{
 						imageDecoder.MarkImageAsCached(bitmap);
 
-						steps += "store11 ";
+						stepsReached += "store11 ";
 						// If the oldest key is still present, nothing was evicted (cache not full)
 						// and the bitmap stays in use, so it must not be disposed.
 						if (!String.IsNullOrEmpty(oldestImageCacheKey) && !DataStorage.LruImageCache.ContainsKey(oldestImageCacheKey))
 						{
-							steps += "store12 ";
+							stepsReached += "store12 ";
 							Logger.Debug(TAG, "StoreImageInCache: remove oldest cached image from memory");
 							imageDecoder.DisposeImage(oldestItem);
 						}
 					}
-					steps += "store13 ";
+					stepsReached += "store13 ";
 					Logger.Debug(TAG, "StoreImageInCache: items in cache = " + 
 							DataStorage.LruImageCache.Count);
 				}
-				steps += "store14 ";
+				stepsReached += "store14 ";
 			} catch (Exception exc) {
-				steps += "store15 ";
-				// The steps trail records which step was reached, so the rethrown message shows
+				stepsReached += "store15 ";
+				// The stepsReached trail records which step was reached, so the rethrown message shows
 				// where storing failed; the original exception type is replaced by a plain
 				// Exception.
-				throw new Exception("StoreImageInCache: " + steps + ", message = " + exc.Message);
+				throw new Exception("StoreImageInCache: " + stepsReached + ", message = " + exc.Message);
 			}
 		}
 
