@@ -356,7 +356,7 @@ namespace LetMeTalk_Android
 
             Intent share                = new Intent(Intent.ActionSend);
             share.PutExtra(Intent.ExtraStream, uri);
-            share.SetType("application/zip");
+            share.SetType(BackupConstants.MIME_TYPE);
 
             activity.StartActivity(Intent.CreateChooser(share, UiTranslations.GetText(208)));
         }
@@ -436,8 +436,8 @@ namespace LetMeTalk_Android
 
             BackupConfiguration configuration   = new BackupConfiguration();
 
-            configuration.BackupFolder          = AndroidConstants.APP_BASE_FOLDER + "backup/";
-            configuration.TemporaryFolder       = AndroidConstants.APP_BASE_FOLDER + "tmp/";
+            configuration.BackupFolder          = AndroidConstants.APP_BASE_FOLDER + BackupConstants.BACKUP_SUB_FOLDER;
+            configuration.TemporaryFolder       = AndroidConstants.APP_BASE_FOLDER + BackupConstants.TEMPORARY_SUB_FOLDER;
             configuration.ImageFolder           = AndroidConstants.CUSTOMER_IMAGE_FILEPATH;
             configuration.PureBackupFilename    = pureFilename;
 
