@@ -273,7 +273,7 @@ namespace LetMeTalk_Android
 
 			// -1 means no previous language is stored; the entry is shown disabled with an empty
 			// name in the title.
-			if (lastLanguageId == -1) 
+			if (lastLanguageId == LmtConstants.UNKNOWN_INT) 
 			{
 				lastLanguage = string.Empty;
 				preference.Enabled = false;
