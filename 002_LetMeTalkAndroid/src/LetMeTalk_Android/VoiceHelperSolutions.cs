@@ -33,8 +33,8 @@ namespace LetMeTalk_Android
 		private static LinearLayout AllSpeechEngines;
 
 		static readonly string TroubleShootingLink = string.Format("http://www.speechhelp.example/tutorials/47-voices-troubleshooting-for-android.html?utm_campaign=voicehelper&utm_medium={0}&utm_source={1}",
-			                                                   "appAndroidGoogle", 
-			                                                   "google");
+			                                                   CurrentAppStore.UtmMedium, 
+			                                                   CurrentAppStore.UtmSource);
 
 		/// <summary>
 		/// Order matters: the sections go into the solutions layout in the order they are called,

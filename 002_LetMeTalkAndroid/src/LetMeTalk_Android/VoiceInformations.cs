@@ -262,7 +262,7 @@ namespace LetMeTalk_Android
 
             VoiceHelperViews.ShowHeaderView(activity, basicLayout, UiTranslations.GetText(UiTranslations.TTS_INFORMATION));
             VoiceHelperViews.ShowTextView(activity, basicLayout, UiTranslations.GetText(UiTranslations.TTS_INFORMATION_TEXT));
-            AddBasicLine(activity, basicLayout, UiTranslations.GetText(UiTranslations.LMT_VERSION), "1.4.28 (release)");
+            AddBasicLine(activity, basicLayout, UiTranslations.GetText(UiTranslations.LMT_VERSION), LmtConstants.LETMETALK_VERSION_FULL);
             AddBasicLine(activity, basicLayout, UiTranslations.GetText(UiTranslations.OS_VERSION), OSVersion);
             AddBasicLine(activity, basicLayout, UiTranslations.GetText(UiTranslations.SPEECH_ENGINE), informations.SpeechEngine);
             AddBasicLine(activity, basicLayout, UiTranslations.GetText(UiTranslations.IS_SPEECH_ACTIVATED), informations.IsSpeechActivated);
