@@ -314,7 +314,7 @@ namespace LetMeTalk_Android
 		}
 		private static void HandleShowInfoButton(object sender, EventArgs e)
 		{
-			VoiceHelperBasic.ToogleViewState();
+			VoiceHelperBasic.ToggleViewState();
 		}
 
 		/// <summary>
@@ -328,7 +328,7 @@ namespace LetMeTalk_Android
 		}
 		private static void HandleShowAllEnginesButton(object sender, EventArgs e)
 		{
-			VoiceHelperViews.ToogleViewVisibility(AllSpeechEngines);
+			VoiceHelperViews.ToggleViewVisibility(AllSpeechEngines);
 		}
 
 	}

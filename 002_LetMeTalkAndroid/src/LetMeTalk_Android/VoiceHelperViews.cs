@@ -93,7 +93,7 @@ namespace LetMeTalk_Android
 		/// <summary>
 		/// Anything that is not Gone, including Invisible, is set to Gone.
 		/// </summary>
-		internal static void ToogleViewVisibility(View view)
+		internal static void ToggleViewVisibility(View view)
 		{
 			if (view.Visibility == ViewStates.Gone)
 			{

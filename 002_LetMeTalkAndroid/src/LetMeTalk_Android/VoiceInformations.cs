@@ -320,9 +320,9 @@ namespace LetMeTalk_Android
             AddBasicLine(activity, basic, infoKey, infoValue.ToString());
         }
 
-        internal static void ToogleViewState()
+        internal static void ToggleViewState()
         {
-            VoiceHelperViews.ToogleViewVisibility(BasicLayout);
+            VoiceHelperViews.ToggleViewVisibility(BasicLayout);
         }
     }
 }
