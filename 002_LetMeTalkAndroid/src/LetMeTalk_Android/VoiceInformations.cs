@@ -127,7 +127,7 @@ namespace LetMeTalk_Android
         public const String LangBosnianId = "bs";
         public const String LangBasqueId = "eu";
         public const String LangBengaliId = "bn";
-        public const String LangBulgarianliId = "bg";
+        public const String LangBulgarianId = "bg";
         public const String LangCatalanId = "ca";
         public const String LangCantoneseId = "yu";
         public const String LangChineseId = "zh";
