@@ -129,7 +129,7 @@ namespace LetMeTalk_Android
                 // When a password is enabled the settings screen opens only from the dialog's OK
                 // handler after a match.
                 case Resource.Id.menu_settings:
-                    if (ReadWriteSettings.ReadValueBool("ENABLE_PASSWORD"))
+                    if (ReadWriteSettings.ReadValueBool(ReadWriteSettings.ENABLE_PASSWORD_SETTING))
                     {
                         ShowPasswordDialog(activity);
                     }
@@ -257,7 +257,7 @@ namespace LetMeTalk_Android
         {
             // Plain string comparison against the stored PASSWORD_KEY setting; any mismatch,
             // including empty input, shows the error dialog.
-            if (passwordEditText.Text.Equals(ReadWriteSettings.ReadValueString("PASSWORD_KEY")))
+            if (passwordEditText.Text.Equals(ReadWriteSettings.ReadValueString(ReadWriteSettings.PASSWORD_SETTING)))
             {
 				StartSettingsScreen(currentContext);
             }
