@@ -208,7 +208,7 @@ namespace LetMeTalk_Android {
 			catch (System.Exception e) {
 				string message = UiTranslations.GetTextReplace(215, e.Message);
                 PreparedDialogFragment dialog = PreparedDialogFragment.CreateDialogFragment(UiTranslations.GetText(216), message, UiTranslations.GetText(86), ExitAppHandler);
-                FragmentHelper.ShowDialogFragment(dialog, "CopyAssetsFailedfragment");
+                FragmentHelper.ShowDialogFragment(dialog, AndroidConstants.COPY_ASSETS_FAILED_TAG);
                 return false;
             }
 			return true;
@@ -265,7 +265,7 @@ namespace LetMeTalk_Android {
 			// -1 means no image language is stored yet. The device locale is mapped to one and
 			// saved, so later starts keep it even if the locale changes. The menu language follows
 			// the same rule.
-			if (imageLanguageId == -1) {
+			if (imageLanguageId == LmtConstants.UNKNOWN_INT) {
 				imageLanguageId = DataStorage.DataAccess.Iso3ToImageLanguageId(iso3Language);
 				ReadWriteSettings.WriteValueInt(ReadWriteSettingsKeys.IMAGE_LANGUAGE, imageLanguageId);
 			}
@@ -273,7 +273,7 @@ namespace LetMeTalk_Android {
 
 			int currentMenuLanguageId = ReadWriteSettings.ReadValueInt("MENU_LANGUAGE");
 			Logger.Debug(TAG, "currentMenuLanguageId = " + currentMenuLanguageId);
-			if (currentMenuLanguageId == -1) {
+			if (currentMenuLanguageId == LmtConstants.UNKNOWN_INT) {
 				currentMenuLanguageId = UiTranslations.Iso3CodeToLanguageId(iso3Language, 0);
 				ReadWriteSettings.WriteValueInt("MENU_LANGUAGE", currentMenuLanguageId);
 				Logger.Debug(TAG, "SetLanguageCode: iso3code = " + iso3Language + ", currentMenuLanguageId = " + currentMenuLanguageId);

@@ -25,7 +25,7 @@ namespace Core.Droid
         /// <summary>
         /// Starts at -1 rather than 0, before any category is set.
         /// </summary>
-        public static int CurrentCategory = -1;
+        public static int CurrentCategory = LmtConstants.UNKNOWN_CATEGORY;
         public static HandleBitmaps CategoryViewHandleBitmaps;
         public static HandleBitmaps SentenceBarHandleBitmaps;
         public static GridDpSize GridSizeDp;
