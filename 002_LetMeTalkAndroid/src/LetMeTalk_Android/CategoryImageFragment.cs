@@ -1119,10 +1119,10 @@ namespace LetMeTalk_Android
         {
             Logger.Debug(TAG, "FreeImageMemory");
 			HandleBitmaps cachingHandler = AndroidClassStorage.CategoryViewHandleBitmaps;
-            Logger.Debug(TAG, "FreeImageMemory: cacheSize = " + 100);
+            Logger.Debug(TAG, "FreeImageMemory: cacheSize = " + LmtConstants.IMAGE_CACHE_SIZE);
             if (cachingHandler != null)
             {
-                cachingHandler.ChangeCacheSize(100);
+                cachingHandler.ChangeCacheSize(LmtConstants.IMAGE_CACHE_SIZE);
             }
             if (CategoryImageControllerFragment.SentenceBarContent != null)
             {

@@ -127,7 +127,7 @@ namespace LetMeTalk_Android
 
             // get bitmap of image
             var bitmap = (ManagedBitmapDrawable)AndroidClassStorage.SentenceBarHandleBitmaps.GetBitmapByUserImage(
-                AndroidConstants.LARGE_IMAGE_FILEPATH, image, false);
+                AndroidConstants.LARGE_IMAGE_FILEPATH, image, LOAD_IMAGE_ASYNC);
 
             // With no bitmap the view keeps whatever drawable it had before, or stays empty.
             if (bitmap == null)
