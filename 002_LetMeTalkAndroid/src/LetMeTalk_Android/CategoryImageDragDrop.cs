@@ -99,15 +99,15 @@ namespace LetMeTalk_Android
         {
             Logger.Debug(TAG, "OnDrop X = " + dragEvent.GetX() + ", Y = " + dragEvent.GetY());
 
-            View v = (View)dragEvent.LocalState;
+            View dragView = (View)dragEvent.LocalState;
             // Both listeners are removed, so the next touch or drag is not handled by this
             // finished instance.
-            v.SetOnTouchListener(null);
+            dragView.SetOnTouchListener(null);
             TargetGrid.SetOnDragListener(null);
             if (RotationAnimator != null) { RotationAnimator.End(); }
             // Transient state is cleared on both views so the grid can recycle them again.
             ViewCompat.SetHasTransientState(ItemView, false);
-            ViewCompat.SetHasTransientState(v, false);
+            ViewCompat.SetHasTransientState(dragView, false);
 
             int position = PointToPosition(TargetGrid, dragEvent);
             Logger.Debug(TAG, "OnDrop: position = " + position);

@@ -167,9 +167,9 @@ namespace LetMeTalk_Android
         private List<View> GetAllViews(GridView targetGrid)
         {
             var allViews = new List<View>();
-            for (int x = 0; x < targetGrid.ChildCount; x++)
+            for (int childIndex = 0; childIndex < targetGrid.ChildCount; childIndex++)
             {
-                View view = targetGrid.GetChildAt(x);
+                View view = targetGrid.GetChildAt(childIndex);
                 allViews.Add(view);
             }
             return allViews;
