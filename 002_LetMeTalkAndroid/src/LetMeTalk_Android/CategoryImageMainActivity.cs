@@ -87,8 +87,8 @@ namespace LetMeTalk_Android
 
 			// The controller fragment retains its instance, so after a rotation it is found by tag
 			// and must not be added twice.
-			Fragment categoryImageFragment = FragmentManager.FindFragmentByTag(CATEGORY_IMAGE_CONTROLLER_TAG);
-			if (categoryImageFragment == null) {
+			Fragment controllerFragment = FragmentManager.FindFragmentByTag(CATEGORY_IMAGE_CONTROLLER_TAG);
+			if (controllerFragment == null) {
 				Logger.Debug(TAG, "AddFragment: fragment == null, add new fragment. fragmentTag = " + CATEGORY_IMAGE_CONTROLLER_TAG);
 				var transaction = this.FragmentManager.BeginTransaction();	
 				CategoryImageControllerFragment newFragment = new CategoryImageControllerFragment();
