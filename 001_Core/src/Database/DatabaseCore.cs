@@ -59,8 +59,7 @@ namespace Database
         public static DatabaseCore GetDatabaseCore(String dbFilename)
         {
             Logger.Debug(TAG, "GetDatabaseCore(): dbFilename = " + dbFilename);
-            var databaseFullPathFilename = DatabaseCore.GetDatabaseFilePath(dbFilename);
-            return new DatabaseCore(databaseFullPathFilename);
+            return new DatabaseCore(DatabaseCore.GetDatabaseFilePath(dbFilename));
         }
 
         public static DatabaseCore GetDatabaseCoreFullPath(String fullFilePath)
@@ -201,8 +200,7 @@ namespace Database
                 
                 if (maxPositionList.Count () > 0) 
                 {
-                    UserCategories userCategory = maxPositionList.First ();
-                    maxPosition = userCategory.position;
+                    maxPosition = maxPositionList.First ().position;
                 }
             }
             Logger.Debug(TAG, "GetMaxSubCategoryPositionByCatId: catId = " + catId
@@ -221,8 +219,7 @@ namespace Database
                 
                 if (maxCatIdList.Count () > 0) 
                 {
-                    UserCategories userCategory = maxCatIdList.First ();
-                    maxCatId = userCategory.catId;
+                    maxCatId = maxCatIdList.First ().catId;
                 }
             }
             Logger.Debug(TAG, "GetMaxCatId: maxCatId = "

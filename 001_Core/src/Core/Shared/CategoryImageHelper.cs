@@ -91,8 +91,7 @@ namespace Core.Shared
             DataStorage.DataAccess.StoreUserCategory(category);
             Logger.Debug(TAG, "AddCustomItem: catId = " + catId);
             items.Add(new CategoryItem(category));
-            int newPosition = items.Count - 1; //list position starts at 0, thats why we need to subtract by one
-            return new NewCategoryData(category, newPosition);
+            return new NewCategoryData(category, items.Count - 1); //list position starts at 0, thats why we need to subtract by one
         }
 
         /// <summary>

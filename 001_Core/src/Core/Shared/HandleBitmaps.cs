@@ -311,8 +311,7 @@ namespace Core.Shared
 		{
 			// The replacement is built with a positive id so it loads from assets; a user file
 			// cannot be used for the fallback.
-			UserImages image = new UserImages(imageId, 0);
-			return LoadImageFromDiscAsync(largeImageFilename, image, useAsync);
+			return LoadImageFromDiscAsync(largeImageFilename, new UserImages(imageId, 0), useAsync);
 		}
 
 		private static Object LOCK = new Object();

@@ -62,8 +62,7 @@ namespace Core.Shared
 		/// </summary>
 		public static string StaticRemoveCharacters(string inputString)
 		{
-			bool[] charLookup = GetCharLookup(CHARS_TO_REMOVE);
-            return RemoveLookupCharacters(inputString, charLookup);
+            return RemoveLookupCharacters(inputString, GetCharLookup(CHARS_TO_REMOVE));
 		}
 
 		private static bool[] GetCharLookup(Char[] charsToRemove)
