@@ -142,9 +142,9 @@ namespace Core.Shared
             items.Insert(position, item);
             for (int i = 0; i < items.Count; i++)
             {
-                CategoryItem tempItem = items[i];
-                SetItemPosition(tempItem, i);
-                UpdateItemInDb(tempItem);
+                CategoryItem currentItem = items[i];
+                SetItemPosition(currentItem, i);
+                UpdateItemInDb(currentItem);
             }
         }
 
