@@ -70,11 +70,11 @@ namespace LetMeTalk_Android
             ThreadPool.QueueUserWorkItem(ChangeArasaacLanguage, languageIdObject);
 
             // The menu language follows the iso3 code; 0 is passed as the fallback argument.
-            var menuLanguageId = UiTranslations.Iso3CodeToLanguageId(iso3Code, 0);
+            var menuLanguageId = UiTranslations.Iso3CodeToLanguageId(iso3Code, LmtConstants.DEFAULT_MENU_LANGUAGE);
 
             Logger.Debug(TAG, "SetLanguageByPosition: iso3Code = " + iso3Code + ", menuLanguageId = " + menuLanguageId);
             
-            DataStorage.UiTranslations = new UiTranslations(menuLanguageId, 0);
+            DataStorage.UiTranslations = new UiTranslations(menuLanguageId, LmtConstants.DEFAULT_MENU_LANGUAGE);
             ReadWriteSettings.WriteValueInt("MENU_LANGUAGE", menuLanguageId);
             Logger.Debug(TAG, "SetLanguageByPosition is finished!");
         }

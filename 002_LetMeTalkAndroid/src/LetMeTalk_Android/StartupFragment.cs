@@ -233,7 +233,7 @@ namespace LetMeTalk_Android {
 
 
 		private void PrepareVariables() {
-			DataStorage.UiTranslations = new UiTranslations(0, 0);
+			DataStorage.UiTranslations = new UiTranslations(LmtConstants.DEFAULT_MENU_LANGUAGE, LmtConstants.DEFAULT_MENU_LANGUAGE);
 			DataStorage.IsCameraAvailable = new Xamarin.Media.MediaPicker(DalviraActivity.CurrentActivity).IsCameraAvailable;
 			AndroidClassStorage.ImageFadeInAnimation = Resource.Animation.fade_in;
 		}
@@ -274,18 +274,18 @@ namespace LetMeTalk_Android {
 			int currentMenuLanguageId = ReadWriteSettings.ReadValueInt("MENU_LANGUAGE");
 			Logger.Debug(TAG, "currentMenuLanguageId = " + currentMenuLanguageId);
 			if (currentMenuLanguageId == LmtConstants.UNKNOWN_INT) {
-				currentMenuLanguageId = UiTranslations.Iso3CodeToLanguageId(iso3Language, 0);
+				currentMenuLanguageId = UiTranslations.Iso3CodeToLanguageId(iso3Language, LmtConstants.DEFAULT_MENU_LANGUAGE);
 				ReadWriteSettings.WriteValueInt("MENU_LANGUAGE", currentMenuLanguageId);
 				Logger.Debug(TAG, "SetLanguageCode: iso3code = " + iso3Language + ", currentMenuLanguageId = " + currentMenuLanguageId);
 			}
-			DataStorage.UiTranslations = new UiTranslations(currentMenuLanguageId, 0);
+			DataStorage.UiTranslations = new UiTranslations(currentMenuLanguageId, LmtConstants.DEFAULT_MENU_LANGUAGE);
 		}
 
 		private void SetTemporaryUiLanguage() {
 			Logger.Debug(TAG, "SetTemporaryUiLanguage");
 			string iso3Language = Java.Util.Locale.Default.ISO3Language;
-			int currentMenuLanguageId = UiTranslations.Iso3CodeToLanguageId(iso3Language, 0);
-			DataStorage.UiTranslations = new UiTranslations(currentMenuLanguageId, 0);
+			int currentMenuLanguageId = UiTranslations.Iso3CodeToLanguageId(iso3Language, LmtConstants.DEFAULT_MENU_LANGUAGE);
+			DataStorage.UiTranslations = new UiTranslations(currentMenuLanguageId, LmtConstants.DEFAULT_MENU_LANGUAGE);
 		}
 
 		private void AssetFileCheckCopy(string sourceFilePath, string destinationFilePath, bool doOverwrite, bool isNewVersion) {
