@@ -540,24 +540,24 @@ namespace LetMeTalk_Android
 		{
 			Logger.Debug(TAG, "AddNewItemSelected: which = " + args.Which);
 
-			// The case numbers follow the order of ContextMenuFunctions.AddNewItemItems.
+			// The enum values follow the order of ContextMenuFunctions.AddNewItemItems.
 			// Reordering that list changes which action runs.
-			switch (args.Which)
+			switch ((ContextMenuFunctions.AddNewItemValues)args.Which)
 			{
-				case (int)ContextMenuFunctions.AddNewItemValues.SearchArasaacImage:
+				case ContextMenuFunctions.AddNewItemValues.SearchArasaacImage:
 					ShowArasaacSearchBar(1);
 					break;
-				case (int)ContextMenuFunctions.AddNewItemValues.AddNewPhoto:
+				case ContextMenuFunctions.AddNewItemValues.AddNewPhoto:
 					// When no camera is available the "photo" entry silently does nothing.
 					if (DataStorage.IsCameraAvailable)
 					{
 						GetNewPhoto.GetPhoto(UniqueFilename.CreateUniqueFilename("jpg"), this);
 					}
 					break;
-				case (int)ContextMenuFunctions.AddNewItemValues.AddImageFromGallery:
+				case ContextMenuFunctions.AddNewItemValues.AddImageFromGallery:
 					GetGalleryImage.GetImage(this);
 					break;
-				case (int)ContextMenuFunctions.AddNewItemValues.AddNewCategory:
+				case ContextMenuFunctions.AddNewItemValues.AddNewCategory:
 					AddNewCategory();
 					break;
 			}
@@ -569,23 +569,22 @@ namespace LetMeTalk_Android
 		{
 			Logger.Debug(TAG, "ContextCategoryClicked: which = " + args.Which);
 
-			// The case numbers follow the order of ContextMenuFunctions.ContextMenuCategoryItems.
-			// Case 1 here means a new category image.
-			switch (args.Which)
+			// The enum values follow the order of ContextMenuFunctions.ContextMenuCategoryItems.
+			switch ((ContextMenuFunctions.ContextMenuCategoryItemsValues)args.Which)
 			{
-				case (int)ContextMenuFunctions.ContextMenuCategoryItemsValues.ChangeCategoryName:
+				case ContextMenuFunctions.ContextMenuCategoryItemsValues.ChangeCategoryName:
 					RenameCategory();
 					break;
-				case (int)ContextMenuFunctions.ContextMenuCategoryItemsValues.ChangePosition:
+				case ContextMenuFunctions.ContextMenuCategoryItemsValues.ChangePosition:
 					ChangePosition();
 					break;
-				case (int)ContextMenuFunctions.ContextMenuCategoryItemsValues.ChangeBackgroundColor:
+				case ContextMenuFunctions.ContextMenuCategoryItemsValues.ChangeBackgroundColor:
 					ChangeBackgroundColor();
 					break;
-				case (int)ContextMenuFunctions.ContextMenuCategoryItemsValues.SearchCategoryImage:
+				case ContextMenuFunctions.ContextMenuCategoryItemsValues.SearchCategoryImage:
 					SearchNewCategoryImage();
 					break;
-				case (int)ContextMenuFunctions.ContextMenuCategoryItemsValues.RemoveCategory:
+				case ContextMenuFunctions.ContextMenuCategoryItemsValues.RemoveCategory:
 					RemoveItemConfirm();
 					break;
 			}
@@ -597,23 +596,22 @@ namespace LetMeTalk_Android
 		{
 			Logger.Debug(TAG, "ContextImageClicked: which = " + args.Which);
 
-			// The case numbers follow ContextMenuFunctions.ContextMenuImageItems. Case 1 here
-			// means use this picture as the category icon.
-			switch (args.Which)
+			// The enum values follow the order of ContextMenuFunctions.ContextMenuImageItems.
+			switch ((ContextMenuFunctions.ContextMenuImageItemsValues)args.Which)
 			{
-				case (int)ContextMenuFunctions.ContextMenuImageItemsValues.ChangeWord:
+				case ContextMenuFunctions.ContextMenuImageItemsValues.ChangeWord:
 					RenameImage();
 					break;
-				case (int)ContextMenuFunctions.ContextMenuImageItemsValues.ChangePosition:
+				case ContextMenuFunctions.ContextMenuImageItemsValues.ChangePosition:
 					ChangePosition();
 					break;
-				case (int)ContextMenuFunctions.ContextMenuImageItemsValues.ChangeBackgroundColor:
+				case ContextMenuFunctions.ContextMenuImageItemsValues.ChangeBackgroundColor:
 					ChangeBackgroundColor();
 					break;
-				case (int)ContextMenuFunctions.ContextMenuImageItemsValues.UseImageForCategory:
+				case ContextMenuFunctions.ContextMenuImageItemsValues.UseImageForCategory:
 					UseImageForCategory();
 					break;				
-				case (int)ContextMenuFunctions.ContextMenuImageItemsValues.RemoveImage:
+				case ContextMenuFunctions.ContextMenuImageItemsValues.RemoveImage:
 					RemoveItemConfirm();
 					break;
 			}
